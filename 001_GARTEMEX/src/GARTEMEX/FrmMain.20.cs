@@ -310,10 +310,12 @@ namespace GARTEMEX
                     Global.CurrentLanguage = new Language() { ID = (byte)0xFF };
                 }
                 var tag = (sender as WTabControl.ItemCollection);
-                if (tag == null || tag.Value == null) return;
+                // A menu item carries its language ID in its Tag, a combo item in its Value.
+                object value = tag != null ? tag.Value : (sender as ToolStripMenuItem)?.Tag;
+                if (value == null) return;
                 // For the PANDA3 item the current language ID is kept, so only the control texts
                 // are refreshed.
-                byte targetlanguageid = sender.ToString().Contains("PANDA3") ? Global.CurrentLanguage.ID : Convert.ToByte(tag.Value);
+                byte targetlanguageid = sender.ToString().Contains("PANDA3") ? Global.CurrentLanguage.ID : Convert.ToByte(value);
                 if (targetlanguageid < 0 || targetlanguageid > 0xFF)//v7.2
                 {
                     return;
@@ -374,13 +376,13 @@ namespace GARTEMEX
                 UpdateFlightMode();
 
                 UpdateMapText();
-                if (torvoToData != null)
+                if (fyLinkData != null)
                 {
                     // With no serial link open, the flight mode is shown as N/A rather than a
                     // stale value.
-                    if (!string.IsNullOrEmpty(torvoToData.FlightMode) && !SPManage.IsOpenSPSuccess) torvoToData.FlightMode = "N/A";
-                    kip背景.SetValue(torvoToData.isArm, torvoToData.RollValue, torvoToData.PitchValue, torvoToData.FlightMode, Global.CurrentLanguage.ID);
-                    lbl飞行模式.Text = torvoToData.FlightMode;
+                    if (!string.IsNullOrEmpty(fyLinkData.FlightMode) && !SPManage.IsOpenSPSuccess) fyLinkData.FlightMode = "N/A";
+                    kip背景.SetValue(fyLinkData.isArm, fyLinkData.RollValue, fyLinkData.PitchValue, fyLinkData.FlightMode, Global.CurrentLanguage.ID);
+                    lbl飞行模式.Text = fyLinkData.FlightMode;
                 }
 
                 if (mPlanInfo != null)
@@ -782,7 +784,7 @@ namespace GARTEMEX
                     }
                 }
                 // A red hint plays the warning sound, but only while the aircraft is armed.
-                if (color.Name.Equals("Red") && torvoToData.isArm)
+                if (color.Name.Equals("Red") && fyLinkData.isArm)
                     SoundPlay(2); // 警告提示音
             }
             catch (Exception ex)

@@ -317,7 +317,7 @@ namespace GARTEMEX
                         kipDivdingRule刻度尺.SetValue(0, 0, 0, 0, Global.CurrentLanguage.ID);
                         // Arm state and flight mode are passed through unchanged, while the two
                         // numeric readings are reset to 0.
-                        kip背景.SetValue(torvoToData.isArm, 0, 0, _FlightMode, Global.CurrentLanguage.ID);
+                        kip背景.SetValue(fyLinkData.isArm, 0, 0, _FlightMode, Global.CurrentLanguage.ID);
                         //飞行模式
                         lbl飞行模式.Text = "N/A";
                         //信号强度

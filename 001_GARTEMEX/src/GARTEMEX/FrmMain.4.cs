@@ -1224,6 +1224,7 @@ namespace GARTEMEX
                                                             }
 
                                                             #endregion
+                                                            if (isSendSetParamCommond && param_id.Equals(comondparam_id) && value.param_value == sendParamValue) isSetParamCommondACK = true;
 
                                                             #region 记录弹窗传送的参数值
                                                             // Whatever parameter the dev form is waiting for

@@ -517,7 +517,7 @@ namespace GARTEMEX
     public class PostFYGCSBGHelper
     {
         private static string key = "YOUR_API_SIGN_KEY";
-        private static string postURL = "http://203.0.113.10:8001/OpenApi/GARTEMEX/GetRequestData";
+        private static string postURL = FrmMain.ServerUrl("GcsServerUrl");
         private static string sendPost(Dictionary<string, string> data, string method)
         {
             data.Add("method", method);

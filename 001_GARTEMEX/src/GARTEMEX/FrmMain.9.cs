@@ -634,7 +634,7 @@ namespace GARTEMEX
                     if (!string.IsNullOrEmpty(autopilotID))
                     {
 
-                        string result = new HttpHelper().GetJsons("https://exam-service.example/public/ForwardController/get?uavcode=" + autopilotUploadInfo.AUTOPILOT_CAPABILITIES, "Get");
+                        string result = new HttpHelper().GetJsons(ServerUrl("LoginServerUrl") + "?uavcode=" + autopilotUploadInfo.AUTOPILOT_CAPABILITIES, "Get");
                         PrireTroHttpresult = JsonHelper.ConvertToObject<PrireTroHttp>(result);
                         // A login is accepted only once per flight id. It requires that no login
                         // has been accepted yet, that the service returned a result, and that the

@@ -1,22 +1,9 @@
-using GARTEMEX.UI.Forms;
-using GARTEMEX.UI.KCtrls;
 using System.Windows.Forms;
 
 namespace GARTEMEX
 {
     public partial class FrmMain
     {
-        private FormGyroCalibration _frmGyro;
-        private FormLevelCalibration _frmLevel;
-        private FormAirSpeedCalibration _frmAirSpeed;
-        private FormCompassCalibration _frmCompass;
-        private FormAccelCalibration _frmAccel;
-        private FormCellVoltageCalibration _frmCellVoltage;
-        /// <summary>
-        /// Static flag set when the flight controller acknowledges a calibration start, either
-        /// through "calibration started:" or, for level and accel, "Initialising ArduPilot".
-        /// </summary>
-        public static bool isSuccedGetCalibrationACK = false;
         /// <summary>
         /// 获取各种校准反馈
         /// </summary>

@@ -799,14 +799,6 @@ namespace GARTEMEX
         #region 航线规划
         private List<KPanelBox> _listHideKPanelBox;     //所有折叠板
         /// <summary>
-        /// 航点设置面板页
-        /// 0 10个点 
-        /// 1 25个点
-        /// 2 50个点
-        /// 3 100个点
-        /// </summary>
-        private int _currrentMenuPage = 1;
-        /// <summary>
         /// 垂直起降的起飞向导
         /// </summary>
         private FrmGuideTakeoff_VT _FrmGuideTakeoff_VT = null;
