@@ -132,8 +132,11 @@ namespace GMap.NET
                         Monitor.Wait(queueSync);
                     first = !cacheBusy;
                     cacheBusy = true;
-                    task = cacheQueue.Dequeue();
                 }
+                if (first)
+                    Thread.Sleep(100); // let the tiles of one map pass or prefetch gather into one batch
+                lock (queueSync)
+                    task = cacheQueue.Dequeue();
                 if (first)
                     Raise(() => { if (OnTileCacheStart != null) OnTileCacheStart(); });
 
