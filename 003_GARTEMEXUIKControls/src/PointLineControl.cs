@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Threading;
 using GARTEMEX.UI.Properties;
 using System.Reflection;
-using GARTEMEX.UI.KMessage;
 
 namespace GARTEMEX.UI.KControls
 {

@@ -15,9 +15,9 @@ namespace GARTEMEX.UI.KControls.KOthers
             this.pnl快进 = new System.Windows.Forms.Panel();
             this.pnl快退 = new System.Windows.Forms.Panel();
             this.pnl播放 = new System.Windows.Forms.Panel();
-            this.lbl总时间 = new GARTEMEX.UI.KControls.KOthers.KLabel();
-            this.lbl当前播放时间 = new GARTEMEX.UI.KControls.KOthers.KLabel();
-            this.kTrackBar播放进度 = new GARTEMEX.UI.KControls.KOthers.KTrackBar();
+            this.lbl总时间 = new GARTEMEX.UI.KControls.KLabel();
+            this.lbl当前播放时间 = new GARTEMEX.UI.KControls.KLabel();
+            this.kTrackBar播放进度 = new GARTEMEX.UI.KControls.KTrackBar();
             this.SuspendLayout();
             // 
             // pnl上一个
@@ -135,9 +135,9 @@ namespace GARTEMEX.UI.KControls.KOthers
             this.kTrackBar播放进度.Name = "kTrackBar播放进度";
             this.kTrackBar播放进度.Size = new System.Drawing.Size(240, 21);
             this.kTrackBar播放进度.TabIndex = 0;
-            this.kTrackBar播放进度.MouseDownEx += new GARTEMEX.UI.KControls.KOthers.KTrackBar.MouseDownHandle(this.kTrackBar播放进度_MouseDownEx);
-            this.kTrackBar播放进度.MouseUpEx += new GARTEMEX.UI.KControls.KOthers.KTrackBar.MouseUpHandle(this.kTrackBar播放进度_MouseUpEx);
-            this.kTrackBar播放进度.ValueChange += new GARTEMEX.UI.KControls.KOthers.KTrackBar.ValueChangeHandle(this.kTrackBar播放进度_ValueChange);
+            this.kTrackBar播放进度.MouseDownEx += new GARTEMEX.UI.KControls.KTrackBar.MouseDownHandle(this.kTrackBar播放进度_MouseDownEx);
+            this.kTrackBar播放进度.MouseUpEx += new GARTEMEX.UI.KControls.KTrackBar.MouseUpHandle(this.kTrackBar播放进度_MouseUpEx);
+            this.kTrackBar播放进度.ValueChange += new GARTEMEX.UI.KControls.KTrackBar.ValueChangeHandle(this.kTrackBar播放进度_ValueChange);
             // 
             // KPlayBack
             // 
