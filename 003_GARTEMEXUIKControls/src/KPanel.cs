@@ -28,7 +28,23 @@ namespace GARTEMEX.UI.KControls
             /// <summary>
             /// 切角边框是通过设置K_Radiuse参数即改变其半径  
             /// </summary>
-            Retro
+            Retro,
+            /// <summary>
+            /// 切角，同 Retro
+            /// </summary>
+            Trim,
+            /// <summary>
+            /// 圆角背景加实线边框（边框由 K_IsShowBorder 控制），同 CircularBead
+            /// </summary>
+            Solid, 实线, FixedSingle, Default, Simple, All, Top, 下, RightBottomTop,
+            /// <summary>
+            /// 圆角背景加虚线边框
+            /// </summary>
+            Dashed,
+            /// <summary>
+            /// 圆角背景，不画边框
+            /// </summary>
+            None, 无
         }
 
         #region 构造函数
@@ -148,6 +164,9 @@ namespace GARTEMEX.UI.KControls
             switch (K_BorderStyle)
             {
                 case BorderStyles.CircularBead:
+                case BorderStyles.Solid: case BorderStyles.实线: case BorderStyles.FixedSingle: case BorderStyles.Default:
+                case BorderStyles.Simple: case BorderStyles.All: case BorderStyles.Top: case BorderStyles.下:
+                case BorderStyles.RightBottomTop: case BorderStyles.Dashed:
                     // The fill path uses the full width and height, while the border path below is
                     // one pixel smaller, so the 1-pixel pen stays inside the client area.
                     using (GraphicsPath PathBack = DrawHelper.CreateRoundRect(ClientRectangle.X, ClientRectangle.Y, ClientRectangle.Width, ClientRectangle.Height, K_Radiuse))
@@ -156,11 +175,12 @@ namespace GARTEMEX.UI.KControls
                     if (K_IsShowBorder)
                     {
                         using (GraphicsPath PathBorder = DrawHelper.CreateRoundRect(ClientRectangle.X, ClientRectangle.Y, ClientRectangle.Width - 1, ClientRectangle.Height - 1, K_Radiuse))
-                            e.Graphics.DrawPath(new Pen(Color.FromArgb(0, 118, 189), 1), PathBorder);
+                            e.Graphics.DrawPath(new Pen(Color.FromArgb(0, 118, 189), 1) { DashStyle = K_BorderStyle == BorderStyles.Dashed ? DashStyle.Dash : DashStyle.Solid }, PathBorder);
                     }
 
                     break;
                 case BorderStyles.Retro:
+                case BorderStyles.Trim:
                     using (GraphicsPath PathBack = DrawHelper.CreateRoundRectFG(ClientRectangle.X, ClientRectangle.Y, ClientRectangle.Width, ClientRectangle.Height, K_Radiuse))
                         e.Graphics.FillPath(new SolidBrush(this.BackColor), PathBack);
 
@@ -173,6 +193,8 @@ namespace GARTEMEX.UI.KControls
                     break;
 
                 default:
+                    using (GraphicsPath PathBack = DrawHelper.CreateRoundRect(ClientRectangle.X, ClientRectangle.Y, ClientRectangle.Width, ClientRectangle.Height, K_Radiuse))
+                        e.Graphics.FillPath(new SolidBrush(this.BackColor), PathBack);
                     break;
             }
 

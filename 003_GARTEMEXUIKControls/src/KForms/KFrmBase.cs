@@ -12,12 +12,20 @@ namespace GARTEMEX.UI.KForms
     /// </summary>
     public class KFrmBase : Form
     {
-        private const int ButtonWidth = 37;
+        private const int ButtonWidth = 30;
         private const int ResizeBorder = 5;
 
-        private PictureBox picClose;
-        private PictureBox picMax;
-        private PictureBox picMin;
+        /// <summary>
+        /// 关闭、最大化、最小化按钮（随 ControlBox、MaximizeBox、MinimizeBox 显示）
+        /// </summary>
+        protected PictureBox pic关闭;
+        protected PictureBox pic最大化;
+        protected PictureBox pic最小化;
+
+        /// <summary>
+        /// 标题栏面板：绘制标题栏颜色、图标和标题，拖动它移动窗体
+        /// </summary>
+        protected Panel pnlTitle;
 
         private int titleBarHeight = 30;
         private Color colorTitleBar = Color.FromArgb(0, 129, 204);
@@ -44,7 +52,7 @@ namespace GARTEMEX.UI.KForms
         public int K_TitleBarHeight
         {
             get { return titleBarHeight; }
-            set { titleBarHeight = value; LayoutButtons(); Invalidate(); }
+            set { titleBarHeight = value; pnlTitle.Height = value; Invalidate(); }
         }
 
         [Category("KT"), Description("标题栏颜色")]
@@ -164,13 +172,40 @@ namespace GARTEMEX.UI.KForms
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             FormBorderStyle = FormBorderStyle.None;
 
-            picClose = CreateButton("picKClose", 3);
-            picMax = CreateButton("picKMax", 2);
-            picMin = CreateButton("picKMin", 1);
-            Controls.Add(picClose);
-            Controls.Add(picMax);
-            Controls.Add(picMin);
-            LayoutButtons();
+            pic关闭 = CreateButton("pic关闭", 3);
+            pic最大化 = CreateButton("pic最大化", 2);
+            pic最小化 = CreateButton("pic最小化", 1);
+            pnlTitle = new Panel { Name = "pnlTitle", Location = Point.Empty, Size = new Size(ClientSize.Width, titleBarHeight), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
+            pnlTitle.Paint += (s, e) => DrawTitleBar(e.Graphics);
+            pnlTitle.MouseDown += (s, e) => OnMouseDown(e);
+            pnlTitle.MouseMove += (s, e) => OnMouseMove(e);
+            pnlTitle.MouseUp += (s, e) => OnMouseUp(e);
+            pnlTitle.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
+            Controls.Add(pic关闭);
+            Controls.Add(pic最大化);
+            Controls.Add(pic最小化);
+            Controls.Add(pnlTitle);
+        }
+
+        /// <summary>
+        /// 是否显示关闭等按钮
+        /// </summary>
+        public new bool ControlBox
+        {
+            get { return base.ControlBox; }
+            set { base.ControlBox = value; pic关闭.Visible = value; pic最大化.Visible = value && MaximizeBox; pic最小化.Visible = value && MinimizeBox; }
+        }
+
+        public new bool MaximizeBox
+        {
+            get { return base.MaximizeBox; }
+            set { base.MaximizeBox = value; pic最大化.Visible = value && ControlBox; }
+        }
+
+        public new bool MinimizeBox
+        {
+            get { return base.MinimizeBox; }
+            set { base.MinimizeBox = value; pic最小化.Visible = value && ControlBox; }
         }
 
         /// <summary>
@@ -208,7 +243,7 @@ namespace GARTEMEX.UI.KForms
             }
             isMaximized = maximize;
             kWindowState = maximize ? FormWindowState.Maximized : FormWindowState.Normal;
-            LayoutButtons();
+            pic最大化.Invalidate();
             Invalidate();
             K_WindowStateChanged?.Invoke(this, EventArgs.Empty);
         }
@@ -230,6 +265,8 @@ namespace GARTEMEX.UI.KForms
             pic.Name = name;
             pic.Tag = tag;
             pic.BackColor = Color.Transparent;
+            pic.Size = new Size(ButtonWidth, 20);
+            pic.Location = new Point(ClientSize.Width - 4 - (4 - tag) * (ButtonWidth + 1), 5);
             pic.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             pic.Cursor = Cursors.Hand;
             pic.Paint += TitleButton_Paint;
@@ -237,26 +274,6 @@ namespace GARTEMEX.UI.KForms
             pic.MouseLeave += (s, e) => ((Control)s).BackColor = Color.Transparent;
             pic.MouseClick += TitleButton_MouseClick;
             return pic;
-        }
-
-        /// <summary>
-        /// 按钮随 ControlBox、MaximizeBox、MinimizeBox 显示，自右向左排在标题栏
-        /// </summary>
-        private void LayoutButtons()
-        {
-            if (picClose == null)
-                return;
-            picClose.Visible = ControlBox;
-            picMax.Visible = ControlBox && MaximizeBox;
-            picMin.Visible = ControlBox && MinimizeBox;
-            int top = isShowFormBorder ? 1 : 0;
-            int x = ClientSize.Width - ButtonWidth - top;
-            foreach (PictureBox pic in new[] { picClose, picMax, picMin })
-            {
-                pic.Bounds = new Rectangle(x, top, ButtonWidth, Math.Max(1, titleBarHeight - 1 - top));
-                if (pic.Visible)
-                    x -= ButtonWidth;
-            }
         }
 
         private void TitleButton_Paint(object sender, PaintEventArgs e)
@@ -309,20 +326,11 @@ namespace GARTEMEX.UI.KForms
             }
         }
 
-        protected override void OnLoad(EventArgs e)
+        protected override void OnInvalidated(InvalidateEventArgs e)
         {
-            LayoutButtons();
-            picMin.BringToFront();
-            picMax.BringToFront();
-            picClose.BringToFront();
-            base.OnLoad(e);
-        }
-
-        protected override void OnResize(EventArgs e)
-        {
-            base.OnResize(e);
-            LayoutButtons();
-            Invalidate();
+            base.OnInvalidated(e);
+            if (pnlTitle != null)
+                pnlTitle.Invalidate();
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -343,9 +351,11 @@ namespace GARTEMEX.UI.KForms
             Invalidate();
         }
 
-        protected override void OnPaint(PaintEventArgs e)
+        /// <summary>
+        /// 标题栏：颜色、图标、标题
+        /// </summary>
+        private void DrawTitleBar(Graphics g)
         {
-            Graphics g = e.Graphics;
             Color barColor = (Form.ActiveForm != this && !colorStateBar.IsEmpty) ? colorStateBar : colorTitleBar;
             using (SolidBrush brush = new SolidBrush(barColor))
                 g.FillRectangle(brush, 0, 0, Width, titleBarHeight);
@@ -360,7 +370,12 @@ namespace GARTEMEX.UI.KForms
                 TextRenderer.DrawText(g, Text, titleTextFont ?? Font, titleTextBounds, Color.White,
                     TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             }
+        }
 
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            DrawTitleBar(g);
             if (isShowFormBorder)
             {
                 using (Pen pen = new Pen(formBorderColor))
