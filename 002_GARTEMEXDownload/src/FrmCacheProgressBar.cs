@@ -37,6 +37,7 @@ namespace GARTEMEX
         public void SetProgressBarMaxValue()
         {
             progressBar.KCurrentProgress = progressBar.KMaxValue;
+            progressBar.SetSchedule();
         }
 
         /// <summary>Status text and tiles left; the bar shows the tiles done.</summary>

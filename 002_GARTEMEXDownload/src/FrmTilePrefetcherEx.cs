@@ -152,6 +152,7 @@ namespace GARTEMEX
                 return;
             }
             progressBar.KCurrentProgress = progressBar.KMaxValue;
+            progressBar.SetSchedule();
             lblStatus.Text = string.Format("第 {0} 层完成：{1} / {2}", _zoom, _done, _tiles.Count);
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 600 };
             t.Tick += (s, a) => { t.Stop(); t.Dispose(); Close(); };
