@@ -48,6 +48,7 @@ namespace GMap.NET.WindowsForms
         private RectLatLng selectedArea = RectLatLng.Empty;
         private bool dragging;
         private bool dragMoved;
+        private MouseButtons dragButton;
         private Point dragStart;
         private GPoint dragStartCenter;
 
@@ -592,10 +593,11 @@ namespace GMap.NET.WindowsForms
         {
             if (!Focused)
                 Focus();
+            dragMoved = false;
             if (CanDragMap && e.Button == DragButton)
             {
                 dragging = true;
-                dragMoved = false;
+                dragButton = e.Button;
                 dragStart = e.Location;
                 dragStartCenter = CenterPixel();
             }
@@ -604,6 +606,9 @@ namespace GMap.NET.WindowsForms
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            // a release that never reached OnMouseUp (a subclass may skip it) ends the drag too
+            if (dragging && (e.Button & dragButton) == 0)
+                dragging = false;
             if (dragging && (e.Location != dragStart || dragMoved))
             {
                 dragMoved = true;
@@ -618,7 +623,7 @@ namespace GMap.NET.WindowsForms
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
-            if (dragging && e.Button == DragButton)
+            if (dragging && e.Button == dragButton)
                 dragging = false;
             base.OnMouseUp(e);
         }
