@@ -40,11 +40,6 @@ namespace GMap.NET.CacheProviders
             get { return Path.Combine(Path.Combine(folder, "TileDB"), "Data.gmdb"); }
         }
 
-        public bool PutImageToCache(byte[] tile, int type, GPoint pos, int zoom)
-        {
-            return PutImageToCache(tile, type, pos, zoom, DateTime.UtcNow);
-        }
-
         internal bool PutImageToCache(byte[] tile, int type, GPoint pos, int zoom, DateTime fetchedUtc)
         {
             lock (sync)
@@ -60,7 +55,7 @@ namespace GMap.NET.CacheProviders
             }
         }
 
-        public byte[] GetImageFromCache(int type, GPoint pos, int zoom)
+        internal byte[] GetImageFromCache(int type, GPoint pos, int zoom)
         {
             lock (sync)
             {

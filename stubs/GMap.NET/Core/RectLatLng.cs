@@ -46,11 +46,6 @@ namespace GMap.NET
         public PointLatLng LocationRightBottom { get { return new PointLatLng(Bottom, Right); } }
         public PointLatLng LocationMiddle { get { return new PointLatLng(lat - heightLat / 2, lng + widthLng / 2); } }
 
-        public bool Contains(PointLatLng p)
-        {
-            return notEmpty && p.Lng >= Left && p.Lng <= Right && p.Lat <= Top && p.Lat >= Bottom;
-        }
-
         public static bool operator ==(RectLatLng left, RectLatLng right)
         {
             return left.lat == right.lat && left.lng == right.lng && left.widthLng == right.widthLng

@@ -8,18 +8,16 @@ namespace GMap.NET.Projections
     {
         public static readonly MercatorProjection Instance = new MercatorProjection();
 
-        public const double MinLatitude = -85.05112878;
-        public const double MaxLatitude = 85.05112878;
-        public const double MinLongitude = -180;
-        public const double MaxLongitude = 180;
+        private const double MinLatitude = -85.05112878;
+        private const double MaxLatitude = 85.05112878;
+        private const double MinLongitude = -180;
+        private const double MaxLongitude = 180;
 
         /// <summary>Equatorial radius of the WGS84 ellipsoid, in metres.</summary>
-        public const double Axis = 6378137;
-
-        public GSize TileSize { get { return new GSize(256, 256); } }
+        private const double Axis = 6378137;
 
         /// <summary>Width (and height) of the whole world in pixels at the given zoom.</summary>
-        public long MapSize(int zoom)
+        private static long MapSize(int zoom)
         {
             return 256L << zoom;
         }

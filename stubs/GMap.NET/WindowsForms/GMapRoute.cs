@@ -47,18 +47,6 @@ namespace GMap.NET.WindowsForms
             }
         }
 
-        /// <summary>Length of the route in kilometres.</summary>
-        public double Distance
-        {
-            get
-            {
-                double d = 0;
-                for (int i = 1; i < Points.Count; i++)
-                    d += Projections.MercatorProjection.Instance.GetDistance(Points[i - 1], Points[i]);
-                return d;
-            }
-        }
-
         /// <summary>Removes every point.</summary>
         public void Clear()
         {
