@@ -21,6 +21,7 @@ namespace GARTEMEX.Tests
         public RectLatLng Area;
         public int Stored;
         public string[] Gmdb, Txt;
+        private readonly string cacheBefore = GMaps.Instance.PrimaryCache.CacheLocation;
 
         public MapDownloadRun()
         {
@@ -80,6 +81,7 @@ namespace GARTEMEX.Tests
 
         public void Dispose()
         {
+            GMaps.Instance.PrimaryCache.CacheLocation = cacheBefore;
             try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
     }
