@@ -1,5 +1,4 @@
 using GARTEMEX.UI.KControls;
-using GARTEMEX.UI.KPanelBox;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;

@@ -1,23 +1,8 @@
-using GARTEMEX.BaseData;
 using GARTEMEX.Common;
-using GARTEMEX.Control;
-using GARTEMEX.GMapUI;
-using GARTEMEX.LandRave;
-using GARTEMEX.MapOperate;
-using GARTEMEX.MapOperate.Object;
-using GARTEMEX.Setup;
-using GARTEMEX.Skill.Camera;
-using GARTEMEX.Skill.PlayVoice;
-using GARTEMEX.Skill.QRcode;
-using GARTEMEX.Skill.SimulatedFlight;
-using TorvoTo.MavlinkMsg.MsgProcess;
 using GMap.NET;
 using GMap.NET.WindowsForms;
-using ProjNet.CoordinateSystems;
-using ProjNet.CoordinateSystems.Transformations;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BitMiracle.LibTiff.Classic;
 
 namespace GARTEMEX
 {

@@ -1,11 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using Utils;
 using GARTEMEX.UI;
 using GARTEMEX.Common;
 using GARTEMEX.Download;
-using GARTEMEX.SiyiGimbalCam;
 
 namespace GARTEMEX
 {

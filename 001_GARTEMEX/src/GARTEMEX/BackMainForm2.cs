@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using GARTEMEX.UI.KControls;
-using AForge.Video.DirectShow;
 using GARTEMEX.Common;
 using GMap.NET;
 using GMap.NET.MapProviders;
@@ -9,18 +8,8 @@ using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using System.Collections.Concurrent;
 using System.Net.Sockets;
-using GARTEMEX.UI.KControls.Panda;
-using AForge.Controls;
-using GARTEMEX.Common.Utils;
-using GeoUtility.GeoSystem;
 using System.Net.NetworkInformation;
 using FYLink;
-using GARTEMEX.Communication;
-using GARTEMEX.Common.Serialize;
-using GARTEMEX.Common.MapControl;
-using GARTEMEX.Common.Shp;
-using GARTEMEX.Common.Shp2;
-using GARTEMEX.Common.MapSourceFactory;
 using GARTEMEX.UI.KControls.WTabControl;
 
 
