@@ -167,7 +167,7 @@ namespace GARTEMEX
 			// Only the control's Name changes to the emergency-stop name. The field name and its
 			// click handler stay the same.
 			btn紧急开伞.Name = "btn紧急停机";
-			gMapControl.TextEmergencyUmbrella = LanguageHelper.GetText("T509", Global.CurrentLanguage.Logogram, "紧急停机X3", null);
+			gMapControl.TextEmergencyUmbrella = LanguageHelper.GetText("T509", Global.CurrentLanguage.Logogram, "紧急停机X3");
 
 			txt设置盘旋半径.K_Value = 150;
 			txt设置目标速度.K_Value = 75;
@@ -447,16 +447,16 @@ namespace GARTEMEX
 					{
 						if (firmwareUpgradeSucess)//固件升级成功
 						{
-							str = LanguageHelper.GetText("T078", Global.CurrentLanguage.Logogram, "固件升级成功，请重启软件继续使用！", null);
+							str = LanguageHelper.GetText("T078", Global.CurrentLanguage.Logogram, "固件升级成功，请重启软件继续使用！");
 						}
 						else//固件升级失败
 						{
-							str = LanguageHelper.GetText("T969", Global.CurrentLanguage.Logogram, "固件升级失败，请重启软件？", null);
+							str = LanguageHelper.GetText("T969", Global.CurrentLanguage.Logogram, "固件升级失败，请重启软件？");
 						}
 					}
 					else
 					{
-						str = LanguageHelper.GetText("T032", Global.CurrentLanguage.Logogram, "确定退出程序吗？", null);
+						str = LanguageHelper.GetText("T032", Global.CurrentLanguage.Logogram, "确定退出程序吗？");
 					}
 
 					if (PublicMothod.KShowMsg("", str, KDialogIcons.Info, true) == DialogResult.OK)

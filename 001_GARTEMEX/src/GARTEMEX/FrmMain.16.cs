@@ -18,6 +18,7 @@ using GARTEMEX.Model.IPC;
 using FYGRPC.Model;
 using GARTEMEX.UI.Windows;
 using MissionData = FYGRPC.Model.MissionData;
+using WTabControl = GARTEMEX.UI.KControls.WTabControl;
 
 namespace GARTEMEX
 {

@@ -30,6 +30,7 @@ using GARTEMEX.CAS;
 using System.Web.Script.Serialization;
 using GARTEMEX.UI.KControls.KPanels;
 using GARTEMEX.Command.DataCache;
+using WTabControl = GARTEMEX.UI.KControls.WTabControl;
 
 namespace GARTEMEX
 {

@@ -677,7 +677,7 @@ namespace GARTEMEX
                     if (len1 > 0 && _AnalysisSPData.BufferCache != null)
                     {
                         _getFirstByteFromSerialPort = true;
-                        lock (this.AnalysisSPDataBufferCachelocker)
+                        lock (AnalysisSPDataBufferCachelocker)
                         {
                             byte[] byte1 = new byte[len1];
                             SPManage.KSerialPort.Read(byte1, 0, len1);

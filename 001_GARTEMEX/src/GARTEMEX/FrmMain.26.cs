@@ -159,15 +159,15 @@ namespace GARTEMEX
         /// <summary>
         /// 检测飞行速度和气压高度
         /// </summary>
-        public bool CheckSpeedAndAirPressureHeight(bool showHit = true)
+        public bool CheckSpeedAndAirPressureHeight(bool isToast = true)
         {
             #region 检测是否解锁飞行指令
 
             // A VTOLLandedState of 2 is treated the same as armed: the action is refused. With
-            // showHit false the method only returns the result, with no dialog.
+            // isToast false the method only returns the result, with no dialog.
             if (fyLinkData.VTOLLandedState == 2)
             {
-                if (showHit)
+                if (isToast)
                 {
                     string msg = LanguageHelper.GetText("T021", Global.CurrentLanguage.Logogram, "飞机正处于飞行解锁状态，无法执行此操作。");
                     PublicMothod.KShowMsg("", msg, KDialogIcons.Info, false);
@@ -182,7 +182,7 @@ namespace GARTEMEX
             // blocks the action.
             if (fyLinkData.isArm)
             {
-                if (showHit)
+                if (isToast)
                 {
                     string msg = LanguageHelper.GetText("T021", Global.CurrentLanguage.Logogram, "飞机正处于飞行解锁状态，无法执行此操作。");
                     PublicMothod.KShowMsg("", msg, KDialogIcons.Info, false);

@@ -51,6 +51,7 @@ using System.Web.UI.HtmlControls;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.Linq;
+using WTabControl = GARTEMEX.UI.KControls.WTabControl;
 
 namespace GARTEMEX
 {
@@ -66,7 +67,7 @@ namespace GARTEMEX
             try
             {
                 //创建测区数量限制
-                if (this.wcbo选择测区.K_Items != null && !this.FYMode.Contains("PANDA3") && this.wcbo选择测区.K_Items.Count >= 1)
+                if (this.wcbo选择测区.K_Items != null && !FYMode.Contains("PANDA3") && this.wcbo选择测区.K_Items.Count >= 1)
                 {
                     // Unless the mode contains "PANDA3", only one block may exist, so a second add
                     // is refused here before any dialog opens.

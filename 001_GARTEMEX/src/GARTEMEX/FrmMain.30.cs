@@ -32,6 +32,7 @@ using GARTEMEX.UI.Civc;
 using GARTEMEX.UI.UAV;
 using System.ServiceModel;
 using System.Net.NetworkInformation;
+using WTabControl = GARTEMEX.UI.KControls.WTabControl;
 namespace GARTEMEX
 {
     public partial class FrmMain : KFrmBase

@@ -745,12 +745,12 @@ namespace GARTEMEX
         /// </summary>
         /// <param name="param_id">MPC_ACCEPT_RADIUS 参数名称</param>
         /// <param name="value">可接受误差 值</param>
-        /// <param name="_isInt">是否保留为整型：定位模式无需保留整数位。</param>
-        public void SetParamValue(string param_id, double value, string hitNumber, bool _isInt = false)
+        /// <param name="isInt">是否保留为整型：定位模式无需保留整数位。</param>
+        public void SetParamValue(string param_id, double value, string hitNumber, bool isInt = false)
         {
             // Stores the int/float choice in a field for the timer callback, so a new call
             // overwrites it for any send still pending.
-            isInt = _isInt;
+            this.isInt = isInt;
             bool SendSuccess = false;
             if (SPManage.KSerialPort == null || !SPManage.KSerialPort.IsOpen)
             {

@@ -22,6 +22,7 @@ using FYLink;
 using GMap.NET;
 using GMap.Utilities;
 using File = System.IO.File;
+using WTabControl = GARTEMEX.UI.KControls.WTabControl;
 
 #endregion
 
@@ -54,7 +55,7 @@ namespace GARTEMEX
             }
             // The firmware parameter names depend on FYMode. FY_M uses BATT_AMP_PERVLT and
             // BATT_VOLT_MULT. Every other mode uses BAT_A_PER_V and BAT_V_DIV.
-            if (this.FYMode.Equals("FY_M"))
+            if (FYMode.Equals("FY_M"))
             {
                 if (this.isCellVoltageA)
                 {
@@ -758,7 +759,7 @@ namespace GARTEMEX
                     if (resultCreateLog != "")
                     {
                         this.SPConnnect(null, "");
-                        if (this.FYMode.Equals("FY_M"))
+                        if (FYMode.Equals("FY_M"))
                         {
                             // Any earlier login thread is aborted and joined before a new one is
                             // started, so only one poll loop runs at a time.
@@ -790,7 +791,7 @@ namespace GARTEMEX
                     {
                         TrackLogHelper.getInstance().closeCurLog();
                         this.SerialPortClose();
-                        if (this.FYMode.Equals("FY_M"))
+                        if (FYMode.Equals("FY_M"))
                         {
                             PrireTroHttpresult = null;
                             if (thLogin != null)
@@ -799,7 +800,7 @@ namespace GARTEMEX
                                 thLogin.Join();
                                 thLogin = null;
                             }
-                            this.getInstance().PrireTroHttpresult = null;
+                            getInstance().PrireTroHttpresult = null;
 
                         }
 

@@ -103,7 +103,7 @@ namespace GARTEMEX
             string descendHeightValue1 = this.wProgress开伞高度.K_Progress + "m\r";
             string hintStr = LanguageHelper.GetText("T1328", Global.CurrentLanguage.Logogram, "请确保降落路径安全");
             string message = "";
-            if (this.FYMode.Equals("PANDA3"))
+            if (FYMode.Equals("PANDA3"))
             {
                 // Index 1 selects glide landing and any other index selects parachute landing.
                 // Only the label in the dialog differs.
@@ -118,7 +118,7 @@ namespace GARTEMEX
                     message = landMode + descendMode + descendHeight + descendHeightValue + descendHeight1 + descendHeightValue1 + hintStr;
                 }
             }
-            else if (this.FYMode.Equals("PANDA3-VT"))
+            else if (FYMode.Equals("PANDA3-VT"))
             {
                 message = descendHeightXC + descendHeightValue + descendHeightXC1 + descendHeightValue1 + hintStr;
             }
@@ -176,7 +176,7 @@ namespace GARTEMEX
 
             // The ground check based on speed and baro height blocks return home only for FY_M.
             // Other airframes rely on the VTOLLandedState check below.
-            if (CheckSpeedAndAirPressureHeight(false) && this.FYMode.Equals("FY_M"))
+            if (CheckSpeedAndAirPressureHeight(false) && FYMode.Equals("FY_M"))
             {
                 string airPlaneIsOnTheGroundHintStr = LanguageHelper.GetText("T075", Global.CurrentLanguage.Logogram, "飞机处于地面状态，无法执行此操作");
                 PublicMothod.KShowMsg("", airPlaneIsOnTheGroundHintStr, KDialogIcons.Info, false);
@@ -197,7 +197,7 @@ namespace GARTEMEX
                 return;
             }
 
-            if (this.FYMode.Equals("FY_M"))
+            if (FYMode.Equals("FY_M"))
             {
                 string isAutoGoHome = LanguageHelper.GetText("T1324", Global.CurrentLanguage.Logogram, "是否自动返航？");
                 string goHomeHeight = LanguageHelper.GetText("T1335", Global.CurrentLanguage.Logogram, "返航高度：");
@@ -310,7 +310,7 @@ namespace GARTEMEX
                 if (homeMaker != null && !isDoWorkHome)
                 {
                     // For FY_M the home marker is kept even when stale.
-                    if (this.FYMode.Equals("FY_M"))
+                    if (FYMode.Equals("FY_M"))
                     {
 
                     }
@@ -394,7 +394,7 @@ namespace GARTEMEX
                 if (isDownloadParametersMode || upLoadParametersMode) return;
                 // This runs once per 60 second tick and only while the serial port is open.
                 getAllParms(10);
-                if (this.FYMode.Equals("FY_M"))
+                if (FYMode.Equals("FY_M"))
                 {
                 }
             }
@@ -523,7 +523,7 @@ namespace GARTEMEX
             // For FY_M the result of the first send is not stored, so isSend stays false. The
             // retry branch below always runs for FY_M, and the confirmation loop is entered only
             // if the non-FY_M path set isSend.
-            if (this.FYMode.Equals("FY_M"))
+            if (FYMode.Equals("FY_M"))
             {
                 SendFYLinkData(fyLinkData.FY_M_AutoFly_unlock_generatePacket(MAVLINK_MSG_ID.SET_MODE, fyLinkData.SET_MODE(fyLinkData.HOLD_MODE)));
             }
@@ -535,7 +535,7 @@ namespace GARTEMEX
 
             if (isSend is false)
             {
-                if (this.FYMode.Equals("FY_M"))
+                if (FYMode.Equals("FY_M"))
                 {
 
                     SendFYLinkData(fyLinkData.FY_M_AutoFly_generatePacket_Mode(MAVLINK_MSG_ID.SET_MODE, fyLinkData.SET_MODE(fyLinkData.HOLD_MODE)));
@@ -563,7 +563,7 @@ namespace GARTEMEX
                         isMode = true;
                         break;
                     }
-                    if (this.FYMode.Equals("FY_M"))
+                    if (FYMode.Equals("FY_M"))
                     {
                         SendFYLinkData(fyLinkData.FY_M_AutoFly_generatePacket_Mode(MAVLINK_MSG_ID.SET_MODE, fyLinkData.SET_MODE(fyLinkData.HOLD_MODE)));
                         SendFYLinkData(fyLinkData.FY_M_AutoFly_unlock_generatePacket(MAVLINK_MSG_ID.SET_MODE, fyLinkData.SET_MODE(fyLinkData.HOLD_MODE)));
@@ -790,7 +790,7 @@ namespace GARTEMEX
                 {
                     Change自动起飞(true);
                     ShowCommondHint(false, "T885");
-                    if (this.FYMode.Equals("FY_M"))
+                    if (FYMode.Equals("FY_M"))
                     {
                         SendFYLinkData(fyLinkData.FY_M_Hover_GenerateMAVLinkPacket50(MAVLINK_MSG_ID.SET_MODE, fyLinkData.SET_MODE(fyLinkData.HOLD_MODE)));
                     }
@@ -830,7 +830,7 @@ namespace GARTEMEX
         private void sendHoldMode()
         {
             sendHoldModeCheckTimes = 0;
-            if (this.FYMode.Equals("FY_M"))
+            if (FYMode.Equals("FY_M"))
             {
                 SendFYLinkData(fyLinkData.FY_M_Hover_GenerateMAVLinkPacket50(MAVLINK_MSG_ID.SET_MODE, fyLinkData.SET_MODE(fyLinkData.HOLD_MODE)));
             }
@@ -842,14 +842,14 @@ namespace GARTEMEX
 
             // For 51AP only the single hold packet is sent, with no check timer and no auto
             // takeoff.
-            if (this.FYMode.Equals("51AP"))
+            if (FYMode.Equals("51AP"))
             {
 
             }
             else
             {
                 sendHoldModeCheck?.Dispose();
-                if (this.FYMode.Equals("FY_M"))
+                if (FYMode.Equals("FY_M"))
                 {
                 }
                 else
@@ -888,7 +888,7 @@ namespace GARTEMEX
             }
             // For FY_M, hold counts as confirmed when the reported custom mode is 5, not
             // HOLD_MODE.
-            if (this.FYMode.Equals("FY_M") && fyLinkData.HBcustom_mode == 5)
+            if (FYMode.Equals("FY_M") && fyLinkData.HBcustom_mode == 5)
             {
                 sendHoldModeCheck?.Dispose();
                 ShowCommondHint(true, "T50801");
@@ -898,7 +898,7 @@ namespace GARTEMEX
             // Dispose.
             if (sendHoldModeCheckTimes >= 5)
             {
-                if (this.FYMode.Equals("FY_M"))
+                if (FYMode.Equals("FY_M"))
                 {
                     ShowCommondHint(false, "T50801");
                     sendHoldModeCheck?.Dispose();
@@ -910,7 +910,7 @@ namespace GARTEMEX
                 }
 
             }
-            if (this.FYMode.Equals("FY_M"))
+            if (FYMode.Equals("FY_M"))
             {
                 SendFYLinkData(fyLinkData.FY_M_Hover_GenerateMAVLinkPacket50(MAVLINK_MSG_ID.SET_MODE, fyLinkData.SET_MODE(fyLinkData.HOLD_MODE)));
             }
@@ -971,7 +971,7 @@ namespace GARTEMEX
             isCommondPoint = false;//是不是指令点
             isClickAirLineFly = true;
             fyLinkData.isAutoLand = false;
-            if (this.FYMode.Equals("FY_M"))
+            if (FYMode.Equals("FY_M"))
             {
                 SendFYLinkData(fyLinkData.FY_M_AirLineFly_GenerateMAVLinkPacket_Mode(MAVLINK_MSG_ID.COMMAND_LONG,
             fyLinkData.COMMAND_LONG((int)DataCache.KDCPhotoModel, 0, 0, 0, -1, 0, 0, 0)));

@@ -1,6 +1,3 @@
-using GARTEMEX.UI.KControls.KPanel;
-using GARTEMEX.UI.KControls.KPictureBox;
-using GARTEMEX.UI.KGCS.KRight;
 using System.Windows.Forms;
 
 namespace GARTEMEX
