@@ -1,6 +1,5 @@
 using System.IO;
 using System.Media;
-using GARTEMEX.Common.Properties;
 
 
 namespace GARTEMEX.Common
@@ -16,7 +15,7 @@ namespace GARTEMEX.Common
         /// 播放音频
         /// </summary>
         /// <param name="stream"></param>
-        public static void Play(Stream stream)
+        public static void Play(System.IO.Stream stream)
         {
             if (IsCanPlay)
             {

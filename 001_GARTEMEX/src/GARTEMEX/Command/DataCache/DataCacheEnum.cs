@@ -5,6 +5,7 @@ namespace GARTEMEX.Command.DataCache
     /// </summary>
     public enum DCFCInstallDirections:int
     {
+        UN_Inited = -1,//未读取
         /// <summary>
         /// Zero means no direction is set; 1 to 4 are the mounting directions, so a value read back
         /// outside 0 to 4 maps to no named member.
@@ -21,8 +22,9 @@ namespace GARTEMEX.Command.DataCache
     /// </summary>
     public enum DCAircraftTypes : byte
     {
+        UN_Inited = 0xFF,//未读取
         /// <summary>
-        /// Stored as a byte, so a wire value above 6 casts without error but matches no named
+        /// Stored as a byte, so a wire value from 7 to 254 casts without error but matches no named
         /// layout.
         /// </summary>
         None = 0,

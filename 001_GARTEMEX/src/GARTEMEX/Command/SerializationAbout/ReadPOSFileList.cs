@@ -1,8 +1,6 @@
 using System;
 using GARTEMEX.Common.Protocol;
 using GARTEMEX.Common.Stream;
-using GARTEMEX.Common.Channel;
-using GARTEMEX.Manager.ConManager;
 using GMap.NET;
 
 namespace GARTEMEX.Command.SerializationAbout

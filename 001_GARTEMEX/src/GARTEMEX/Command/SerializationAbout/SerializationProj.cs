@@ -1,6 +1,5 @@
 using GARTEMEX.Common.Protocol;
 using GARTEMEX.Common.Stream;
-using GARTEMEX.Common.Channel;
 using GMap.NET;
 
 using System.Xml.Serialization;
