@@ -1,7 +1,7 @@
 using GARTEMEX.Common.Stream;
 using System;
 
-namespace GARTEMEX.Controller.Protocol.Panda2
+namespace GARTEMEX.Common.Protocol
 {
     // 熊猫地面站协议
     public class Panda2Protocol : ProtocolBase

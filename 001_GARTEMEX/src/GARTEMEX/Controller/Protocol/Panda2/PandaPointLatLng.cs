@@ -1,6 +1,6 @@
 using System;
 
-namespace GARTEMEX.Controller.Protocol.Panda2
+namespace GARTEMEX.Common.Protocol
 {
     // 经纬度格式
     public class PandaPointLatLng
