@@ -1,5 +1,9 @@
+using System;
+using System.IO;
 using GARTEMEX.Command;
 using GARTEMEX.Command.SerializationAbout;
+using GARTEMEX.Common;
+using GARTEMEX.Common.Helper;
 using GARTEMEX.Common.Stream;
 using Xunit;
 
@@ -55,6 +59,81 @@ namespace GARTEMEX.Tests
 
             byte id = (byte)Panda2MsgID.SpecialControlMode;
             Assert.Equal(new byte[] { 0xA5, 0x5A, 7, id, 0, 239, 144, (byte)((7 + id + 239 + 144) % 256), 0xAA }, frame);
+        }
+
+        [Fact]
+        public void TrackLogRecordsReadBackAsTheReplayReaderReadsThem()
+        {
+            for (int b = 0; b < 256; b++)
+            {
+                Assert.Equal((byte)b, TrackLogHelper.Decryption(TrackLogHelper.Encryption((byte)b)));
+                Assert.Equal((byte)b, TrackLogHelper.Encryption(TrackLogHelper.Decryption((byte)b)));
+            }
+
+            string dir = Path.Combine(Path.GetTempPath(), "glog-" + Guid.NewGuid().ToString("N"));
+            byte[] frame = { 0xA6, 3, 0, 0, 7, 1, 1, 30, 0, 0, 9, 8, 7, 0x12, 0x34 };
+            string path = TrackLogHelper.getInstance().CreateNewFYLinkLog(dir);
+            byte[] time = BitConverter.GetBytes((DateTime.Now - TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1))).Ticks / 10);
+            Array.Reverse(time);
+            byte[] record = new byte[8 + frame.Length];
+            time.CopyTo(record, 0);
+            frame.CopyTo(record, 8);
+            TrackLogHelper.getInstance().addLog(TrackLogHelper.Encryption(record));
+            TrackLogHelper.getInstance().closeCurLog();
+
+            // FYlinkTrackReplayController.loadTrackFile: time, header and length decrypted one by one,
+            // then the whole frame again from its header as one block.
+            using (var stream = new BufferedStream(File.OpenRead(path)))
+            {
+                stream.Read(time, 0, 8);
+                time = TrackLogHelper.Decryption(time);
+                Array.Reverse(time);
+                DateTime when = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)).AddTicks(BitConverter.ToInt64(time, 0) * 10);
+                Assert.True(Math.Abs((DateTime.Now - when).TotalMinutes) < 1);
+
+                Assert.Equal(0xA6, TrackLogHelper.Decryption((byte)stream.ReadByte()));
+                int length = TrackLogHelper.Decryption((byte)stream.ReadByte()) + 9 + 1 + 2;
+                stream.Position -= 2;
+                byte[] read = new byte[length];
+                Assert.Equal(length, stream.Read(read, 0, length));
+                Assert.Equal(frame, TrackLogHelper.Decryption(read));
+                Assert.Equal(-1, stream.ReadByte());
+            }
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void IniSettingsAreWrittenAndReadBack()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "Config.ini");
+            Assert.Equal("none", INIHelper.ReadString(path, "LastData", "ProjectName", "none"));
+            Assert.True(INIHelper.WriteString(path, "LastData", "ProjectName", "Project"));
+            Assert.True(INIHelper.WriteString(path, "LandPos", "Distance", "120"));
+            Assert.True(INIHelper.WriteString(path, "lastdata", "AutopilotModel", "FY_M"));
+            Assert.True(INIHelper.WriteString(path, "LastData", "projectname", @"C:\work"));
+
+            Assert.Equal(@"C:\work", INIHelper.ReadString(path, "LastData", "ProjectName", ""));
+            Assert.Equal("FY_M", INIHelper.ReadString(path, "LastData", "AutopilotModel", ""));
+            Assert.Equal(120, INIHelper.ReadDouble(path, "LandPos", "Distance", 100));
+            Assert.Equal(100, INIHelper.ReadDouble(path, "LandPos", "Missing", 100));
+            Assert.Equal(new[] { "[LastData]", "ProjectName=C:\\work", "AutopilotModel=FY_M", "[LandPos]", "Distance=120" }, File.ReadAllLines(path));
+        }
+
+        [Fact]
+        public void ShippedSettingsFilesHoldTheNodesTheProgramReads()
+        {
+            Func<string, string> shipped = p => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", Path.GetFileName(p));
+            Assert.Equal("PANDA3", INIHelper.ReadString(shipped(Globals.ConfigPath), "LastData", "AutopilotModel", ""));
+            Assert.Equal(ConfigHelper.StrBattery, System.Xml.Linq.XElement.Load(shipped(ConfigHelper.ConfigPathBattery)).Name.LocalName);
+            Assert.Equal("25.2", XMLHelper.QueryElementValue(shipped(ConfigHelper.ConfigPathBattery), ConfigHelper.StrBattery, ConfigHelper.StrFullVoltage));
+            Assert.Equal("T", XMLHelper.QueryElementValue(shipped(ConfigHelper.ConfigPathOther), "GCS", ConfigHelper.StrIsOpenTOGuide));
+
+            string copy = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            File.Copy(shipped(ConfigHelper.ConfigPathOther), copy);
+            Assert.True(XMLHelper.UpdateElementValue(copy, "GCS", ConfigHelper.StrMapButton, "3"));
+            Assert.Equal("3", XMLHelper.QueryElementValue(copy, "GCS", ConfigHelper.StrMapButton));
+            Assert.Equal("0", XMLHelper.QueryElementValue(copy, "GCS", ConfigHelper.StrLanguage));
+            File.Delete(copy);
         }
     }
 

@@ -5,8 +5,8 @@ using System.Text;
 namespace GARTEMEX.Common
 {
     /// <summary>
-    /// 飞行轨迹日志（.glog）：每条记录为 8 字节时间（1970-01-01 UTC 起的微秒数，高字节在前）加一帧原始数据，
-    /// 所有字节逐个经过 Encryption。同名 .txt 记录操作和飞控提示文本。
+    /// 飞行轨迹日志（.glog）：每条记录为 8 字节时间（1970-01-01 起的微秒数，高字节在前）加一帧原始数据，
+    /// 所有字节逐个经过 Encryption（与位置无关，回放时可逐字节或整块 Decryption）。同名 .txt 记录操作和飞控提示文本。
     /// </summary>
     public class TrackLogHelper
     {
@@ -77,22 +77,14 @@ namespace GARTEMEX.Common
         }
 
         /// <summary>
-        /// 记录一帧收到的数据
+        /// 写入一条已编码的轨迹记录（时间加一帧数据，已逐字节 Encryption，见 FYLinkData.TrackLogRecord）
         /// </summary>
-        public void addLog(byte[] packet)
+        public void addLog(byte[] record)
         {
-            if (packet == null || packet.Length == 0) return;
+            if (record == null || record.Length == 0) return;
             lock (_locker)
             {
                 if (_trackStream == null) return;
-                long microseconds = (DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).Ticks / 10;
-                byte[] record = new byte[8 + packet.Length];
-                for (int i = 0; i < 8; i++)
-                {
-                    record[i] = (byte)(microseconds >> (8 * (7 - i)));
-                }
-                Buffer.BlockCopy(packet, 0, record, 8, packet.Length);
-                record = Encryption(record);
                 _trackStream.Write(record, 0, record.Length);
                 _trackStream.Flush();
             }

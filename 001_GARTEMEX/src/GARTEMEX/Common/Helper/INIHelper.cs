@@ -58,7 +58,8 @@ namespace GARTEMEX.Common.Helper
                     int index = FindKey(lines.ToArray(), section, key);
                     if (index >= 0)
                     {
-                        lines[index] = newLine;
+                        // 保留原有键名的写法
+                        lines[index] = lines[index].Substring(0, lines[index].IndexOf('=')).Trim() + "=" + (value ?? "");
                     }
                     else
                     {
