@@ -22,7 +22,7 @@ using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Timer = System.Timers.Timer;
-using static FYLink;
+using FYLink; using static FYLink.FYlinkUtil;
 
 namespace GARTEMEX
 {
@@ -682,7 +682,7 @@ namespace GARTEMEX
         public bool CRC(FYLinkMessage message)
         {
             uint msgid = message.msgid;
-            message_info info = FYlinkUtil.GetMessageInfo(FYLink.MAVLINK_MESSAGE_INFOS, msgid);
+            message_info info = FYlinkUtil.GetMessageInfo(MAVLINK_MESSAGE_INFOS, msgid);
 
             int signlength = message.sig != null ? MAVLINK_SIGNATURE_BLOCK_LEN : 0;
             // calculate the checksum
