@@ -1,7 +1,5 @@
 using GARTEMEX.Common;
 using GARTEMEX.Common.Protocol;
-using GARTEMEX.Model;
-using GARTEMEX.Model.Parse;
 using FYLink;
 using GMap.NET;
 using GMap.NET.WindowsForms.Markers;
