@@ -4,7 +4,6 @@ using GMap.NET.WindowsForms.Markers;
 using GARTEMEX;
 using GARTEMEX.Utilities;
 using GARTEMEX.Controller;
-using GARTEMEX.Controller.Model.kmlModel;
 using KmlParse.SharpKml;
 using KmlParse.SharpKmz;
 using System;

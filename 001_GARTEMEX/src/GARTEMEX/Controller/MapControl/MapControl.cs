@@ -91,6 +91,21 @@ namespace GARTEMEX.Controller.MapControl
         [Category("KT"), Description("是否选择测距")]
         public bool K_IsSel测距 { get => _isSel测距; set { _isSel测距 = value; } }
 
+        // The position under the mouse, shown at the bottom left of the map.
+        GMap.NET.PointLatLng _mousePosition = GMap.NET.PointLatLng.Empty;
+        Color _colorCoordinateValue = Color.White;
+        Font _fontCoordinateValue = new Font("微软雅黑", 11F);
+        [Category("KT"), Description("坐标值颜色")]
+        public Color K_ColorCoordinateValue { get => _colorCoordinateValue; set { _colorCoordinateValue = value; Invalidate(); } }
+        [Category("KT"), Description("坐标值字体")]
+        public Font K_FontCoordinateValue { get => _fontCoordinateValue; set { _fontCoordinateValue = value; Invalidate(); } }
+        /// <summary>
+        /// Turns a map position into the one shown, such as taking off the map's datum offset;
+        /// null shows the map position.
+        /// </summary>
+        [Browsable(false)]
+        public Func<GMap.NET.PointLatLng, GMap.NET.PointLatLng> CheckPointLatLng { get; set; }
+
         /// <summary>
         /// 判断鼠标是否滑过控件区域（控制地图拖动）
         /// </summary>
@@ -351,6 +366,18 @@ namespace GARTEMEX.Controller.MapControl
         {
             base.OnPaint(e);
             DrawTools(e);
+            DrawCoordinateValue(e.Graphics);
+        }
+
+        private void DrawCoordinateValue(Graphics g)
+        {
+            if (_mousePosition.IsEmpty)
+                return;
+            GMap.NET.PointLatLng shown = CheckPointLatLng != null ? CheckPointLatLng(_mousePosition) : _mousePosition;
+            string text = shown.Lat.ToString("F7") + ", " + shown.Lng.ToString("F7");
+            SizeF size = g.MeasureString(text, _fontCoordinateValue);
+            using (Brush brush = new SolidBrush(_colorCoordinateValue))
+                g.DrawString(text, _fontCoordinateValue, brush, 10, Height - size.Height - 10);
         }
 
         private void DrawTools(PaintEventArgs e)
@@ -665,6 +692,8 @@ namespace GARTEMEX.Controller.MapControl
             else
             {
                 base.OnMouseMove(e);
+                _mousePosition = FromLocalToLatLng(e.X, e.Y);
+                Invalidate();
                 Point mouse = e.Location;
                 // The controls-area flag is true while the pointer is over either toolbar. Leaving
                 // both toolbars also cancels any pending tooltip.

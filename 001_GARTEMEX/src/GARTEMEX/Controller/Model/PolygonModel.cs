@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using GARTEMEX.Controller.MapControl;
-using adsb;
+using GARTEMEX.Controller.Model.adsb;
 using System.Drawing;
 using System.Diagnostics;
 using System.Globalization;

@@ -1,7 +1,6 @@
 using GMap.Math;
 using GMap.NET;
 using GMap.Utilities;
-using Ionic.Zlib;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
@@ -11,7 +10,6 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Ionic.Zip;
 
 namespace GMap.Controller.Common
 {

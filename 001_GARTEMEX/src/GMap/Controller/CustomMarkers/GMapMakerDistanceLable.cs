@@ -9,6 +9,8 @@ using System.Windows.Forms;
 
 namespace GMap.Controller.CustomMarkers
 {
+    using Math = System.Math;
+
     /// <summary>
     /// White boxed text placed to the right of its point and centred on it vertically.
     /// </summary>

@@ -12,6 +12,8 @@ using GMap.Controller.CustomPolygons;
 
 namespace GMap.Controller.CustomMarkers
 {
+    using Math = System.Math;
+
     /// <summary>
     /// Round 16 px handle. Dragging moves it with a pixel offset so it is drawn centred on the
     /// cursor.

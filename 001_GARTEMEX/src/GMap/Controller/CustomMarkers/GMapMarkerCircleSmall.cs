@@ -12,6 +12,8 @@ using GMap.Controller.CustomPolygons;
 
 namespace GMap.Controller.CustomMarkers
 {
+    using Math = System.Math;
+
     /// <summary>
     /// Round 16 px rotation handle for a polygon. Dragging it rotates the parent rectangle.
     /// </summary>

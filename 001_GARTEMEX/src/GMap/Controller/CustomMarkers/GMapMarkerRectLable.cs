@@ -9,6 +9,8 @@ using GMap.Controller.CustomPolygons;
 
 namespace GMap.Controller.CustomMarkers
 {
+    using Math = System.Math;
+
     /// <summary>
     /// Multi-line rectangle label showing side lengths, area in km², angle and coordinates.
     /// </summary>

@@ -11,6 +11,8 @@ using System.Windows.Forms;
 
 namespace GMap.Controller.CustomMarkers
 {
+    using Math = System.Math;
+
     /// <summary>
     /// Circle marker dragged with the mouse. A drag that lands too close to NoAccessPoint is
     /// ignored.

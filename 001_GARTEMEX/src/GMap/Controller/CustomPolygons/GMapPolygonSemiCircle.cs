@@ -10,6 +10,8 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace GMap.Controller.CustomPolygons
 {
+    using Math = System.Math;
+
     /// <summary>
     /// GMap.NET 边界下方小型菜单
     /// </summary>

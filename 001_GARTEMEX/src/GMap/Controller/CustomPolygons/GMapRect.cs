@@ -189,6 +189,26 @@ namespace GMap.Controller.CustomPolygons
             }
         }
 
+        /// <summary>
+        /// Puts a small triangle handle on the middle of each of the four edges; Refresh keeps them there.
+        /// </summary>
+        public void Init4SmallTriangle(GMapOverlay overlay)
+        {
+            ListMarkerTriangle.Clear();
+
+            if (Points.Count == 4)
+            {
+                for (int index = 0; index < 4; index++)
+                {
+                    PointLatLng a = Points[index];
+                    PointLatLng b = Points[(index + 1) % 4];
+                    GMapMarkerTriangleSmall markerTriangle = new GMapMarkerTriangleSmall(new PointLatLng((a.Lat + b.Lat) / 2, (a.Lng + b.Lng) / 2), this, this.Stroke, this.Fill, index, RotateAngle, index);
+                    ListMarkerTriangle.Add(markerTriangle);
+                    overlay.Markers.Add(markerTriangle);
+                }
+            }
+        }
+
         public void InitLableMaker(GMapOverlay overlay, Font font)
         {
             this._lableMarker = new GMapMarkerRectLable(this._pointMiddle, this, font, Points[0], Points[1], Points[2]);

@@ -12,6 +12,8 @@ using GARTEMEX.Controller.Model;
 using GARTEMEX.Controller.Model.adsb;
 namespace GMap.Controller.Model
 {
+    using Math = System.Math;
+
   /// <summary>
   /// This class holds a clicked centre path and derives from it two parallel offset lines and their
   /// map shapes. Once the path is completed, it also builds the final waypoint sequence with guide

@@ -7,6 +7,8 @@ using System.Linq;
 
 namespace GMap.Controller.Model
 {
+    using Math = System.Math;
+
     //标尺模型
     public class GMapRouteRulerLineModel
     {

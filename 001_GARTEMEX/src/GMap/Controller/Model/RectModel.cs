@@ -6,7 +6,7 @@ using GMap.Controller.CustomPolygons;
 using System.Collections.Generic;
 using GMap.Utilities;
 using System.Drawing;
-using GARTEMEX.Controller.Common.Grid;
+using static GARTEMEX.Controller.Common.Grid;
 using GMap.Controller.Model;
 
 namespace GMap.Controller.Model

@@ -1,0 +1,13 @@
+using System;
+
+namespace GMap.Utilities
+{
+    /// <summary>
+    /// A bare waypoint position in degrees.
+    /// </summary>
+    public struct Locationwp
+    {
+        public double lat;
+        public double lng;
+    }
+}
