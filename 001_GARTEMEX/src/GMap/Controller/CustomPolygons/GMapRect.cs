@@ -12,7 +12,6 @@ using GMap.NET;
 using GMap.Math;
 using GMap.Utilities;
 using GMap.NET.WindowsForms.ToolTips;
-using System.ServiceModel.Channels;
 using System.CodeDom;
 using GMap.Controller.Common;
 using System.CodeDom.Compiler;
