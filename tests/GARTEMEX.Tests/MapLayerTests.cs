@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GARTEMEX.Controller.Common;
+using GMap.Utilities;
+using Xunit;
+
+namespace GARTEMEX.Tests
+{
+    public class MapLayerTests
+    {
+        [Fact]
+        public void UtmOfAKnownPointAndBack()
+        {
+            // On a zone's central meridian the easting is the false easting and the northing is
+            // 0.9996 times the meridian arc: 4 984 944.378 m from the equator to 45° N on WGS84.
+            PointLatLngAlt p = new PointLatLngAlt(45, 9);
+            Assert.Equal(32, p.GetUTMZone());
+            double[] en = p.ToUTM();
+            Assert.Equal(500000, en[0], 3);
+            Assert.Equal(4982950.40, en[1], 2);
+
+            foreach (PointLatLngAlt q in new[] { new PointLatLngAlt(39.9042, 116.4074), new PointLatLngAlt(-33.8688, 151.2093) })
+            {
+                int zone = q.GetUTMZone();
+                double[] xy = q.ToUTM();
+                PointLatLngAlt back = new utmpos(xy[0], xy[1], zone).ToLLA();
+                Assert.Equal(q.Lat, back.Lat, 9);
+                Assert.Equal(q.Lng, back.Lng, 9);
+            }
+            Assert.Equal(-56, new PointLatLngAlt(-33.8688, 151.2093).GetUTMZone());
+        }
+
+        [Fact]
+        public void SurveyLinesCoverABlockAtTheGivenSpacingAndAngle()
+        {
+            // A 600 m x 1000 m block laid out in UTM metres (zone 50), lanes 100 m apart.
+            const int zone = 50;
+            double e0 = 440000, n0 = 4420000;
+            List<PointLatLngAlt> block = new List<PointLatLngAlt>
+            {
+                new utmpos(e0, n0, zone).ToLLA(), new utmpos(e0 + 600, n0, zone).ToLLA(),
+                new utmpos(e0 + 600, n0 + 1000, zone).ToLLA(), new utmpos(e0, n0 + 1000, zone).ToLLA()
+            };
+
+            List<PointLatLngAlt> north = Grid.createGrid(block, 120, 100, 0, 0, 0, 0, Grid.StartPosition.BottomLeft, false, 0, 0);
+            List<double[]> xy = north.Select(p => p.ToUTM(zone)).ToList();
+            Assert.Equal(12, north.Count);
+            Assert.All(north, p => Assert.Equal(120, p.Alt));
+            for (int lane = 0; lane < 6; lane++)
+            {
+                double[] s = xy[2 * lane], e = xy[2 * lane + 1];
+                Assert.Equal("S", north[2 * lane].Tag);
+                Assert.Equal("E", north[2 * lane + 1].Tag);
+                // Centred lanes: 50 m margin on both sides, 100 m apart, the full height of the block.
+                Assert.Equal(e0 + 50 + 100 * lane, s[0], 3);
+                Assert.Equal(s[0], e[0], 3);
+                Assert.Equal(1000, Math.Abs(e[1] - s[1]), 3);
+                // Flown back and forth, starting at the bottom left.
+                Assert.Equal(lane % 2 == 0 ? n0 : n0 + 1000, s[1], 3);
+            }
+
+            // At 30° the lanes keep their bearing and their 100 m spacing, and stay in the block.
+            List<PointLatLngAlt> slanted = Grid.createGrid(block, 120, 100, 0, 30, 0, 0, Grid.StartPosition.BottomLeft, false, 0, 0);
+            xy = slanted.Select(p => p.ToUTM(zone)).ToList();
+            Assert.True(slanted.Count >= 12);
+            for (int i = 0; i + 1 < xy.Count; i += 2)
+            {
+                double bearing = Math.Atan2(xy[i + 1][0] - xy[i][0], xy[i + 1][1] - xy[i][1]) * 180 / Math.PI;
+                Assert.Equal(30, (bearing + 360) % 180, 6);
+                Assert.All(new[] { xy[i], xy[i + 1] }, c => Assert.InRange(c[0], e0 - 1e-6, e0 + 600 + 1e-6));
+                Assert.All(new[] { xy[i], xy[i + 1] }, c => Assert.InRange(c[1], n0 - 1e-6, n0 + 1000 + 1e-6));
+                if (i + 3 < xy.Count)
+                {
+                    // Distance between neighbouring lanes, across the lane direction.
+                    double across = (xy[i + 2][0] - xy[i][0]) * Math.Cos(Math.PI / 6) - (xy[i + 2][1] - xy[i][1]) * Math.Sin(Math.PI / 6);
+                    Assert.Equal(100, across, 6);
+                }
+            }
+        }
+    }
+}
