@@ -542,7 +542,7 @@ namespace GARTEMEX
                 // dialog is created, so showing an existing one again leaves the mask as it is.
                 if (_frmGyro == null || _frmGyro.IsDisposed)
                 {
-                    _frmGyro = new ChildForms.FormGyroCalibration();
+                    _frmGyro = new FormGyroCalibration();
                     MaskVisible(true);
                     _frmGyro.SetIcon(this, null);
                 }
@@ -572,7 +572,7 @@ namespace GARTEMEX
                 }
                 if (_frmLevel == null || _frmLevel.IsDisposed)
                 {
-                    _frmLevel = new ChildForms.FormLevelCalibration();
+                    _frmLevel = new FormLevelCalibration();
                     MaskVisible(true);
                     _frmLevel.SetIcon(this, null);
                 }
@@ -602,7 +602,7 @@ namespace GARTEMEX
                 // This handler opens airspeed calibration despite its generic name.
                 if (_frmAirSpeed == null || _frmAirSpeed.IsDisposed)
                 {
-                    _frmAirSpeed = new ChildForms.FormAirSpeedCalibration();
+                    _frmAirSpeed = new FormAirSpeedCalibration();
                     MaskVisible(true);
                     _frmAirSpeed.SetIcon(this, null);
                 }
@@ -631,7 +631,7 @@ namespace GARTEMEX
                 }
                 if (_frmCompass == null || _frmCompass.IsDisposed)
                 {
-                    _frmCompass = new ChildForms.FormCompassCalibration();
+                    _frmCompass = new FormCompassCalibration();
                     MaskVisible(true);
                     _frmCompass.SetIcon(this, null);
                 }
@@ -660,7 +660,7 @@ namespace GARTEMEX
                 }
                 if (_frmAccel == null || _frmAccel.IsDisposed)
                 {
-                    _frmAccel = new ChildForms.FormAccelCalibration();
+                    _frmAccel = new FormAccelCalibration();
                     MaskVisible(true);
                     _frmAccel.SetIcon(this, null);
                 }

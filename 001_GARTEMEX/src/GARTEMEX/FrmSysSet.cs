@@ -30,7 +30,6 @@ namespace GARTEMEX
         /// Owner window passed into the constructor.
         /// </summary>
         FrmMain _frmMain = null;
-        public Form _frmReading;
 
         private KTabSelectorHorizontal tabSelectorAdvancedSetup;
         private KTabControl kTabControl1;
