@@ -5,8 +5,6 @@ using GARTEMEX.Common.Helper;
 using GARTEMEX.Properties;
 using GARTEMEX.UI;
 using GARTEMEX.UI.KControls;
-using GARTEMEX.Helper;
-using GARTEMEX.Maps;
 
 namespace GARTEMEX
 {

@@ -6,8 +6,6 @@ using System.Drawing.Drawing2D;
 
 using GARTEMEX.Download;
 using GARTEMEX.UI.KControls;
-using GARTEMEX.UI.KCustomMessageBox;
-using GARTEMEX.UI.KRenderer;
 using GARTEMEX.UI.KForms;
 
 namespace GARTEMEX

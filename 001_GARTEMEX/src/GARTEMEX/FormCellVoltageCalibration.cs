@@ -523,8 +523,8 @@ namespace GARTEMEX
 			this.lblMsgCellVoltage1 = new Label();
 			this.lblMsgCellVoltage3 = new Label();
 			this.lblMsgCellVoltage2 = new Label();
-			this.btnCancelCellVoltage.BeginInit();
-			this.btnOKCellVoltage.BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.btnCancelCellVoltage)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.btnOKCellVoltage)).BeginInit();
 			base.SuspendLayout();
 			this.btnCancelCellVoltage.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 			this.btnCancelCellVoltage.K_BackColor = System.Drawing.Color.FromArgb(60, 60, 60);
@@ -715,8 +715,8 @@ namespace GARTEMEX
 			base.Controls.SetChildIndex(this.lblMsgCellVoltage1, 0);
 			base.Controls.SetChildIndex(this.lblMsgCellVoltage2, 0);
 			base.Controls.SetChildIndex(this.lblMsgCellVoltage3, 0);
-			this.btnCancelCellVoltage.EndInit();
-			this.btnOKCellVoltage.EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.btnCancelCellVoltage)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.btnOKCellVoltage)).EndInit();
 			base.ResumeLayout(false);
 			base.PerformLayout();
 		}

@@ -4,8 +4,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using GARTEMEX.PortControl;
-using GARTEMEX.Tool;
 using GARTEMEX.ChildForms;
 
 namespace GARTEMEX

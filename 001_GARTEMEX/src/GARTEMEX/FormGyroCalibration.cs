@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using GARTEMEX.UI;
 using GARTEMEX.UI.KControls;
 using GARTEMEX.ChildForms;
-using GARTEMEX.UI.KHelper;
 using GARTEMEX.Common.Helper;
 
 

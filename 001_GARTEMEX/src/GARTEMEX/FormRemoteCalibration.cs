@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using GARTEMEX.Common.Helper;
 using GARTEMEX.ChildForms;
 using GARTEMEX.UI;
-using GARTEMEX.UI.Controls;
 using GARTEMEX.Common;
 using GARTEMEX.Properties;
 using System.Threading;

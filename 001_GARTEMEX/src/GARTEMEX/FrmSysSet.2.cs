@@ -4,14 +4,9 @@ using System.Windows.Forms;
 using GARTEMEX.ChildForms;
 using GARTEMEX.Command;
 using GARTEMEX.Command.DataCache;
-using GARTEMEX.Command.GlobalDef;
-using GARTEMEX.Command.GlobalVariable;
 using GARTEMEX.UI;
 using GARTEMEX.UI.KControls;
-using GARTEMEX.Utils;
 using FYLink;
-using FYLink.IO;
-using FYLink.IO.Classes;
 using GMap.NET;
 
 namespace GARTEMEX

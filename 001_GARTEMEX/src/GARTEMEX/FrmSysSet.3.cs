@@ -1,6 +1,5 @@
 using GARTEMEX.Command;
 using GARTEMEX.Command.DataCache;
-using GARTEMEX.Command.Models;
 using GARTEMEX.Common;
 using GARTEMEX.Common.Helper;
 using GARTEMEX.UI;

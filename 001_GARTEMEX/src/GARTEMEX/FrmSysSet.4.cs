@@ -1,27 +1,14 @@
 using System;
 using System.Windows.Forms;
-using GeoUtility.GeoSystem;
-using GARTEMEX.FYEnum;
-using GARTEMEX.Comm;
 using GARTEMEX.ChildForms;
 using KmlParse;
 using System.Drawing.Imaging;
-using FYLink.Model;
-using Emgu.CV;
 using System.ServiceModel;
-using AForge.Video;
-using AForge.Video.DirectShow;
 using System.Media;
-using PhotoshopFile;
-using Ionic.Zip;
 using System.Security.Cryptography;
-using GARTEMEX.FYScreen;
-using AxWMPLib;
 using System.ComponentModel;
-using GARTEMEX.Plane;
 using FYLink;
 using System.IO.Ports;
-using GARTEMEX.Sounds;
 
 namespace GARTEMEX
 {
@@ -34,7 +21,7 @@ namespace GARTEMEX
     	private void InitializeComponentPart6()
     	{
     		this.rbtn原地盘旋.K_BackColorNoCheckSmallCircle = System.Drawing.Color.FromArgb(160, 176, 189);
-    		this.rbtn原地盘旋.K_DistanceTextAndIcon = 5U;
+    		this.rbtn原地盘旋.K_DistanceTextAndIcon = 5;
     		this.rbtn原地盘旋.Location = new System.Drawing.Point(166, 36);
     		this.rbtn原地盘旋.Name = "rbtn原地盘旋";
     		this.rbtn原地盘旋.Size = new System.Drawing.Size(83, 24);
@@ -51,7 +38,7 @@ namespace GARTEMEX
     		this.rbtn指点飞行.K_BackColorNoCheckBigCircle = System.Drawing.Color.FromArgb(224, 224, 224);
     		this.rbtn指点飞行.K_BackColorNoCheckBigCircleMove = System.Drawing.Color.FromArgb(192, 255, 192);
     		this.rbtn指点飞行.K_BackColorNoCheckSmallCircle = System.Drawing.Color.FromArgb(160, 176, 189);
-    		this.rbtn指点飞行.K_DistanceTextAndIcon = 5U;
+    		this.rbtn指点飞行.K_DistanceTextAndIcon = 5;
     		this.rbtn指点飞行.Location = new System.Drawing.Point(306, 36);
     		this.rbtn指点飞行.Name = "rbtn指点飞行";
     		this.rbtn指点飞行.Size = new System.Drawing.Size(83, 24);
@@ -69,7 +56,7 @@ namespace GARTEMEX
     		this.rbtn航线飞行.K_BackColorNoCheckBigCircle = System.Drawing.Color.FromArgb(224, 224, 224);
     		this.rbtn航线飞行.K_BackColorNoCheckBigCircleMove = System.Drawing.Color.FromArgb(192, 255, 192);
     		this.rbtn航线飞行.K_BackColorNoCheckSmallCircle = System.Drawing.Color.FromArgb(160, 176, 189);
-    		this.rbtn航线飞行.K_DistanceTextAndIcon = 5U;
+    		this.rbtn航线飞行.K_DistanceTextAndIcon = 5;
     		this.rbtn航线飞行.Location = new System.Drawing.Point(26, 36);
     		this.rbtn航线飞行.Name = "rbtn航线飞行";
     		this.rbtn航线飞行.Size = new System.Drawing.Size(83, 24);
@@ -146,7 +133,7 @@ namespace GARTEMEX
     		this.kComboBox11.K_IsCanDropdown = true;
     		this.kComboBox11.K_IsCanEdit = false;
     		this.kComboBox11.K_IsDropdown = true;
-    		this.kComboBox11.K_Padding = 1U;
+    		this.kComboBox11.K_Padding = 1;
     		this.kComboBox11.K_SelectidIndex = -1;
     		this.kComboBox11.K_Text = "";
     		this.kComboBox11.K_WidthTextBox = 151;
@@ -391,7 +378,7 @@ namespace GARTEMEX
     		this.kComboBox13.K_IsCanDropdown = true;
     		this.kComboBox13.K_IsCanEdit = false;
     		this.kComboBox13.K_IsDropdown = true;
-    		this.kComboBox13.K_Padding = 1U;
+    		this.kComboBox13.K_Padding = 1;
     		this.kComboBox13.K_SelectidIndex = -1;
     		this.kComboBox13.K_Text = "";
     		this.kComboBox13.K_WidthTextBox = 119;
@@ -412,7 +399,7 @@ namespace GARTEMEX
     		this.kComboBox12.K_IsCanDropdown = true;
     		this.kComboBox12.K_IsCanEdit = false;
     		this.kComboBox12.K_IsDropdown = true;
-    		this.kComboBox12.K_Padding = 1U;
+    		this.kComboBox12.K_Padding = 1;
     		this.kComboBox12.K_SelectidIndex = -1;
     		this.kComboBox12.K_Text = "";
     		this.kComboBox12.K_WidthTextBox = 119;

@@ -1,21 +1,11 @@
 using GARTEMEX.Common.Helper;
-using GARTEMEX.Common.PIE;
-using GARTEMEX.CSUtility;
 using GARTEMEX.Download;
 
-using GARTEMEX.FlightParameters;
-using GARTEMEX.LanMaoTunnel.Manage;
-using GARTEMEX.Lines;
-using GARTEMEX.Manage;
 
-using GARTEMEX.Threads;
-using GARTEMEX.Times;
 using GARTEMEX.UI;
 using GARTEMEX.UI.KControls;
 using GARTEMEX.UI.KControls.KTextBoxs;
 
-using GARTEMEX.Vector;
-using GARTEMEX.Voices;
 using Microsoft.Win32;
 using System.ComponentModel;
 using System.IO.Ports;

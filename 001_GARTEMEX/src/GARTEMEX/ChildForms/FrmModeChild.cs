@@ -10,7 +10,6 @@ namespace GARTEMEX.ChildForms
     {
 
         private FrmMain _frmMain;
-        private FYLink _fyLink;
         private string _oldMode;
         private string _newMode;
         /// <summary>

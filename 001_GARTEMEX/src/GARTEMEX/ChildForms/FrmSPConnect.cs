@@ -1,7 +1,6 @@
 using GARTEMEX.Command;
 using GARTEMEX.Common;
 using GARTEMEX.Common.Helper;
-using GARTEMEX.Model;
 using GARTEMEX.UI;
 using GARTEMEX.UI.KControls;
 using GARTEMEX.UI.KControls.WTabControl;
