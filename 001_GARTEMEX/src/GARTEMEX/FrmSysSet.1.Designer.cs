@@ -391,6 +391,8 @@ namespace GARTEMEX
             // 
             this.tabSelectorAdvancedSetup.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
+            this.tabSelectorAdvancedSetup.Font = new System.Drawing.Font("微软雅黑", 10.5F);
+            this.tabSelectorAdvancedSetup.KT_TabControl = this.kTabControl1;
             this.tabSelectorAdvancedSetup.Location = new System.Drawing.Point(0, 31);
             this.tabSelectorAdvancedSetup.Name = "tabSelectorAdvancedSetup";
             this.tabSelectorAdvancedSetup.Size = new System.Drawing.Size(752, 44);

@@ -213,12 +213,9 @@ namespace GARTEMEX.ChildForms
         {
             try
             {
-                StringBuilder temp = new StringBuilder(1024);
                 // Returns an empty string when the section or key is absent or the file cannot be
-                // read, because the default passed is "". Values longer than the 1024 character
-                // buffer are truncated.
-                GetPrivateProfileString(Section, key, "", temp, 1024, strFilePath);
-                return temp.ToString();
+                // read, because the default passed is "".
+                return INIHelper.ReadString(strFilePath, Section, key, "");
             }
             catch (Exception ex)
             {

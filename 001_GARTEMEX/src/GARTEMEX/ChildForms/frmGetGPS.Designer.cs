@@ -669,32 +669,20 @@ namespace GARTEMEX.ChildForms
             if (DegreeMinutes.IndexOf(".") == 4)
             {
                 //如果输入的是度分格式，DDMM.MMMM
-                DegreeMinutes = DegreeMinutes.Replace(".", "");
                 double dblDegree = Convert.ToDouble(DegreeMinutes.Substring(0, 2)); //有效数据为2位数
-                double dblMinutes = Convert.ToDouble(DegreeMinutes.Substring(2, DegreeMinutes.Length - 2));
+                double dblMinutes = double.Parse(DegreeMinutes.Substring(2), System.Globalization.CultureInfo.InvariantCulture);
 
-                String stringMinuter = Convert.ToString(dblMinutes / 60);//转换成度
-                dblMinutes = Convert.ToDouble(stringMinuter.Substring(0, stringMinuter.Length));
-                dblMinutes = dblMinutes / 10000;
-                if (dblMinutes > 1) dblMinutes = dblMinutes / 100;
-
-                String stringRes = Convert.ToString(dblDegree + dblMinutes * 10);
+                String stringRes = Convert.ToString(dblDegree + dblMinutes / 60);//分转换成度
                 if (stringRes.Length > 11) stringRes = stringRes.Substring(0, 11);
                 Res = stringRes;
             }
             else if (DegreeMinutes.IndexOf(".") == 5)
             {
                 //如果输入的是度分格式，DDDMM.MMMM
-                DegreeMinutes = DegreeMinutes.Replace(".", "");
                 double dblDegree = Convert.ToDouble(DegreeMinutes.Substring(0, 3));
-                double dblMinutes = Convert.ToDouble(DegreeMinutes.Substring(3, DegreeMinutes.Length - 3));
+                double dblMinutes = double.Parse(DegreeMinutes.Substring(3), System.Globalization.CultureInfo.InvariantCulture);
 
-                String stringMinuter = Convert.ToString(dblMinutes / 60);//转换成度
-                dblMinutes = Convert.ToDouble(stringMinuter.Substring(0, stringMinuter.Length));
-                dblMinutes = dblMinutes / 10000;
-                if (dblMinutes > 1) dblMinutes = dblMinutes / 100;
-
-                String stringRes = Convert.ToString(dblDegree + dblMinutes * 10);
+                String stringRes = Convert.ToString(dblDegree + dblMinutes / 60);//分转换成度
                 if (stringRes.Length > 10) stringRes = stringRes.Substring(0, 10);
                 Res = stringRes;
             }
