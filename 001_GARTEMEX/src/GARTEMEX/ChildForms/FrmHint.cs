@@ -50,7 +50,7 @@ namespace GARTEMEX.ChildForms
         /// <param name="hint">提示信息</param>
         /// <param name="icon">图标</param>
         /// <param name="isCancel">是否显示取消按钮</param>
-        public DialogResult ShowDialog(string title, string hint, KDialogIcons icon, bool isCancel = true)
+        public DialogResult ShowDialog(string title, string hint, KDialogIcons icon = KDialogIcons.Info, bool isCancel = true)
         {
             // The cancel button is only ever hidden here, never shown again, so a reused instance
             // keeps a single button.
