@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using GARTEMEX.ChildForms;
 using KmlParse;
 using System.Drawing.Imaging;
-using System.ServiceModel;
 using System.Media;
 using System.Security.Cryptography;
 using System.ComponentModel;
