@@ -12,7 +12,6 @@ using GMap.NET;
 using GMap.Math;
 using GMap.Utilities;
 using GMap.NET.WindowsForms.ToolTips;
-using System.ServiceModel.Channels;
 using System.CodeDom;
 using GMap.Controller.Common;
 using System.CodeDom.Compiler;
@@ -186,6 +185,26 @@ namespace GMap.Controller.CustomPolygons
                 index++;
                 GMapMarkerSquareSmall markerCircle4 = new GMapMarkerSquareSmall(Points[index], this, this.Stroke, this.Fill, index);
                 overlay.Markers.Add(markerCircle4);
+            }
+        }
+
+        /// <summary>
+        /// Puts a small triangle handle on the middle of each of the four edges; Refresh keeps them there.
+        /// </summary>
+        public void Init4SmallTriangle(GMapOverlay overlay)
+        {
+            ListMarkerTriangle.Clear();
+
+            if (Points.Count == 4)
+            {
+                for (int index = 0; index < 4; index++)
+                {
+                    PointLatLng a = Points[index];
+                    PointLatLng b = Points[(index + 1) % 4];
+                    GMapMarkerTriangleSmall markerTriangle = new GMapMarkerTriangleSmall(new PointLatLng((a.Lat + b.Lat) / 2, (a.Lng + b.Lng) / 2), this, this.Stroke, this.Fill, index, RotateAngle, index);
+                    ListMarkerTriangle.Add(markerTriangle);
+                    overlay.Markers.Add(markerTriangle);
+                }
             }
         }
 
