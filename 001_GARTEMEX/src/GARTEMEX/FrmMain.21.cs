@@ -34,7 +34,6 @@ using Ionic.Zip;
 using BitMiracle.LibTiff.Classic;
 using GARTEMEX.UI.KForms;
 using GARTEMEX.UI;
-using GARTEMEX.Controller.Common.Grid;
 using GARTEMEX.Controller.Common.MavUtilities;
 using GARTEMEX.Controller.Common.MAVLink;
 using GARTEMEX.Common.GMapShapefiles;
@@ -723,7 +722,7 @@ namespace GARTEMEX
                 wProgress转弯缓冲距离.K_MinProgress = 120;
                 wProgress转弯缓冲距离.K_Progress = 150;
             }
-            startpos = StartPosition.BottomLeft;
+            startpos = GARTEMEX.Controller.Common.Grid.StartPosition.BottomLeft;
             _AirLineHeight = txt航线高度.K_Value;
             List<UI.KControls.WTabControl.ItemCollection> _listCbo航线起点 = new List<UI.KControls.WTabControl.ItemCollection>();
             _listCbo航线起点.Add(new UI.KControls.WTabControl.ItemCollection() { Text = "A", Value = 0 });

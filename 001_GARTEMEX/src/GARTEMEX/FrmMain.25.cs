@@ -971,10 +971,10 @@ namespace GARTEMEX
         {
             try
             {
-                // Once TimeoutUpload milliseconds pass since the upload started, the whole upload
+                // Once _millsecondsTimeoutUpload milliseconds pass since the upload started, the whole upload
                 // is dropped. The command queue is cleared, and the counters and Priority are
                 // reset to 0.
-                if (_startUploadPoint.AddMilliseconds(Settings.Default.TimeoutUpload) <= DateTime.Now)
+                if (_startUploadPoint.AddMilliseconds(_millsecondsTimeoutUpload) <= DateTime.Now)
                 {
                     timer上传航点超时检测.Enabled = false;
                     _uploadWayPointIndex = 0;

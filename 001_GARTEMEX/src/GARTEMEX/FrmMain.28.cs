@@ -7,7 +7,6 @@ using GARTEMEX.Command.FormCommand;
 using GARTEMEX.Common;
 using GARTEMEX.Controller;
 using GARTEMEX.Controller.Common;
-using GARTEMEX.Controller.Common.Grid;
 using GARTEMEX.Controller.Common.Route;
 using GARTEMEX.Controller.Common.Timer;
 using GARTEMEX.Controller.FYVideoUI;
@@ -176,14 +175,8 @@ namespace GARTEMEX
                     blockmodel.i起飞航线 = this.wcbo航线起点.K_SelectedItem.Text;
 
                     // Both overlays are added on every block add, not only the first.
-                    this.GMapOverlaysOperate(GMapOverlaysOperateTypes.Add, new GMapOverlay[]
-                    {
-                        this.overlay
-                    });
-                    this.GMapOverlaysOperate(GMapOverlaysOperateTypes.Add, new GMapOverlay[]
-                    {
-                        this.airway
-                    });
+                    this.GMapOverlaysOperate(GMapOverlaysOperateTypes.Add, this.overlay);
+                    this.GMapOverlaysOperate(GMapOverlaysOperateTypes.Add, this.airway);
 
                     // The new block becomes current before it is selected in the combo, so the
                     // selection-changed handler that setting K_SelectedItem may raise already sees
@@ -742,7 +735,7 @@ namespace GARTEMEX
                 switch (itemCollection.Text)
                 {
                     case "A":
-                        startpos = StartPosition.BottomLeft;
+                        startpos = Grid.StartPosition.BottomLeft;
                         if (_curDrawType == DrawType.DrawRectNew)
                         {
                             if (_CurrentSelected != null)
@@ -781,7 +774,7 @@ namespace GARTEMEX
                         }
                         break;
                     case "B":
-                        startpos = StartPosition.TopLeft;
+                        startpos = Grid.StartPosition.TopLeft;
                         btnA点.K_Checked = false;
                         btnC点.K_Checked = false;
                         btnD点.K_Checked = false;
@@ -822,7 +815,7 @@ namespace GARTEMEX
                     // Cases C and D have no strip branch, so a strip block only gets startpos and
                     // the stored corner updated.
                     case "C":
-                        startpos = StartPosition.TopRight;
+                        startpos = Grid.StartPosition.TopRight;
                         if (_curDrawType == DrawType.DrawRectNew)
                         {
                             if (_CurrentSelected != null)
@@ -847,7 +840,7 @@ namespace GARTEMEX
                         }
                         break;
                     case "D":
-                        startpos = StartPosition.BottomRight;
+                        startpos = Grid.StartPosition.BottomRight;
                         btnA点.K_Checked = false;
                         btnB点.K_Checked = false;
                         btnC点.K_Checked = false;

@@ -3,8 +3,10 @@ using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Timers;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using GARTEMEX.ChildForms;
 using GARTEMEX.ChildFormsNew;
 using GARTEMEX.UI;
@@ -19,6 +21,62 @@ namespace GARTEMEX
     {
         AddToCmbSerialPort = 0,
         SelectedSerialPort = 1,
+    }
+
+    /// <summary>
+    /// 功能通道切换的飞行模式（wcbo功能通道 的值，写入 RC_MAP_FLTMODE / COM_FLTMODE6）
+    /// </summary>
+    public enum FlightMode
+    {
+        Position = 2,
+        Hold = 4,
+        Return = 5,
+        Acro = 6,
+    }
+
+    /// <summary>
+    /// SerialPortManage.Cmd设置特殊模式 的模式：0xFF 取消指令
+    /// </summary>
+    public static class CMD_SPECIAL_MODE
+    {
+        public const byte Normal = 0xFF;
+    }
+
+    public static class OSHelper
+    {
+        public static bool IsWindows10()
+        {
+            return Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 10;
+        }
+    }
+
+    /// <summary>
+    /// user32 AnimateWindow where Windows has it; elsewhere no animation (returns false).
+    /// </summary>
+    public static class Win32API
+    {
+        [DllImport("user32.dll", EntryPoint = "AnimateWindow")]
+        private static extern bool AnimateWindowNative(IntPtr hWnd, int dwTime, int dwFlags);
+
+        public static bool AnimateWindow(IntPtr hWnd, int dwTime, int dwFlags)
+        {
+            return Environment.OSVersion.Platform == PlatformID.Win32NT && AnimateWindowNative(hWnd, dwTime, dwFlags);
+        }
+    }
+
+    /// <summary>
+    /// 工具箱版地面站：随系统登录自动启动（当前用户的 Run 项）
+    /// </summary>
+    public static class ToolBox
+    {
+        public static void AutoStart(bool isAuto)
+        {
+            using (RegistryKey run = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
+            {
+                if (isAuto) run.SetValue("GARTEMEX", Application.ExecutablePath);
+                else run.DeleteValue("GARTEMEX", false);
+            }
+        }
     }
 
     /// <summary>
