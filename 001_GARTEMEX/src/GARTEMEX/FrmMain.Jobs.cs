@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Timers;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using GARTEMEX.ChildForms;
 using GARTEMEX.ChildFormsNew;
 using GARTEMEX.UI;
@@ -71,7 +70,7 @@ namespace GARTEMEX
     {
         public static void AutoStart(bool isAuto)
         {
-            using (RegistryKey run = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
+            using (Microsoft.Win32.RegistryKey run = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
             {
                 if (isAuto) run.SetValue("GARTEMEX", Application.ExecutablePath);
                 else run.DeleteValue("GARTEMEX", false);

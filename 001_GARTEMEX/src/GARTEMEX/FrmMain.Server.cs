@@ -44,7 +44,7 @@ namespace GARTEMEX.Common
                 byte[] body = item.PostEncoding.GetBytes(item.Postdata);
                 request.ContentType = "application/x-www-form-urlencoded";
                 request.ContentLength = body.Length;
-                using (Stream stream = request.GetRequestStream())
+                using (System.IO.Stream stream = request.GetRequestStream())
                 {
                     stream.Write(body, 0, body.Length);
                 }
