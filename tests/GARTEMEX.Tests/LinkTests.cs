@@ -56,14 +56,30 @@ namespace GARTEMEX.Tests
             return frame;
         }
 
+        /// <summary>The receive worker's cut (FrmMain.4.cs): drop bytes before a start byte, then take len + 12 (first start byte) or len + 8.</summary>
+        static FYLinkMessage Cut(TelemetryDataBase received)
+        {
+            int start = 0;
+            while (start < received.BufferLen - 1 && received.BufferCache[start] != Header1 && received.BufferCache[start] != Header2)
+                start++;
+            received.Read(start);
+            byte head = received.BufferCache[0] == Header1 ? (byte)9 : (byte)5;
+            return new FYLinkMessage(received.Read(received.BufferCache[1] + head + 1 + 2));
+        }
+
         [Fact]
-        public void FrameOfEachLayoutIsCheckedAndParsedBack()
+        public void FrameOfEachLayoutIsSplitCheckedAndParsedBack()
         {
             var link = new FYLinkData(Header1);
+            var attitude = new mavlink_attitude_t { roll = (float)(Math.PI / 6), pitch = -(float)(Math.PI / 18) };
+            var received = new TelemetryDataBase();
+            received.Write(new byte[] { 0x00, 0x55 }, 2);
             byte[] v2 = link.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG, link.COMMAND_LONG(link.SET_HEIGHT, -1, 1, 0, float.NaN, 30.5f, 114.25f, 120));
-            // The receive worker cuts len + 12 bytes behind the first start byte.
-            Assert.Equal(v2[1] + 9 + 1 + 2, v2.Length);
-            var message = new FYLinkMessage(v2);
+            received.Write(v2, v2.Length);
+            byte[] v1 = V1Frame((uint)MAVLINK_MSG_ID.ATTITUDE, Payload(attitude));
+            received.Write(v1, v1.Length);
+
+            var message = Cut(received);
             Assert.True(message.isFYlink2);
             Assert.True(Check(message));
             Assert.Equal((uint)MAVLINK_MSG_ID.COMMAND_LONG, message.msgid);
@@ -74,12 +90,12 @@ namespace GARTEMEX.Tests
             Assert.Equal(114.25f, command.param6);
             Assert.Equal(120f, command.param7);
 
-            // A v1 frame (second start byte, len + 8 bytes) parses into the telemetry fields.
-            var attitude = new mavlink_attitude_t { roll = (float)(Math.PI / 6), pitch = -(float)(Math.PI / 18) };
-            var v1 = new FYLinkMessage(V1Frame((uint)MAVLINK_MSG_ID.ATTITUDE, Payload(attitude)));
-            Assert.False(v1.isFYlink2);
-            Assert.True(Check(v1));
-            link.ParseDataPlayBack(v1);
+            // The v1 frame behind the second start byte parses into the telemetry fields.
+            message = Cut(received);
+            Assert.Equal(0, received.BufferLen);
+            Assert.False(message.isFYlink2);
+            Assert.True(Check(message));
+            link.ParseDataPlayBack(message);
             Assert.Equal(30f, link.RollValue, 3);
             Assert.Equal(-10f, link.PitchValue, 3);
         }
