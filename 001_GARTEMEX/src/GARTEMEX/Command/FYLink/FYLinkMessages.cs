@@ -78,7 +78,7 @@ namespace FYLink
     public enum MAV_PARAM_TYPE : byte
     {
         INT8 = 2, INT32 = 6, REAL32 = 9,
-        MAV_PARAM_TYPE_INT8 = 2, MAV_PARAM_TYPE_INT32 = 6, MAV_PARAM_TYPE_REAL32 = 9,
+        MAV_PARAM_TYPE_INT8 = 2, MAV_PARAM_TYPE_REAL32 = 9,
     }
 
     /// <summary>FrmMain.3.cs reads the parameter type as MAVLink.MAV_PARAM_TYPE.REAL32.</summary>
@@ -98,8 +98,6 @@ namespace FYLink
 
     public enum MAV_FRAME : byte
     {
-        GLOBAL = 0,
-        GLOBAL_RELATIVE_ALT = 3,
         GLOBAL_INT = 5,
         GLOBAL_RELATIVE_ALT_INT = 6,
     }
