@@ -49,6 +49,22 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void WaypointPositionSurvivesThePanda2Encoding()
+        {
+            var setting = new SettingWaypoint { mWaypointNum = 3, mWaypoint = new GMap.NET.PointLatLng(-30.5125, 114.25), mHeight = 1230 };
+            IStream stream = new MyCacheStream(64);
+            setting.serialization(ref stream);
+            Assert.Equal(11, stream.Length);
+
+            var info = new WaypointInfo();
+            info.deserialization(ref stream);
+            Assert.Equal(3, info.KWaypointNum);
+            Assert.Equal(-30.5125, info.KWaypointPos.Lat, 5);
+            Assert.Equal(114.25, info.KWaypointPos.Lng, 5);
+            Assert.Equal(123, info.KHeight);
+        }
+
+        [Fact]
         public void ReturnHomeCommandIsFramedAsPanda2()
         {
             var command = new SpecialControlMode { mSpecialTask = 0, mData1 = 239, mData2 = 144 };
