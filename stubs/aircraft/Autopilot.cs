@@ -146,6 +146,7 @@ namespace AircraftSim
                 case 400: res = ArmDisarm(p1 > 0.5f, p2 == 21196); break;
                 case 22: case 84:   // takeoff
                     SetMode(ModeTakeoff, "takeoff command");
+                    takeoffDone = false;
                     if (p7 > 1 && !float.IsNaN(p7)) takeoffAlt = p7;
                     break;
                 case 20: SetMode(ModeRtl, "return command"); break;

@@ -103,12 +103,13 @@ namespace AircraftSim
         /// <summary>PX4 carries INT32 values bit for bit in the float field; FY_M (ArduPilot) sends every value as a float.</summary>
         float Wire(Param p) => !fyM && p.Type == 6 ? BitConverter.ToSingle(BitConverter.GetBytes((int)p.Value), 0) : (float)p.Value;
 
-        double FromWire(Frame f, int o, Param p)
+        /// <summary>A value set by a ground station: integers sent bit for bit (PARAM_SET_INT) show as NaN or denormal
+        /// floats and are read as integers, whatever the parameter's type; anything else is a plain float.</summary>
+        static double FromWire(Frame f, int o, Param p)
         {
             float v = f.F(o);
-            if (fyM || p.Type != 6) return v;
-            // bit patterns of small integers read as denormal or NaN floats; a sender that cast the value sends a plain float
-            return float.IsNaN(v) || Math.Abs(v) < 1e-30f ? f.I32(o) : Math.Round(v);
+            if (float.IsNaN(v) || (v != 0 && Math.Abs(v) < 1e-30f)) return f.I32(o);
+            return p.Type == 9 ? v : Math.Round(v);
         }
 
         void SendParam(int i)
