@@ -127,7 +127,7 @@ namespace AircraftSim
             mode = m;
             switch (Beh)
             {
-                case Beh.Hold: holdLat = lat; holdLon = lon; holdAlt = Math.Max(alt, homeAlt + 30); break;
+                case Beh.Hold: holdLat = lat; holdLon = lon; holdAlt = onGround ? homeAlt + 30 : alt; break;
                 case Beh.Takeoff: takeoffDone = false; takeoffAlt = fyM ? Math.Max(10, P("PILOT_TKOFF_ALT")) : P("MIS_TAKEOFF_ALT"); break;
                 case Beh.Mission: if (cur >= mission.Count) cur = 0; SendMissionCurrent(); break;
                 case Beh.Other: case Beh.Land: holdLat = lat; holdLon = lon; holdAlt = alt; break;

@@ -179,6 +179,7 @@ namespace AircraftSim
         /// <summary>Runs the current mission item: do-items at once, navigation items until reached.</summary>
         void MissionStep(double dt)
         {
+            if (fyM && cur == 0 && mission.Count > 1) NextItem();   // ArduPilot-style: item 0 holds home and is not flown
             while (cur < mission.Count && !IsNav(mission[cur]))
             {
                 var d = mission[cur];
