@@ -127,7 +127,7 @@ namespace AircraftSim
             mode = m;
             switch (Beh)
             {
-                case Beh.Hold: holdLat = lat; holdLon = lon; holdAlt = Math.Max(alt, homeAlt + 30); break;
+                case Beh.Hold: holdLat = lat; holdLon = lon; holdAlt = onGround ? homeAlt + 30 : alt; break;
                 case Beh.Takeoff: takeoffDone = false; takeoffAlt = fyM ? Math.Max(10, P("PILOT_TKOFF_ALT")) : P("MIS_TAKEOFF_ALT"); break;
                 case Beh.Mission: if (cur >= mission.Count) cur = 0; SendMissionCurrent(); break;
                 case Beh.Other: case Beh.Land: holdLat = lat; holdLon = lon; holdAlt = alt; break;
@@ -146,6 +146,7 @@ namespace AircraftSim
                 case 400: res = ArmDisarm(p1 > 0.5f, p2 == 21196); break;
                 case 22: case 84:   // takeoff
                     SetMode(ModeTakeoff, "takeoff command");
+                    takeoffDone = false;
                     if (p7 > 1 && !float.IsNaN(p7)) takeoffAlt = p7;
                     break;
                 case 20: SetMode(ModeRtl, "return command"); break;
