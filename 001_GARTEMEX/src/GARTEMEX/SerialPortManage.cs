@@ -6,33 +6,20 @@ using System.Data;
 using System.IO.Ports;
 using System.Diagnostics;
 using System.Resources;
-using System.Speech.Synthesis;
 
-using GeoUtility.GeoSystem;
-using ProjNet.CoordinateSystems;
-using System.Speech.Recognition;
 
 using GMap.NET;
 using GMap.Utilities;
-using GMap.Utilities.Controls;
 
 using GARTEMEX.UI;
-using GARTEMEX.Common.Resources;
 using GARTEMEX.Command;
 using GARTEMEX.ChildForms;
 using GARTEMEX.Common.Stream;
 using GARTEMEX.Common;
 using GARTEMEX.Common.Helper;
 using GARTEMEX.Download;
-using GARTEMEX.Plugin;
-using GARTEMEX.Firmware;
-using FYUAV.License;
 using GARTEMEX.Command.SerializationAbout;
-using BitMiracle.LibTiff.Classic;
 using GARTEMEX.Properties;
-using GARTEMEX.ProcottolModel;
-using GMap.Utilities.Geography;
-using GMap.Utilities.Mathematics;
 
 namespace GARTEMEX
 {
@@ -1092,7 +1079,7 @@ namespace GARTEMEX
             data.mSpacingDistance = distance;
             byte[] rc = SerializationCommand(data);
             string cmd = GARTEMEX.UI.LanguageHelper.GetText("T898", Global.CurrentLanguage.Logogram, "设置拍照间距");
-            AddCMDToQueue(rc, (byte)Panda2MsgID.SetPhotoSpacing, 1, cmd);
+            AddCMDToQueue(rc, (byte)Panda2MsgID.PhotoSpacing, 1, cmd);
         }
 
         public void Cmd设置拍照延迟(short ms)
@@ -1108,7 +1095,7 @@ namespace GARTEMEX
         {
 
             string cmd = GARTEMEX.UI.LanguageHelper.GetText("T896", Global.CurrentLanguage.Logogram, "设置拍照模式");
-            return AddCMDToQueue(new byte[] { mode }, (byte)Panda2MsgID.TakingPicturesMode, 1, cmd);
+            return AddCMDToQueue(new byte[] { mode }, (byte)Panda2MsgID.SetupCameraMode, 1, cmd);
         }
 
         public void Cmd记录中立值()
@@ -1246,7 +1233,7 @@ namespace GARTEMEX
             }
 
             string cmd = GARTEMEX.UI.LanguageHelper.GetText("T900", Global.CurrentLanguage.Logogram, "设置航线循环");
-            AddCMDToQueue(new byte[] { flag }, (byte)Panda2MsgID.LoopWaypointDirections, 1, cmd);
+            AddCMDToQueue(new byte[] { flag }, (byte)Panda2MsgID.RuoteLoopControl, 1, cmd);
         }
 
         ///<summary>
