@@ -524,7 +524,7 @@ namespace GARTEMEX
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this.pnl设置参数设置.AutoScroll = true;
-            this.pnl设置参数设置.AutoScrollMinSize = new System.Drawing.Size(500, 2610);
+            this.pnl设置参数设置.AutoScrollMinSize = new System.Drawing.Size(500, 2576);
             this.pnl设置参数设置.Controls.Add(this.kPanelEx返航设置);
             this.pnl设置参数设置.Controls.Add(this.kPanelEx航线设置);
             this.pnl设置参数设置.Controls.Add(this.kPanelEx围栏设置);
@@ -549,7 +549,7 @@ namespace GARTEMEX
             this.kPanelEx返航设置.Location = new System.Drawing.Point(0, 2476);
             this.kPanelEx返航设置.Name = "kPanelEx返航设置";
             this.kPanelEx返航设置.Padding = new System.Windows.Forms.Padding(17, 10, 17, 10);
-            this.kPanelEx返航设置.Size = new System.Drawing.Size(598, 134);
+            this.kPanelEx返航设置.Size = new System.Drawing.Size(598, 100);
             this.kPanelEx返航设置.TabIndex = 22;
             this.kPanelEx返航设置.Tag = "返航设置";
             // 
@@ -564,7 +564,7 @@ namespace GARTEMEX
             this.kGroupBoxEx4.K_BoundsTitle = new System.Drawing.Rectangle(12, 0, 63, 18);
             this.kGroupBoxEx4.Location = new System.Drawing.Point(17, 10);
             this.kGroupBoxEx4.Name = "kGroupBoxEx4";
-            this.kGroupBoxEx4.Size = new System.Drawing.Size(564, 114);
+            this.kGroupBoxEx4.Size = new System.Drawing.Size(564, 80);
             this.kGroupBoxEx4.TabIndex = 0;
             this.kGroupBoxEx4.TabStop = false;
             this.kGroupBoxEx4.Text = "返航设置";
