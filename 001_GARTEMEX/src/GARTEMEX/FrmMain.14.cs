@@ -12,6 +12,7 @@ using GARTEMEX.Download.WGS84;
 using GARTEMEX.Properties;
 using GARTEMEX.UI;
 using GARTEMEX.UI.KControls;
+using GARTEMEX.UI.KControls.WTabControl;
 using GARTEMEX.UI.KForms;
 using Ionic.Zip;
 using System;

@@ -22,7 +22,7 @@ using WTabControl = GARTEMEX.UI.KControls.WTabControl;
 
 namespace GARTEMEX
 {
-    public partial class FrmMain : KForms.KFrmBase
+    public partial class FrmMain : UI.KForms.KFrmBase
     {
         private void gMapControl_MouseDown(object sender, MouseEventArgs e)
         {

@@ -62,10 +62,10 @@ namespace GARTEMEX
         {
             try
             {
-                // The timeout is reached once the start time plus Settings.TimeoutDownload
+                // The timeout is reached once the start time plus _millsecondsTimeoutDownloadload
                 // milliseconds is at or before now. For example, a start at 10:00:00.000 with a
                 // 5000 ms timeout expires from 10:00:05.000 on.
-                if (_startDownloadPoint.AddMilliseconds(Properties.Settings.Default.TimeoutDownload) <= DateTime.Now)
+                if (_startDownloadPoint.AddMilliseconds(_millsecondsTimeoutDownloadload) <= DateTime.Now)
                 {
                     // The timer is stopped first so the cleanup below runs once per timeout and
                     // does not repeat on later ticks.

@@ -809,7 +809,7 @@ namespace GARTEMEX
         /// <summary>
         /// 相机型号
         /// </summary>
-        private DataCache.DCASCamera _curSeletedCamera = null;
+        private Command.DataCache.DCASCamera _curSeletedCamera = null;
 
         private double _AirLineDistance = 0;
         private double _AirLineDistanceLast = 0;
@@ -1053,7 +1053,7 @@ namespace GARTEMEX
         /// <summary>
         /// 电池类型
         /// </summary>
-        private BattaryType _BattaryType = BattaryType.AB6S16_8s;
+        private Command.DataCache.BattaryType _BattaryType = Command.DataCache.BattaryType.AB6S16_8s;
         /// <summary>
         /// 电池电量
         /// </summary>
