@@ -2,14 +2,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using FYLink;
-using FYLink.Link;
-using FYLink.Tool;
 using GARTEMEX.UI.KForms;
-using FYLink.Sql;
-using FYLink.Serialize;
 using GARTEMEX.Command;
 using GARTEMEX.Command.DataCache;
-using GARTEMEX.Command.CmdFactory;
 using GMap.NET.WindowsForms.Markers;
 using GMap.NET;
 using GMap.NET.WindowsForms;
@@ -17,7 +12,6 @@ using GMap.NET.MapProviders;
 using GMap.NET.Internals;
 using GARTEMEX.UI.KControls;
 using GARTEMEX.UI.KControls.WTabControl;
-using GARTEMEX.Command.Laws;
 
 namespace GARTEMEX
 {

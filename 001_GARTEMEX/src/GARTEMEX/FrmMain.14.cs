@@ -1,20 +1,13 @@
 using GARTEMEX.ChildForms;
 using GARTEMEX.Command;
 using GARTEMEX.Command.DataCache;
-using GARTEMEX.Command.TLog;
-using GARTEMEX.Command.TlogCls;
-using GARTEMEX.Command.TlogPlayer;
 using GARTEMEX.Common;
-using GARTEMEX.Controllers;
 using GARTEMEX.Download;
-using GARTEMEX.Download.HTTP;
-using GARTEMEX.Download.WGS84;
 using GARTEMEX.Properties;
 using GARTEMEX.UI;
 using GARTEMEX.UI.KControls;
 using GARTEMEX.UI.KControls.WTabControl;
 using GARTEMEX.UI.KForms;
-using Ionic.Zip;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -28,9 +21,6 @@ using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using ProjNet.Converters;
-using ProjNet.CoordinateSystems;
-using ProjNet.CoordinateSystems.Transformations;
 
 namespace GARTEMEX
 {

@@ -7,17 +7,10 @@ using System.Linq;
 using System.Windows.Forms;
 using GMap.NET;
 using GMap.NET.WindowsForms;
-using GARTEMEX.My;
 using GMap.NET.WindowsForms.Markers;
 using GMap.Utilities;
 using GARTEMEX.UI;
 using GARTEMEX.Common;
-using GARTEMEX.XmlDataModel.Air;
-using GARTEMEX.JsonDataModel.Air;
-using GARTEMEX.Model.IPC;
-using FYGRPC.Model;
-using GARTEMEX.UI.Windows;
-using MissionData = FYGRPC.Model.MissionData;
 using WTabControl = GARTEMEX.UI.KControls.WTabControl;
 
 namespace GARTEMEX

@@ -6,7 +6,6 @@ using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using GMap.NET.WindowsForms.ToolTips;
 using GMap.NET.MapProviders;
-using GARTEMEX.ConfigHelper;
 using System.Security.Cryptography;
 using System.Drawing.Drawing2D;
 using System.Diagnostics;
@@ -15,29 +14,19 @@ using System.Media;
 using GARTEMEX.Common;
 using GARTEMEX.UI;
 using GARTEMEX.UI.KForms;
-using GARTEMEX.Tools;
 using System.Security.Cryptography.X509Certificates;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using GARTEMEX.Tools.VersionUpdate;
 using System.Web.Script.Serialization;
 using GMap.Controller.CustomMarkers;
 using GMap.Controller.CustomPolygons;
-using GARTEMEX.Controller.Tools.Common;
 using GARTEMEX.Controller.CustomMarkers;
 using System.Drawing.Text;
-using GARTEMEX.ChildForms.ChildForms;
 using GARTEMEX.Controller.CustomPolygons;
 using GARTEMEX.Controller.Model;
 using GARTEMEX.Controller.MapControl;
 using System.Collections.Concurrent;
-using ProjNet.CoordinateSystems.Transformations;
-using ProjNet.CoordinateSystems;
-using GARTEMEX.Tools.Table;
-using GARTEMEX.Comm;
-using GARTEMEX.ConfigHelper.Json;
 using System.Linq.Expressions;
-using GARTEMEX.ChildForms.UC;
 
 namespace GARTEMEX
 {

@@ -1,14 +1,9 @@
 using GARTEMEX.ChildForms;
 using GARTEMEX.Command.DataCache;
 using GARTEMEX.Common;
-using GARTEMEX.Controller.MapControl.KML;
-using GARTEMEX.DAO;
 using GARTEMEX.Download;
-using GARTEMEX.Entities;
 using GARTEMEX.KMLParse;
-using GARTEMEX.ProgressBar;
 using GARTEMEX.UI.KForms;
-using GMap.Controller.Events;
 using GMap.Controller.Model;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;

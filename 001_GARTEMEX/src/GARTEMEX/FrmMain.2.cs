@@ -1,7 +1,5 @@
 using GARTEMEX.Common;
-using GARTEMEX.Downloader;
 using GARTEMEX.Properties;
-using GARTEMEX.UI.GMap;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
@@ -17,36 +15,19 @@ using GARTEMEX.UI;
 using System.Xml.Serialization;
 using GARTEMEX.Command;
 using FYLink;
-using GARTEMEX.FileLib;
-using BasicCP.Interface;
 using System.Diagnostics;
-using Ini;
-using GHelper;
 using GARTEMEX.ChildForms;
-using GARTEMEX.VRectangle;
-using GARTEMEX.WCFUDP;
-using GARTEMEX.Mavlink;
 using KmlParse;
-using CursorSetter = Ini.CursorSetter;
 using System.Net.Sockets;
 using System.IO.Ports;
 using System.Speech.Synthesis;
-using PPFlyLib;
 using GARTEMEX.Controller.CustomMarkers;
 using GARTEMEX.Controller;
-using GARTEMEX.Commonuse;
-using GARTEMEX.Commonuse.SerialPorts;
-using Emgu.CV;
 using Newtonsoft.Json;
-using AForge.Video.DirectShow;
-using AForge.Video;
 
 using System.ServiceModel.Description;
 using GARTEMEX.UI.KForms;
-using BasicCP.Model;
 using GARTEMEX.Command.DataCache;
-using GARTEMEX.ChildForms.Settings;
-using GARTEMEX.UI.Marker;
 namespace GARTEMEX
 {
     public partial class FrmMain : KFrmBase

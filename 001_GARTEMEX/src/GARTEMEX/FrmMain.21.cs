@@ -9,35 +9,21 @@ using GARTEMEX.Command;
 using System.Drawing.Imaging;
 using System.Threading;
 using GARTEMEX.Command.DataCache;
-using FYLog;
 using GMap.Utilities;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using System.Text.RegularExpressions;
 using GARTEMEX.Download;
 using System.Windows.Forms.VisualStyles;
-using GeoUtility.GeoSystem;
-using FYLink.Tool;
 using System.IO.Compression;
 using GARTEMEX.ChildForms;
 using GARTEMEX.Common;
-using GARTEMEX.Common.Time;
 using System.Diagnostics;
 using System.Security.Cryptography;
-using ProjNet.CoordinateSystems.Transformations;
-using ProjNet.CoordinateSystems;
 using System.Web;
-using AForge.Video.DirectShow;
 using GARTEMEX.Controller;
-using Ionic.Zlib;
-using Ionic.Zip;
-using BitMiracle.LibTiff.Classic;
 using GARTEMEX.UI.KForms;
 using GARTEMEX.UI;
-using GARTEMEX.Controller.Common.MavUtilities;
-using GARTEMEX.Controller.Common.MAVLink;
-using GARTEMEX.Common.GMapShapefiles;
-using GARTEMEX.Common.GMapKmlShapefile;
 
 
 namespace GARTEMEX

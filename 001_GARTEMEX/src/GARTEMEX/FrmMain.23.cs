@@ -2,46 +2,29 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
-using AForge.Controls;
-using AForge.Video.DirectShow;
 using GARTEMEX.Command;
 using GARTEMEX.Common;
 using GARTEMEX.Controller;
 using GARTEMEX.Controller.CustomMarkers;
 using GARTEMEX.Controller.MapControl;
 using GARTEMEX.Download;
-using GARTEMEX.GCSForms.ChildForm;
 using GARTEMEX.UI.KControls;
 using GMap.NET.WindowsForms;
 using System.Net.Sockets;
 using System.Threading;
 using GARTEMEX.UI.KForms;
-using GARTEMEX.UI.KControls.KChart;
 using System.Windows.Forms;
 using GMap.NET;
 using GMap.NET.WindowsForms.Markers;
-using ProjNet.CoordinateSystems.Transformations;
-using ProjNet.CoordinateSystems;
-using GARTEMEX.Controller.ModelOperation;
-using FYLinkInterface;
-using GARTEMEX.Video;
-using GARTEMEX.ChildControl.KControls;
 using FYLink;
 
 
 
 using GARTEMEX.ChildForms;
 using GMap.NET.CacheProviders;
-using GARTEMEX.Params;
-using GARTEMEX.Controller.Base;
 using GARTEMEX.UI;
-using GARTEMEX.Enum;
-using GARTEMEX.Params.Base;
 using System.IO.Ports;
-using GARTEMEX.ApmParams;
-using GARTEMEX.GCSForms.ChildForms.HelpForm;
 using GMap.NET.Projections;
-using GARTEMEX.Common.FileUtils;
 namespace GARTEMEX
 {
     public partial class FrmMain : KFrmBase

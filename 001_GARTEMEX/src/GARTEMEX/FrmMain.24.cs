@@ -21,16 +21,11 @@ using GARTEMEX.Command;
 using GARTEMEX.Command.DataCache;
 using GARTEMEX.Common;
 using GARTEMEX.ChildForms;
-using GeoUtility.GeoSystem;
 using GARTEMEX.Properties;
-using GARTEMEX.SelfCheckForms;
 using GARTEMEX.UI;
 using GARTEMEX.UI.KControls;
 using GARTEMEX.UI.KForms;
-using GARTEMEX.TvcTools;
 using System.Security.Cryptography;
-using GARTEMEX.Download.KUpload;
-using GARTEMEX.Link;
 
 namespace GARTEMEX
 {

@@ -8,17 +8,12 @@ using GARTEMEX.ChildForms;
 using GARTEMEX.Command;
 using GARTEMEX.Command.DataCache;
 using GARTEMEX.Controller.CustomMarkers;
-using GARTEMEX.Controller.GMapProviders;
 using GARTEMEX.Controller.MapControl;
 using GARTEMEX.Controller.Model;
 using GARTEMEX.Controller.Model.adsb;
-using GARTEMEX.Controller.Thread;
 using GARTEMEX.Download;
 using GARTEMEX.UI.KForms;
-using GARTEMEX.UI.KFormsByWF;
-using YTGCS;
 using GARTEMEX.UI;
-using GMap.Controller.MapManage;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
@@ -31,22 +26,12 @@ using GARTEMEX;
 
 
 
-using GMap.Controller.MapControl;
 using KmlParse;
 using GMap.Controller.Model;
-using AForge.Video.DirectShow;
-using GARTEMEX.Controller.Model.Model;
 using GARTEMEX.Common;
 
 using Console = System.Console;
-using GARTEMEX.Communication;
-using Emgu.CV;
-using FYLink.Command.Request;
-using FYLink.Controller.Airline;
-using FYLink.Controller.Airline.KML;
 using System.ServiceModel;
-using YTGCS.Upgrade;
-using FYLink.Form.PrjFrom;
  
 
 namespace GARTEMEX

@@ -13,10 +13,6 @@ using GMap.NET.MapProviders;
 using System.Collections.Concurrent;
 using System.Speech.Synthesis;
 using GMap.NET.WindowsForms.ToolTips;
-using Common;
-using GARTEMEX.Class;
-using ProjNet.CoordinateSystems;
-using ProjNet.CoordinateSystems.Transformations;
 using Image = System.Drawing.Image;
 using Matrix = System.Drawing.Drawing2D.Matrix;
 

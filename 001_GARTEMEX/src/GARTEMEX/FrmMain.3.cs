@@ -1,32 +1,20 @@
 using GARTEMEX.Common;
-using GARTEMEX.ADSB;
-using GARTEMEX.Boxie;
 using GARTEMEX.ChildForms;
-using GARTEMEX.CusLibrary;
-using GARTEMEX.FrmAntennaControl;
-using GARTEMEX.FyompClass;
-using GARTEMEX.Maps;
-using GARTEMEX.Plugin;
-using GARTEMEX.SiFliInform;
 using GARTEMEX.UI;
 using GARTEMEX.UI.KControls;
 using GARTEMEX.UI.KForms;
-using GARTEMEX.Views.FlightData;
-using GARTEMEX.Views.FlightPlan;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using GMap.Utilities;
 using System;
 using System.Drawing;
-using ZMAP;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Linq;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 
-using GARTEMEX.FrmOperateRoute;
 using GARTEMEX.Command;
 
 using System.Diagnostics;

@@ -6,7 +6,6 @@ using System.IO;
 using System.Threading;
 using System.ComponentModel;
 using FYLink;
-using GARTEMEX.Command.Common;
 using GARTEMEX.UI.KForms;
 using GARTEMEX.UI.KControls;
 using GARTEMEX.ChildForms;

@@ -1,33 +1,17 @@
 namespace GARTEMEX
 {
-    using BitMiracle.LibTiff.Classic;
-    using GARTEMEX.API.Download;
-    using GARTEMEX.API.Receiver;
-    using GARTEMEX.Common.Utilities;
     using GARTEMEX.Controller;
-    using GARTEMEX.Controller.CommDevice;
     using GARTEMEX.Controller.MapControl;
-    using GARTEMEX.Controller.MapPlanning.LineRadial;
-    using GARTEMEX.Controller.MapPlanning.Rectangle;
-    using GARTEMEX.Controller.越疆;
-    using GARTEMEX.Data;
-    using GARTEMEX.Data.Model;
-    using GARTEMEX.Facade;
     using GARTEMEX.Properties;
-    using GARTEMEX.Facade.Models;
     using GARTEMEX.UI.KControls;
     using GARTEMEX.UI.KForms;
     using GARTEMEX.UI.KControls.KOthers;
-    using GARTEMEX.UI.KControls.WContorl;
     using GARTEMEX.UI.KControls.WTabControl;
     using GMap.NET;
     using GMap.NET.Internals;
     using GMap.NET.MapProviders;
     using GMap.NET.WindowsForms;
     using GMap.NET.WindowsForms.Markers;
-    using ICSharpCode.SharpZipLib.Core;
-    using ICSharpCode.SharpZipLib.Zip;
-    using Ionic.Zip;
     using System.ComponentModel;
     using System.Drawing.Drawing2D;
     using System.Drawing.Printing;
@@ -41,7 +25,6 @@ namespace GARTEMEX
     using System.Windows.Forms;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using GARTEMEX.Controller.DJIPost;
 
     /// <summary>
     /// 主窗口

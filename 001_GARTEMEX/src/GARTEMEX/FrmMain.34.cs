@@ -5,22 +5,11 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
-using GARTEMEX.Download.Download;
-using GARTEMEX.Download.Net;
-using GARTEMEX.Main.ExtClass;
-using GARTEMEX.Main.Type;
-using GARTEMEX.Main.UserControls;
 using GARTEMEX.Properties;
-using GARTEMEX.Tool;
 using GARTEMEX.UI.KForms;
-using GARTEMEX.UI.KPictureBoxs;
-using GARTEMEX.UI.KTabControls;
 using GMap.NET;
 using GMap.NET.WindowsForms;
-using GeoUtility.GeoSystem;
 using KmlParse;
-using ProjNet.CoordinateSystems;
-using AForge.Video.DirectShow;
 
 namespace GARTEMEX {
     /// <summary>

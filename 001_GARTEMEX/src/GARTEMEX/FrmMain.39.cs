@@ -1,24 +1,10 @@
 namespace GARTEMEX
 {
-    using AForge.Video;
-    using AForge.Video.DirectShow;
-    using BitMiracle.LibTiff.Classic;
-    using Emgu.CV;
-    using Emgu.CV.CvEnum;
-    using Emgu.CV.Structure;
     using GARTEMEX.Common;
-    using GARTEMEX.Common.Data;
-    using GARTEMEX.Common.GeoData;
-    using GARTEMEX.Common.SpeechHelper;
-    using GARTEMEX.Common.Tools;
     using GARTEMEX.Download;
-    using GARTEMEX.Protocols.DriftJW;
     using GARTEMEX.UI;
     using GARTEMEX.UI.KControls;
     using GARTEMEX.UI.KForms;
-    using ICSharpCode.SharpZipLib.Core;
-    using ICSharpCode.SharpZipLib.Zip;
-    using Ionic.Zip;
     using log4net;
     using log4net.Appender;
     using Newtonsoft.Json;

@@ -1,11 +1,7 @@
-using BitMiracle.LibTiff.Classic;
 using GARTEMEX.Common;
 using GARTEMEX.UI;
-using GARTEMEX.UI.Map;
-using GARTEMEX.UI.MyControlEx;
 using GMap.NET;
 using GMap.NET.WindowsForms.Markers;
-using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,22 +1,7 @@
 #region Using directives
 
-using CustomMessageBox;
-using GARTEMEX.CommonClasses;
-using GARTEMEX.CommonClasses.Component;
 using GARTEMEX.Controller.CustomMarkers;
-using GARTEMEX.Controller.Enum;
-using GARTEMEX.Controller.Models;
-using GARTEMEX.Plugin.CPPTools;
-using GARTEMEX.Plugin.Domain;
-using GARTEMEX.Plugin.Utils;
-using GARTEMEX.PluginBase.CPPTools;
-using GARTEMEX.PluginBase.Utils;
 using GARTEMEX.UI.KForms;
-using GARTEMEX.UI.PlanCreate;
-using GARTEMEX.UI.ToolBox;
-using GARTEMEX.UI.UControl.Dialog;
-using GARTEMEX.UI.UControl.InstrumentPanel;
-using GARTEMEX.UI.WayPoint;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
@@ -24,7 +9,6 @@ using GMap.NET.WindowsForms.ToolTips;
 using GMap.Utilities;
 using KmlParse;
 using Newtonsoft.Json;
-using Ogr.NET.Framework;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -34,22 +18,6 @@ using System.Media;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using Server.Model;
-using GARTEMEX.Webcam;
-using AForge.Video.DirectShow;
-using GARTEMEX.CommonClasses.FlightDataRecorder;
-using Emgu.CV.Cuda;
-using GARTEMEX.Controller.CustomTooltips;
-using RTKActionPlugin;
-using WinFormsApp1.RCWindow;
-using GARTEMEX.UI.FirmwareUpdate;
-using GARTEMEX.UI.PlanCreate.GridlinePlan;
-using GARTEMEX.UI.PlanCreate.CameraPointPlan;
-using GARTEMEX.UI.PlanCreate.HoverPointPlan;
-using static GMap.Utilities.Utilities;
-using Emgu.CV.Dnn;
-using GARTEMEX.CommonClasses.SocketThread;
-using GARTEMEX.UI.HardwareParmConfig;
 #endregion
 
 namespace GARTEMEX

@@ -13,18 +13,9 @@ using System.IO.Ports;
 using System.Web.Script.Serialization;
 using System.Security.Cryptography;
 using GARTEMEX.Properties;
-using GeoUtility.GeoSystem;
-using GeoUtility.GeoSystem.Projections.Modified;
-using ProjNet.Converters;
-using ProjNet.Converters.WellKnownText;
 using InvalidOperationException = System.InvalidOperationException;
-using ProjNet.CoordinateSystems;
 using GARTEMEX.UI.KForms;
 using GARTEMEX.UI.KControls;
-using AForge.Video.DirectShow;
-using Emgu.CV.UI;
-using Emgu.CV.Features2D;
-using Emgu.CV.Util;
 
 namespace GARTEMEX
 {

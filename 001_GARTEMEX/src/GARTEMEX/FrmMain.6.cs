@@ -2,9 +2,6 @@ using GARTEMEX.ChildForms;
 using GARTEMEX.Common;
 using GARTEMEX.Controller;
 using GARTEMEX.Download;
-using GARTEMEX.Download.FYKmlDll.Entity;
-using GARTEMEX.FYKmlDll;
-using GARTEMEX.FYKmlDll.Entity;
 using GARTEMEX.UI;
 using GARTEMEX.UI.KControls;
 using GARTEMEX.UI.KForms;
@@ -13,11 +10,7 @@ using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using GMap.NET.WindowsForms.ToolTips;
-using GmapProvidersSociety.Maplandcn;
-using Ionic.Zip;
 using KmlParse;
-using ProjNet.CoordinateSystems;
-using ProjNet.CoordinateSystems.Transformations;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -26,11 +19,6 @@ using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using AForge.Controls;
-using AForge.Video;
-using AForge.Video.DirectShow;
-using Emgu.CV;
-using Emgu.CV.Cvb;
 
 namespace GARTEMEX
 {

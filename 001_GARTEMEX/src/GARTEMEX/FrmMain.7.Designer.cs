@@ -1,5 +1,4 @@
 using System;
-using GARTEMEX.CustomControls;
 using GARTEMEX.UI.KControls.WTabControl;
 namespace GARTEMEX
 {

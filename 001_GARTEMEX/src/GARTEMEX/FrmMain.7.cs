@@ -1,20 +1,6 @@
-using Desktop;
-using Emgu.CV;
-using Emgu.CV.Structure;
-using TELRELIN.Utility;
-using TELRELIN.Utility.Math;
 using GARTEMEX.ChildFormsNew;
 using GARTEMEX.Command;
-using GARTEMEX.Command.Point;
-using GARTEMEX.Web.Core;
 using GARTEMEX.Download;
-using GARTEMEX.Screenshot;
-using GARTEMEX.Task;
-using GARTEMEX.Task.TaskLoadImage;
-using GARTEMEX.Task.TaskSendPoint;
-using GARTEMEX.Web;
-using GeoLib;
-using GARTEMEX.Web.XZ;
 using GMap.NET;
 using GMap.NET.Internals;
 using GMap.NET.MapProviders;
@@ -22,9 +8,6 @@ using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using GMap.NET.WindowsForms.ToolTips;
 using GMap.Utilities;
-using Ionic.Zip;
-using JiaBiao;
-using GARTEMEX.Law;
 using KmlParse;
 using System;
 using System.Collections.Generic;
@@ -36,35 +19,22 @@ using System.Threading;
 using System.Timers;
 using System.Web;
 using System.Windows.Forms;
-using TELRELIN.AutopilotModel.MAVLink.MAVLink2.Common.STATUSTEXT;
-using ServiceStack.Text;
 
 using static GARTEMEX.Common.PublicCommon;
-using static GARTEMEX.Download.ICS2000LogDLRequester;
 
 using GARTEMEX.UI;
 using GARTEMEX.UI.KControls;
 using GARTEMEX.UI.KForms;
 using GARTEMEX.UI.KControls.WTabControl;
-using GARTEMEX.Command.Script;
 using GARTEMEX.Common;
-using static Desktop.AirProjection.Constants;
 using GARTEMEX.Command.DataCache;
-using GARTEMEX.Logger;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using TELRELIN.AutopilotModel.MAVLink.MAVLink2.Common.FILE_TRANSFER_PROTOCOL;
-using TELRELIN.AutopilotModel.MAVLink.MAVLink2.Common.HEARTBEAT;
-using TELRELIN.AutopilotModel.FyParam;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using GMap.NET.MapProviders.KMY;
 using GARTEMEX.ChildForms;
 using FYLink;
-using GARTEMEX.Common.Serial;
-using FIProgram.MAVLinkScript.Packet3.AUTOPILOT_VERSION;
-using FIProgram.Command;
 
 namespace GARTEMEX
 {

@@ -1,4 +1,3 @@
-using BitMiracle.LibTiff.Classic;
 using GARTEMEX.ChildForms;
 using GARTEMEX.ChildFormsNew;
 using GARTEMEX.Command;

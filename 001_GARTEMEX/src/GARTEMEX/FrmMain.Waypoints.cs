@@ -11,7 +11,6 @@ using System.Diagnostics;
 using FYLink;
 using GARTEMEX.UI;
 using GARTEMEX.UI.KForms;
-using GMap.NET.GeoUtility.GeoUtils;
 using GARTEMEX.Command.DataCache;
 using GARTEMEX.Common;
 using GARTEMEX.Controller.Common;
@@ -20,10 +19,8 @@ using GARTEMEX.Controller.Model;
 using GARTEMEX.ChildForms;
 using GMap.Controller.CustomPolygons;
 using GARTEMEX.Controller;
-using SharpKml.Engine;
 using KmlParse;
 using GMap.Controller.Model;
-using GARTEMEX.Target;
 
 namespace GARTEMEX
 {

@@ -1,6 +1,3 @@
-using Emgu.CV;
-using Emgu.CV.Cuda;
-using Emgu.CV.Structure;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,40 +10,21 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using GARTEMEX.Command;
 using GARTEMEX.Command.DataCache;
-using GARTEMEX.Command.GPS;
 using GARTEMEX.Command.SerializationAbout;
-using GARTEMEX.Common.AtuoUpdate;
-using GARTEMEX.Geo;
-using GARTEMEX.GMapControlEx;
-using GARTEMEX.SMS;
 using GARTEMEX.UI;
 using GARTEMEX.UI.KControls;
-using GARTEMEX.UI.JConnect;
 using GARTEMEX.UI.KForms;
 using GARTEMEX.UI.KCommon.UserEvent;
 using GARTEMEX.UI.KControls.KPanels;
-using GARTEMEX.UI.KControls.KTexts;
-using GARTEMEX.UI.PublicControl;
-using GARTEMEX.UI.WMS;
-using GARTEMEX.Utility;
 using GARTEMEX.Common;
-using GARTEMEX.Common.UnitConvert;
 using GARTEMEX.Download;
-using GARTEMEX.Download.Models;
-using TorvoTo;
-using TorvoTo.Protocol;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.ToolTips;
 using GMap.NET.MapProviders;
 using GMap.Utilities;
-using  GARTEMEX.JSon;
 using  GARTEMEX.ChildForms;
-using GeoUtility.GeoSystem;
-using GeoUtility;
-using Common.Handle;
 using GARTEMEX.UI.KCommon;
-using GARTEMEX.UI.KControls.KCompass;
 
 namespace GARTEMEX
 {

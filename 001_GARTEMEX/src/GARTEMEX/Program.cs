@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Web;
 using System.Windows.Forms;
-using GARTEMEX.TorvoTo;
 using GARTEMEX.Common;
 using GARTEMEX.Common.Helper;
 using System.Security.Principal;

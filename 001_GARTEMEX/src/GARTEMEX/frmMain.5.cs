@@ -20,11 +20,7 @@ using KmlParse;
 using GARTEMEX.Download;
 using GARTEMEX.Command.DataCache;
 using GARTEMEX.Command;
-using GARTEMEX.Common.M_AVideoController;
-using AForge.Video.DirectShow;
 using GARTEMEX.Controller.Model;
-using GARTEMEX.Common.Class;
-using GARTEMEX.Common.Class.Evs;
 using System.Timers;
 using GARTEMEX.UI.KForms;
 using System.Speech.Synthesis;
@@ -33,23 +29,9 @@ using GARTEMEX.UI;
 using Application = System.Windows.Forms.Application;
 using GARTEMEX.UI.KControls.WTabControl;
 using System.Net.Sockets;
-using GARTEMEX.a.a;
-using GARTEMEX.Command.Data.FYLoginData;
-using GARTEMEX.Command.Data.RTKData;
-using GARTEMEX.Common.Class.RTK;
-using Emgu.CV;
-using AForge.Video;
 using Console = System.Console;
-using GARTEMEX._2._0___GARTEMEX;
 using System.Drawing.Imaging;
-using Ionic.Zip;
-using GARTEMEX.UI.KControls.CheckedListBox;
-using GARTEMEX.Common.Class.Scripts;
 using Microsoft.CSharp;
-using GARTEMEX.Common.Class.DataBase;
-using GARTEMEX.Common.M_AVideoController.VideoRecord;
-using GARTEMEX._2._0___GARTEMEX.UI.KControls;
-using GARTEMEX._2._0___GARTEMEX.UI.KControls.WTabControl;
 
 namespace GARTEMEX
 {
