@@ -14,7 +14,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO.Ports;
 using System.Net.NetworkInformation;
-using System.ServiceModel.Channels;
 using System.Threading;
 using System.Windows.Forms;
 using GMap.NET;

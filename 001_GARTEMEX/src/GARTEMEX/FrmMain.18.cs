@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.ServiceModel;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Linq;

@@ -25,7 +25,6 @@ using GARTEMEX.Controller.CustomMarkers;
 using GARTEMEX.Controller;
 using Newtonsoft.Json;
 
-using System.ServiceModel.Description;
 using GARTEMEX.UI.KForms;
 using GARTEMEX.Command.DataCache;
 namespace GARTEMEX

@@ -25,7 +25,6 @@ using System.Linq;
 using System.Runtime.InteropServices.ComTypes;
 using System.Web.UI.HtmlControls;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.Linq;
 using WTabControl = GARTEMEX.UI.KControls.WTabControl;
 
@@ -110,7 +109,7 @@ namespace GARTEMEX
                         // converted to latitude and longitude. For an 800x600 map control it
                         // starts at pixel (400, 300). It starts at the bottom-left corner,
                         // matching the start corner "A" chosen further down.
-                        RectModel rect = new RectModel(this.gMapControl, null, po, this.overlay, this.Font, StartPosition.BottomLeft, 200, DataCache.KDCASbBufferDistance, 0, 0);
+                        RectModel rect = new RectModel(this.gMapControl, null, po, this.overlay, this.Font, Grid.StartPosition.BottomLeft, 200, DataCache.KDCASbBufferDistance, 0, 0);
                         // The UTM list is refreshed right after construction so later route and
                         // distance work on this polygon has projected coordinates to use.
                         rect.DrawPolygon.UpdateUTMList();

@@ -31,7 +31,6 @@ using GMap.Controller.Model;
 using GARTEMEX.Common;
 
 using Console = System.Console;
-using System.ServiceModel;
  
 
 namespace GARTEMEX

@@ -19,7 +19,6 @@ using GARTEMEX.UI.KForms;
 using GARTEMEX.UI.KControls;
 using System.Reflection.Emit;
 using System.Xml.Linq;
-using System.ServiceModel;
 using System.Net.NetworkInformation;
 using WTabControl = GARTEMEX.UI.KControls.WTabControl;
 namespace GARTEMEX

@@ -32,7 +32,6 @@ using GMap.Utilities;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;
 using GARTEMEX.Controller.CustomMarkers;
-using System.ServiceModel;
 using System.Net.NetworkInformation;
 using static System.Net.WebRequestMethods;
 using GARTEMEX.Controller;

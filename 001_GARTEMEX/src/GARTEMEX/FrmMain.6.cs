@@ -674,7 +674,7 @@ namespace GARTEMEX
         {
 			try
 			{
-				double dis = CalcRemainingDistance(_lastFlyPoint, PointLatLngAddOffset(fyLinkData.CurPoint));
+				CalcRemainingDistance(_lastFlyPoint, PointLatLngAddOffset(fyLinkData.CurPoint));
 				if (SPManage.KSerialPort == null || !SPManage.KSerialPort.IsOpen)
 				{
 					Change自动起飞(true);

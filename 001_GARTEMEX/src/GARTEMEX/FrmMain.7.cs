@@ -28,8 +28,6 @@ using GARTEMEX.UI.KForms;
 using GARTEMEX.UI.KControls.WTabControl;
 using GARTEMEX.Common;
 using GARTEMEX.Command.DataCache;
-using System.Net.Http;
-using System.Net.Http.Headers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

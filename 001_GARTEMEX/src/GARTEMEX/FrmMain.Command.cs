@@ -17,7 +17,6 @@ using FYLink;
 using Task = System.Threading.Tasks.Task;
 using System.Xml.Linq;
 using static GARTEMEX.Command.DataCache.DataCache;
-using System.ServiceModel;
 using System.Collections.Generic;
 using System.Management;
 using Newtonsoft.Json;

@@ -23,6 +23,85 @@ namespace GARTEMEX
     }
 
     /// <summary>
+    /// 地图源菜单对应的 ChangeMapType 编号（8 为离线地图）
+    /// </summary>
+    public enum MapTypeFromEnum
+    {
+        BingMap = 1,
+        BingMapSatellite = 2,
+        BingMapHybrid = 3,
+        GoogleChinaMap = 4,
+        GoogleChinaSatelliteMap = 5,
+        GoogleChinaHybridMap = 6,
+        BaiDuMap = 7,
+        GoogleChinaSatelliteMap2 = 9,
+        GoogleChinaHybridMap2 = 10,
+        TianDiTuHybridChina = 11,
+        TianDiTuSatellite = 12,
+    }
+
+    /// <summary>
+    /// WGS-84 与 GCJ-02（国内谷歌地图所用坐标）之间的换算：wgs2gcj 加偏移，wgs2gcjEx 去偏移。
+    /// 中国范围之外不偏移。结果为 { 纬度, 经度 }。
+    /// </summary>
+    public static class gps2bd
+    {
+        private const double A = 6378245.0;
+        private const double EE = 0.00669342162296594323;
+
+        public static double[] wgs2gcj(double lat, double lng)
+        {
+            if (lng < 72.004 || lng > 137.8347 || lat < 0.8293 || lat > 55.8271)
+                return new[] { lat, lng };
+            double dLat = TransformLat(lng - 105.0, lat - 35.0);
+            double dLng = TransformLng(lng - 105.0, lat - 35.0);
+            double radLat = lat / 180.0 * Math.PI;
+            double magic = Math.Sin(radLat);
+            magic = 1 - EE * magic * magic;
+            double sqrtMagic = Math.Sqrt(magic);
+            dLat = dLat * 180.0 / (A * (1 - EE) / (magic * sqrtMagic) * Math.PI);
+            dLng = dLng * 180.0 / (A / sqrtMagic * Math.Cos(radLat) * Math.PI);
+            return new[] { lat + dLat, lng + dLng };
+        }
+
+        /// <summary>
+        /// The inverse of wgs2gcj: the WGS-84 point whose GCJ-02 position is (lat, lng), found by
+        /// iterating the forward shift.
+        /// </summary>
+        public static double[] wgs2gcjEx(double lat, double lng)
+        {
+            double wLat = lat, wLng = lng;
+            for (int i = 0; i < 10; i++)
+            {
+                double[] g = wgs2gcj(wLat, wLng);
+                double eLat = lat - g[0], eLng = lng - g[1];
+                wLat += eLat;
+                wLng += eLng;
+                if (Math.Abs(eLat) < 1e-10 && Math.Abs(eLng) < 1e-10) break;
+            }
+            return new[] { wLat, wLng };
+        }
+
+        private static double TransformLat(double x, double y)
+        {
+            double ret = -100.0 + 2.0 * x + 3.0 * y + 0.2 * y * y + 0.1 * x * y + 0.2 * Math.Sqrt(Math.Abs(x));
+            ret += (20.0 * Math.Sin(6.0 * x * Math.PI) + 20.0 * Math.Sin(2.0 * x * Math.PI)) * 2.0 / 3.0;
+            ret += (20.0 * Math.Sin(y * Math.PI) + 40.0 * Math.Sin(y / 3.0 * Math.PI)) * 2.0 / 3.0;
+            ret += (160.0 * Math.Sin(y / 12.0 * Math.PI) + 320.0 * Math.Sin(y * Math.PI / 30.0)) * 2.0 / 3.0;
+            return ret;
+        }
+
+        private static double TransformLng(double x, double y)
+        {
+            double ret = 300.0 + x + 2.0 * y + 0.1 * x * x + 0.1 * x * y + 0.1 * Math.Sqrt(Math.Abs(x));
+            ret += (20.0 * Math.Sin(6.0 * x * Math.PI) + 20.0 * Math.Sin(2.0 * x * Math.PI)) * 2.0 / 3.0;
+            ret += (20.0 * Math.Sin(x * Math.PI) + 40.0 * Math.Sin(x / 3.0 * Math.PI)) * 2.0 / 3.0;
+            ret += (150.0 * Math.Sin(x / 12.0 * Math.PI) + 300.0 * Math.Sin(x / 30.0 * Math.PI)) * 2.0 / 3.0;
+            return ret;
+        }
+    }
+
+    /// <summary>
     /// 功能通道切换的飞行模式（wcbo功能通道 的值，写入 RC_MAP_FLTMODE / COM_FLTMODE6）
     /// </summary>
     public enum FlightMode

@@ -1053,7 +1053,7 @@ namespace GARTEMEX
         /// <summary>
         /// 电池类型
         /// </summary>
-        private Command.DataCache.BattaryType _BattaryType = Command.DataCache.BattaryType.AB6S16_8s;
+        private Command.DataCache.BattaryType _BattaryType = Command.DataCache.BattaryType.None;
         /// <summary>
         /// 电池电量
         /// </summary>

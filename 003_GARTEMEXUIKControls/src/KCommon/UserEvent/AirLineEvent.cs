@@ -16,6 +16,15 @@ namespace GARTEMEX.UI.KCommon.UserEvent
         /// 插入时是否插在该航点之后
         /// </summary>
         public bool IsBack { get; set; }
+
+        /// <summary>
+        /// 插入航点的位置与高度（FrmMain 在地图上加点时填写）
+        /// </summary>
+        public double PointLat { get; set; }
+
+        public double PointLng { get; set; }
+
+        public double PointHeight { get; set; }
     }
 
     public delegate void AirLineEventHandler(object sender, AirLineEventArgs e);
