@@ -36,7 +36,7 @@ namespace GMap.NET.Internals
             return Generate(provider, pos, zoom);
         }
 
-        /// <summary>A plain tile: a flat colour, its border and its zoom/x/y.</summary>
+        /// <summary>A plain tile: a flat colour, its border, its zoom/x/y and its provider's name.</summary>
         private static byte[] Generate(GMapProvider provider, GPoint pos, int zoom)
         {
             bool imagery = provider != null && provider.IsImagery;
@@ -52,7 +52,7 @@ namespace GMap.NET.Internals
                 {
                     g.Clear(back);
                     g.DrawRectangle(pen, 0, 0, 255, 255);
-                    g.DrawString(string.Format("{0}/{1}/{2}", zoom, pos.X, pos.Y), font, text, 4, 4);
+                    g.DrawString(string.Format("{0}/{1}/{2}\n{3}", zoom, pos.X, pos.Y, provider), font, text, 4, 4);
                 }
                 using (MemoryStream ms = new MemoryStream())
                 {

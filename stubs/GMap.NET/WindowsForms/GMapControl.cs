@@ -108,6 +108,7 @@ namespace GMap.NET.WindowsForms
             set
             {
                 position = new PointLatLng(value.Lat, value.Lng);
+                UpdateLocalPositions();
                 Redraw();
                 if (OnPositionChanged != null)
                     OnPositionChanged(position);
@@ -124,6 +125,7 @@ namespace GMap.NET.WindowsForms
                 if (z == zoom)
                     return;
                 zoom = z;
+                UpdateLocalPositions();
                 DropTilesFarFromZoom();
                 Redraw();
                 if (OnMapZoomChanged != null)
@@ -298,6 +300,23 @@ namespace GMap.NET.WindowsForms
             route.LocalPoints.Clear();
             foreach (PointLatLng p in route.Points.ToArray())
                 route.LocalPoints.Add(FromLatLngToLocal(p));
+        }
+
+        /// <summary>
+        /// Pixel positions follow the map as in GMap.NET: they are worked out when the map moves, zooms
+        /// or resizes and when an item comes in or moves, not as the map paints (a marker may shift its
+        /// LocalPosition in OnRender and keep it until the map moves).
+        /// </summary>
+        private void UpdateLocalPositions()
+        {
+            foreach (GMapOverlay o in Overlays.Snapshot())
+                UpdateOverlayLocalPositions(o);
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            UpdateLocalPositions();
+            base.OnSizeChanged(e);
         }
 
         internal void UpdateOverlayLocalPositions(GMapOverlay overlay)
@@ -560,7 +579,6 @@ namespace GMap.NET.WindowsForms
                     {
                         if (!m.IsVisible)
                             continue;
-                        UpdateMarkerLocalPosition(m);
                         Render(() => m.OnRender(g));
                         if (!string.IsNullOrEmpty(m.ToolTipText)
                             && (m.ToolTipMode == MarkerTooltipMode.Always || m.ToolTipMode == MarkerTooltipMode.OnMouseOver && m.IsMouseOver))
@@ -648,6 +666,8 @@ namespace GMap.NET.WindowsForms
 
         protected override void OnMouseWheel(MouseEventArgs e)
         {
+            // the MouseWheel handlers run before the zoom changes, as they do in GMap.NET
+            base.OnMouseWheel(e);
             int step = e.Delta > 0 ? 1 : e.Delta < 0 ? -1 : 0;
             if (step != 0 && zoom + step >= minZoom && zoom + step <= maxZoom)
             {
@@ -670,7 +690,13 @@ namespace GMap.NET.WindowsForms
                     Zoom = zoom + step;
                 }
             }
-            base.OnMouseWheel(e);
+        }
+
+        /// <summary>The map takes the focus as the mouse enters it, so that the wheel zooms it.</summary>
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            Focus();
         }
 
         protected override void OnMouseLeave(EventArgs e)

@@ -1,5 +1,5 @@
-// Stands in for GMap.NET: a marker at a geographic point. The map control keeps LocalPosition (its
-// pixel position in the control, plus Offset) up to date and paints it through OnRender.
+// Stands in for GMap.NET: a marker at a geographic point. The map control sets LocalPosition (its
+// pixel position in the control, plus Offset) as the map or the marker moves, and paints it through OnRender.
 using System;
 using System.Drawing;
 using System.Runtime.Serialization;
@@ -75,7 +75,14 @@ namespace GMap.NET.WindowsForms
         public Point LocalPosition
         {
             get { return area.Location; }
-            set { area.Location = value; }
+            set
+            {
+                if (area.Location == value)
+                    return;
+                area.Location = value;
+                if (Overlay != null && Overlay.Control != null)
+                    Overlay.Control.Redraw();
+            }
         }
 
         public Size Size
@@ -94,7 +101,11 @@ namespace GMap.NET.WindowsForms
             {
                 isVisible = value;
                 if (Overlay != null && Overlay.Control != null)
+                {
+                    if (value)
+                        Overlay.Control.UpdateMarkerLocalPosition(this);
                     Overlay.Control.Redraw();
+                }
             }
         }
 

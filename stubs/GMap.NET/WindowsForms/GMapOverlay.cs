@@ -69,7 +69,11 @@ namespace GMap.NET.WindowsForms
             {
                 isVisibile = value;
                 if (control != null)
+                {
+                    if (value)
+                        control.UpdateOverlayLocalPositions(this);
                     control.Redraw();
+                }
             }
         }
 
