@@ -31,6 +31,8 @@ namespace GARTEMEX
             // Every overlay is read back with the current provider's offset removed before the
             // provider changes, then written back with the new provider's offset applied. Nothing
             // may be re-added between those two phases, or it would keep the old offset.
+            // Load marks the saved source's radio before the map has a provider: nothing to change yet.
+            if (_curMapProvider == null) return;
             try
             {
                 string MapProvider = "";
@@ -220,13 +222,13 @@ namespace GARTEMEX
                     case 9:
                         this.谷歌卫星地图ToolStripMenuItem.Checked = true;
                         ischangemaptype = true;
-                        MapProvider = "GoogleHybridMap";
+                        MapProvider = "GoogleSatelliteMap";
                         DataCache.MyMapType = MapProvider;
                         break;
                     case 10:
                         this.谷歌混合地图ToolStripMenuItem.Checked = true;
                         ischangemaptype = true;
-                        MapProvider = "GoogleSatelliteMap";
+                        MapProvider = "GoogleHybridMap";
                         DataCache.MyMapType = MapProvider;
                         break;
                     case 11:

@@ -103,7 +103,7 @@ namespace GARTEMEX
         {
             try
             {
-                if (kRadio必应卫星地图.Checked) return;
+                if (!kRadio必应卫星地图.Checked) return;
                 ChangeMapType(2);
             }
             catch (Exception ex)
@@ -116,7 +116,7 @@ namespace GARTEMEX
         {
             try
             {
-                if (kRadio必应混合地图.Checked) return;
+                if (!kRadio必应混合地图.Checked) return;
                 ChangeMapType(3);
             }
             catch (Exception ex)
@@ -129,7 +129,7 @@ namespace GARTEMEX
         {
             try
             {
-                if (kRadio谷歌卫星地图.Checked) return;
+                if (!kRadio谷歌卫星地图.Checked) return;
                 ChangeMapType(9);
             }
             catch (Exception ex)
@@ -142,7 +142,7 @@ namespace GARTEMEX
         {
             try
             {
-                if (kRadio谷歌混合地图.Checked) return;
+                if (!kRadio谷歌混合地图.Checked) return;
                 ChangeMapType(10);
             }
             catch (Exception ex)
@@ -155,7 +155,7 @@ namespace GARTEMEX
         {
             try
             {
-                if (kRadio谷歌中国卫星地图.Checked) return;
+                if (!kRadio谷歌中国卫星地图.Checked) return;
                 ChangeMapType(5);
             }
             catch (Exception ex)
@@ -168,7 +168,7 @@ namespace GARTEMEX
         {
             try
             {
-                if (kRadio谷歌中国混合地图.Checked) return;
+                if (!kRadio谷歌中国混合地图.Checked) return;
                 ChangeMapType(6);
             }
             catch (Exception ex)
@@ -181,8 +181,8 @@ namespace GARTEMEX
         {
             try
             {
-                if (kRadio天地图混合地图.Checked) return;
-                ChangeMapType(12);
+                if (!kRadio天地图混合地图.Checked) return;
+                ChangeMapType(11);
             }
             catch (Exception ex)
             {
@@ -194,8 +194,8 @@ namespace GARTEMEX
         {
             try
             {
-                if (kRadio天地图卫星地图.Checked) return;
-                ChangeMapType(11);
+                if (!kRadio天地图卫星地图.Checked) return;
+                ChangeMapType(12);
             }
             catch (Exception ex)
             {
