@@ -611,15 +611,30 @@ namespace GMap.NET.WindowsForms
         {
             if (!Focused)
                 Focus();
+            // the MouseDown handlers run first; as in GMap.NET a press on a marker does not drag the map
+            base.OnMouseDown(e);
             dragMoved = false;
-            if (CanDragMap && e.Button == DragButton)
+            if (CanDragMap && e.Button == DragButton && !IsMouseOverMarker)
             {
                 dragging = true;
                 dragButton = e.Button;
                 dragStart = e.Location;
                 dragStartCenter = CenterPixel();
             }
-            base.OnMouseDown(e);
+        }
+
+        /// <summary>Whether the mouse is over a marker that takes the mouse (of a visible overlay).</summary>
+        private bool IsMouseOverMarker
+        {
+            get
+            {
+                foreach (GMapOverlay o in Overlays.Snapshot())
+                    if (o.IsVisibile && MarkersEnabled)
+                        foreach (GMapMarker m in o.Markers.Snapshot())
+                            if (m.IsMouseOver && m.IsVisible && m.IsHitTestVisible)
+                                return true;
+                return false;
+            }
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
