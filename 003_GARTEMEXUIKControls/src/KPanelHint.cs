@@ -215,7 +215,11 @@ namespace GARTEMEX.UI.KControls
 
                     // Width is at least 380 px. Longer text widens the panel to the text plus the
                     // 10 px left margin.
-                    if (stringWidth > 380)
+                    // The collapsed tab keeps its own width: widening it first would resize the
+                    // panel twice on every paint and make it paint again without end.
+                    if (showMode == 2)
+                        this.Width = rtBtnSize.Width;
+                    else if (stringWidth > 380)
                         this.Width = (int)stringWidth + startPaintX;
                     else
                         this.Width = 380;
