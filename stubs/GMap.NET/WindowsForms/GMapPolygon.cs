@@ -71,7 +71,10 @@ namespace GMap.NET.WindowsForms
                 Point[] pts = new Point[LocalPoints.Count];
                 for (int i = 0; i < pts.Length; i++)
                     pts[i] = new Point((int)LocalPoints[i].X, (int)LocalPoints[i].Y);
-                p.AddPolygon(pts);
+                if (pts.Length > 2)
+                    p.AddPolygon(pts);
+                else
+                    p.AddLines(pts); // GDI+ takes no polygon of two points
             }
             if (path != null)
                 path.Dispose();
