@@ -1,0 +1,222 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using GARTEMEX.Command.DataCache;
+using GARTEMEX.Common;
+using GARTEMEX.Common.Helper;
+using GARTEMEX.UI.KControls.WTabControl;
+using GMap.NET.WindowsForms;
+using Xunit;
+
+namespace GARTEMEX.Tests
+{
+    /// <summary>
+    /// Starts the main window as Program.Main does (new FrmMain, shown, its message loop pumped),
+    /// once for the class, on copies of the settings files that ship beside the exe. The message
+    /// boxes it raises (FrmHint) are answered with Answer and their texts kept in Hints.
+    /// </summary>
+    public class MainWindowRun : IDisposable
+    {
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "gartemex-main-" + Guid.NewGuid().ToString("N"));
+        public readonly FrmMain Main;
+        public readonly List<string> Hints = new List<string>();
+        public DialogResult Answer = DialogResult.OK;
+        public readonly string StartMapSource, StartModel;
+        public readonly string[] StartPorts;
+        private readonly Timer closer = new Timer { Interval = 100 };
+
+        public MainWindowRun()
+        {
+            // The runner is the entry assembly, so the paths the program takes from its start
+            // folder are pointed at copies of the shipped Config and Language folders.
+            foreach (string dir in new[] { "Config", "Language" })
+            {
+                Directory.CreateDirectory(Path.Combine(Folder, dir));
+                foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dir)))
+                    File.Copy(f, Path.Combine(Folder, dir, Path.GetFileName(f)));
+            }
+            foreach (Type t in new[] { typeof(Globals), typeof(ConfigHelper), typeof(GARTEMEX.UI.LanguageHelper), typeof(FrmMain) })
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    if (f.FieldType == typeof(string) && !f.IsInitOnly && !f.IsLiteral && f.GetValue(null) is string v && v.StartsWith(Application.StartupPath))
+                        f.SetValue(null, Folder + v.Substring(Application.StartupPath.Length));
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ChildForms.FrmHint).ToArray())
+                {
+                    Hints.Add(Get<Control>(f, "lbl提示信息").Text);
+                    f.DialogResult = Answer;
+                }
+            };
+            closer.Start();
+            Main = new FrmMain();
+            Main.Show();
+            Pump(() => Get<GMapControl>(Main, "gMapControl").MapProvider != null, 10);
+            StartMapSource = Get<GMapControl>(Main, "gMapControl").MapProvider.Name;
+            StartModel = FrmMain.FYMode;
+            StartPorts = Get<Wcombox>(Main, "wcboCOM").K_Items.Select(i => i.Text).ToArray();
+        }
+
+        public static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        }
+
+        public T Get<T>(string field)
+        {
+            return Get<T>(Main, field);
+        }
+
+        /// <summary>Raises a control's Click as a user's click does.</summary>
+        public void Click(string control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(control), new object[] { EventArgs.Empty });
+            Pump(() => false, 0.3);
+        }
+
+        public static void Pump(Func<bool> done, double seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        public void Dispose()
+        {
+            closer.Stop();
+            // Closing asks before it exits the process; the fixture closes without the question.
+            typeof(FrmMain).GetField("_isExitHint", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Main, false);
+            Main.Close();
+            try { Directory.Delete(Folder, true); } catch (IOException) { }
+        }
+    }
+
+    public class MainWindowTests : IClassFixture<MainWindowRun>
+    {
+        private readonly MainWindowRun run;
+
+        public MainWindowTests(MainWindowRun run)
+        {
+            this.run = run;
+            run.Hints.Clear();
+            run.Answer = DialogResult.OK;
+        }
+
+        [Fact]
+        public void ProgramStartOpensTheMainWindowOnItsSettings()
+        {
+            Assert.True(run.Main.Visible);
+            Assert.Same(run.Main, FrmMain.getInstance());
+            // Load read the map source and the autopilot model from Config.ini and listed the ports.
+            Assert.Equal("GoogleChinaSatelliteMap", run.StartMapSource);
+            Assert.Equal("PANDA3", run.StartModel);
+            Assert.Equal(SerialPort.GetPortNames(), run.StartPorts);
+            Assert.Empty(run.Hints);
+        }
+
+        [Fact]
+        public void RefreshListsTheSerialPorts()
+        {
+            var com = run.Get<Wcombox>("wcboCOM");
+            com.K_Items.Clear();
+            run.Click("btn刷新串口");
+            Assert.Equal(SerialPort.GetPortNames(), com.K_Items.Select(i => i.Text));
+        }
+
+        [Fact]
+        public void AutopilotModelChoiceSwitchesTheLinkModel()
+        {
+            var model = run.Get<Wcombox>("wcboAutopilotModel");
+            model.K_SelectedItem = model.K_Items.First(i => i.Value.ToInt() == 3);
+            Assert.Equal("FY_M", FrmMain.FYMode);
+            model.K_SelectedItem = model.K_Items.First(i => i.Value.ToInt() == 0);
+            Assert.Equal("PANDA3", FrmMain.FYMode);
+        }
+
+        [Fact]
+        public void SoundMenuTurnsTheSoundOffAndOn()
+        {
+            run.Get<ToolStripMenuItem>("关ToolStripMenuItem").PerformClick();
+            Assert.False(SoundHelper.IsCanPlay);
+            run.Get<ToolStripMenuItem>("开ToolStripMenuItem").PerformClick();
+            Assert.True(SoundHelper.IsCanPlay);
+        }
+
+        [Fact]
+        public void LanguageMenuAndComboSwitchTheLanguageAndSaveIt()
+        {
+            run.Get<ToolStripMenuItem>("tsmiEnglish").PerformClick();
+            Assert.Equal(1, Global.CurrentLanguage.ID);
+            Assert.Equal("1", XMLHelper.QueryElementValue(ConfigHelper.ConfigPathOther, "GCS", ConfigHelper.StrLanguage));
+            var combo = run.Get<Wcombox>("wcbo语言");
+            combo.K_SelectedItem = combo.K_Items.First(i => i.Value.ToInt() == 0);
+            Assert.Equal(0, Global.CurrentLanguage.ID);
+            Assert.Empty(run.Hints);
+        }
+
+        [Fact]
+        public void SidePagesSwapTheMapAndTheHomePage()
+        {
+            var map = run.Get<GMapControl>("gMapControl");
+            run.Get<Control>("rbtn参数1").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数1"), true);
+            Assert.Same(run.Get<TabPage>("tabPage飞行信息"), run.Get<TabControl>("tabControl参数").SelectedTab);
+            Assert.Same(run.Get<Panel>("panelMap"), map.Parent);
+            run.Get<Control>("rbtn参数0").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数0"), true);
+            Assert.Same(run.Get<TabPage>("tabPage连接面板"), run.Get<TabControl>("tabControl参数").SelectedTab);
+            Assert.Null(map.Parent);
+        }
+
+        [Fact]
+        public void MapSourceMenuChangesTheProvider()
+        {
+            run.Get<ToolStripMenuItem>("必应卫星地图ToolStripMenuItem").PerformClick();
+            Assert.Equal("BingSatelliteMap", run.Get<GMapControl>("gMapControl").MapProvider.Name);
+            Assert.Equal("BingSatelliteMap", DataCache.MyMapType);
+        }
+
+        [Fact]
+        public void MapZoomButtonsStepTheZoom()
+        {
+            var map = run.Get<GMapControl>("gMapControl");
+            run.Get<Control>("rbtn参数1").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数1"), true);
+            MainWindowRun.Pump(() => false, 0.5);
+            double zoom = map.Zoom;
+            ClickMap(map, "bt_Min");
+            Assert.Equal(zoom - 1, map.Zoom);
+            ClickMap(map, "bt_Max");
+            Assert.Equal(zoom, map.Zoom);
+        }
+
+        private static void ClickMap(GMapControl map, string button)
+        {
+            var r = MainWindowRun.Get<System.Drawing.Rectangle>(map, button);
+            var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { e });
+        }
+
+        [Fact]
+        public void SaveMapMenuOpensTheDownloadWindow()
+        {
+            run.Get<ToolStripMenuItem>("tsmiSaveMap").PerformClick();
+            Form download = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is GARTEMEX.Download.FrmDownloadMap);
+            Assert.NotNull(download);
+            download.Close();
+        }
+
+        [Fact]
+        public void ClosingAsksAndCancelKeepsTheWindow()
+        {
+            run.Answer = DialogResult.Cancel;
+            run.Main.Close();
+            Assert.True(run.Main.Visible);
+            Assert.Single(run.Hints);
+        }
+    }
+}
