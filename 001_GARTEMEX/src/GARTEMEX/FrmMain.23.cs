@@ -592,12 +592,12 @@ namespace GARTEMEX
                 btn断开连接.Visible = true;
                 btn打开轨迹文件.Enabled = false;
 
-                // A threshold of 1 raises DataReceived for every byte that arrives. This is set
-                // after Open and before the handler is attached.
-                SPManage.KSerialPort.ReceivedBytesThreshold = 1;
+                // DataReceived is raised for every byte that arrives (ReceivedBytesThreshold keeps
+                // its default of 1, which Mono's SerialPort can neither read nor set).
                 canSendUnlock = true;
 
                 SPManage.KSerialPort.DataReceived += SerialPortReceivedMsg;
+                StartMonoReceivePoll(SPManage.KSerialPort);
 
                 string temStr = GARTEMEX.UI.LanguageHelper.GetText("T007", Global.CurrentLanguage.Logogram, "串口 < {0} > 打开成功 ");
                 // This swaps "|" and "%" in the translated text for "<" and ">" before it is

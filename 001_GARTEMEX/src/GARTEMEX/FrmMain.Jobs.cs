@@ -379,6 +379,34 @@ namespace GARTEMEX
         }
         #endregion
 
+        #region 串口接收（Mono）
+        /// <summary>
+        /// Mono's SerialPort never raises DataReceived: under Mono a background loop hands the
+        /// waiting bytes to the same handler while the port stays open.
+        /// </summary>
+        private void StartMonoReceivePoll(System.IO.Ports.SerialPort port)
+        {
+            if (Type.GetType("Mono.Runtime") == null) return;
+            System.Threading.Thread poll = new System.Threading.Thread(() =>
+            {
+                while (port.IsOpen && !IsClose)
+                {
+                    try
+                    {
+                        if (port.BytesToRead > 0) SerialPortReceivedMsg(port, null);
+                    }
+                    catch (Exception)
+                    {
+                        // the port was closed between the check and the read
+                    }
+                    System.Threading.Thread.Sleep(5);
+                }
+            });
+            poll.IsBackground = true;
+            poll.Start();
+        }
+        #endregion
+
         #region 服务器
         /// <summary>
         /// A server address from the program's settings (appSettings of GARTEMEX.exe.config);
