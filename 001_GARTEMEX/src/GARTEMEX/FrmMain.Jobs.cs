@@ -177,6 +177,7 @@ namespace GARTEMEX
             try
             {
                 if (!CanRunParamSet()) return;
+                Directory.CreateDirectory(Application.StartupPath + @"\data");
                 lock (_downloadParamLock)
                 {
                     _dicDownloadParam.Clear();
@@ -243,6 +244,7 @@ namespace GARTEMEX
             try
             {
                 if (!CanRunParamSet()) return;
+                Directory.CreateDirectory(Application.StartupPath + @"\data");
                 OpenFileDialog dialog = new OpenFileDialog { Filter = @"Parameters (*.fycnfg)|*.fycnfg|All files (*.*)|*.*" };
                 if (dialog.ShowDialog() != DialogResult.OK) return;
                 parmsFileWriteLock.EnterWriteLock();
