@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using GARTEMEX.ChildForms;
+using GARTEMEX.Command;
+using GARTEMEX.Command.DataCache;
+using GARTEMEX.Common;
+using Xunit;
+
+namespace GARTEMEX.Tests
+{
+    /// <summary>
+    /// The dialogs' own rules, driven through their handlers as their buttons do. The dialogs that
+    /// read the main window get one that is only allocated (no window, no link), with the fields
+    /// they read set.
+    /// </summary>
+    public class DialogTests
+    {
+        public DialogTests()
+        {
+            if (Global.CurrentLanguage == null)
+                Global.CurrentLanguage = new Language();
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(target, args);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        private static FrmMain MainWithoutWindow()
+        {
+            var main = (FrmMain)FormatterServices.GetUninitializedObject(typeof(FrmMain));
+            typeof(FrmMain).GetField("fyLinkData", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, new FYLinkData(0xA6));
+            return main;
+        }
+
+        [Fact]
+        public void CameraLibraryAddsEditsMovesAndSavesToXml()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "dlg-cameras-" + Guid.NewGuid() + ".xml");
+            string saved = ConfigHelper.ConfigPathCamera;
+            var cameras = new List<DCASCamera>
+            {
+                new DCASCamera { KID = 5, KCameraModel = "A", KCameralens = "35" },
+                new DCASCamera { KID = 6, KCameraModel = "B", KCameralens = "50" },
+            };
+            new XElement("Cameras", cameras.Select(c => new XElement("Camera",
+                new XElement("KID", c.KID), new XElement("KCameraModel", c.KCameraModel), new XElement("KCameralens", c.KCameralens),
+                new XElement("KCOMSH", 0), new XElement("KCOMSW", 0), new XElement("KPixelH", 0), new XElement("KPixelV", 0),
+                new XElement("KPOSDelayed", 0)))).Save(path);
+            ConfigHelper.ConfigPathCamera = path;
+            DataCache.KDCASListCameras = cameras;
+            var frm = new FrmASCamera(null);
+            try
+            {
+                frm.Show();
+                var list = Field<ListBox>(frm, "listBox列表");
+                Call(frm, "Load相机列表");
+
+                Call(frm, "btn添加_Click", null, EventArgs.Empty);
+                Field<TextBox>(frm, "txt相机型号").Text = "C";
+                Field<TextBox>(frm, "txt相机镜头").Text = "24";
+                Call(frm, "btn保存_Click", null, EventArgs.Empty);
+
+                list.SelectedIndex = 0;
+                Call(frm, "btn修改_Click", null, EventArgs.Empty);
+                Field<TextBox>(frm, "txt相机型号").Text = "A2";
+                Call(frm, "btn保存_Click", null, EventArgs.Empty);
+
+                list.SelectedIndex = 1;
+                Call(frm, "btn上移_Click", null, EventArgs.Empty);
+
+                var rows = XElement.Load(path).Elements("Camera")
+                    .ToDictionary(x => (int)x.Element("KID"), x => (string)x.Element("KCameraModel") + "/" + (string)x.Element("KCameralens"));
+                Assert.Equal(new Dictionary<int, string> { { 5, "B/50" }, { 6, "A2/35" }, { 7, "C/24" } }, rows);
+                Assert.Equal(0, list.SelectedIndex);
+            }
+            finally
+            {
+                frm.Close();
+                ConfigHelper.ConfigPathCamera = saved;
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void LandingPointFileGivesStartAndEnd()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "dlg-" + Guid.NewGuid() + ".lpt");
+            File.WriteAllText(path, "[Landing Point]\r\nStart Lat=30.123456\r\nStart Lon=114.654321\r\nEnd Lat=30.2\r\nEnd Lon=114.7\r\n");
+            try
+            {
+                var frm = FormatterServices.GetUninitializedObject(typeof(FrmSetPosition));
+                Assert.Equal("30.123456", Call(frm, "ContentValue", path, "Landing Point", "Start Lat"));
+                Assert.Equal("114.7", Call(frm, "ContentValue", path, "Landing Point", "End Lon"));
+                Assert.Equal("", Call(frm, "ContentValue", path, "Landing Point", "Home Lat"));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void GroundGpsReadsPositionSatellitesAndErrorFromNmea()
+        {
+            const string nmea = "$GNRMC,083559.00,A,4717.11437,N,00833.91522,E,0.004,77.52,091202,,,A*57\r\n"
+                              + "$GNGGA,083559.00,4705.12345,S,00833.91522,W,1,08,1.01,499.6,M,48.0,M,,*5B\r\n";
+            using (var gps = new FrmGetGPS())
+            {
+                Assert.Equal(47 + 5.12345 / 60, double.Parse(gps.GetGPS(nmea, "lat")), 7);
+                Assert.Equal(8 + 33.91522 / 60, double.Parse(gps.GetGPS(nmea, "lng")), 7);
+                Assert.Equal("S", gps.GetGPS(nmea, "lat_d"));
+                Assert.Equal("W", gps.GetGPS(nmea, "lng_d"));
+                Assert.Equal("08", gps.GetGPS(nmea, "gps"));
+                Assert.Equal("1.01", gps.GetGPS(nmea, "error"));
+                Assert.Equal("499.6", gps.GetGPS(nmea, "alt"));
+                Assert.Equal("", gps.GetGPS("$GNGGA,083559.00,4705.12345,N", "lat"));
+            }
+        }
+
+        [Fact]
+        public void BatteryCalibrationScalesTheFactorByMeasuredOverRead()
+        {
+            FrmMain main = MainWithoutWindow();
+            main.VoltageFactor = 160f;
+            Field<FYLinkData>(main, "fyLinkData").CurVoltagePower = 23.5f;
+            using (var frm = new FormCellVoltageCalibration { ParentFormEx = main })
+            {
+                var entry = Field<TextBox>(frm, "txtCaliValue");
+                entry.Text = "24";
+                var args = new object[] { 0f };
+                Assert.True((bool)Call(frm, "GetNewCalculateVoltageFactor", args));
+                Assert.Equal(24f * 160f / 23.5f, (float)args[0], 3);
+
+                entry.Text = "0";
+                Assert.False((bool)Call(frm, "GetNewCalculateVoltageFactor", args));
+            }
+        }
+
+        [Fact]
+        public void RemoteCalibrationTakesCentredTrimsAndMinimaInsideTheirBand()
+        {
+            FrmMain main = MainWithoutWindow();
+            main._channel_1 = 1510; main._channel_2 = 1490; main._channel_3 = 1000; main._channel_4 = 1505;
+            using (var frm = new FormRemoteCalibration { ParentFormEx = main })
+            {
+                Assert.False((bool)Call(frm, "RC_GetRcMidValue"));
+                Assert.Equal(new ushort[] { 1510, 1490, 1000, 1505, 1500 }, Field<ushort[]>(frm, "rctrim").Take(5));
+
+                object channel1 = Enum.Parse(typeof(FormRemoteCalibration).GetNestedType("RC_Channel", BindingFlags.NonPublic), "Channel_1");
+                Field<ushort[]>(frm, "rcmin")[0] = 1510;
+                main._channel_1 = 1050;
+                Assert.True((bool)Call(frm, "RC_CompleteDataCollection", channel1, true));
+                Assert.Equal(1050, Field<ushort[]>(frm, "rcmin")[0]);
+
+                Field<ushort[]>(frm, "rcmax")[0] = 1510;
+                main._channel_1 = 2350;
+                Assert.False((bool)Call(frm, "RC_CompleteDataCollection", channel1, false));
+            }
+        }
+    }
+}
