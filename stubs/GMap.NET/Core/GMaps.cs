@@ -95,12 +95,15 @@ namespace GMap.NET
             }
         }
 
-        /// <summary>Tiles fetched before a cache clear are dropped rather than written after it.</summary>
+        /// <summary>
+        /// Tiles fetched before a cache clear (and before its date) are dropped rather than written
+        /// after it; tiles fetched after the clear are kept, whatever its date.
+        /// </summary>
         internal void NoteCacheCleared(DateTime date)
         {
             lock (queueSync)
             {
-                DateTime utc = date.ToUniversalTime();
+                DateTime utc = date.ToUniversalTime() < DateTime.UtcNow ? date.ToUniversalTime() : DateTime.UtcNow;
                 if (utc > clearedBeforeUtc)
                     clearedBeforeUtc = utc;
             }
