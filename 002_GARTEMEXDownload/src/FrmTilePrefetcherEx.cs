@@ -154,7 +154,7 @@ namespace GARTEMEX
             progressBar.KCurrentProgress = progressBar.KMaxValue;
             progressBar.SetSchedule();
             lblStatus.Text = string.Format("第 {0} 层完成：{1} / {2}", _zoom, _done, _tiles.Count);
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 600 };
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
             t.Tick += (s, a) => { t.Stop(); t.Dispose(); Close(); };
             t.Start();
         }
