@@ -590,7 +590,7 @@ namespace GARTEMEX
 
                         var process = new System.Diagnostics.Process();
                         process.StartInfo.UseShellExecute = false;//是否指定操作系统外壳进程启动进程
-                        process.StartInfo.FileName = Application.StartupPath + "\\AutoUpdate.exe";
+                        process.StartInfo.FileName = Path.Combine(Application.StartupPath, "AutoUpdate.exe");
                         process.Start();
                         Environment.Exit(0);
                         return false;
@@ -634,7 +634,7 @@ namespace GARTEMEX
                 string[] files = Directory.GetFiles(Application.StartupPath);
                 for (int i = 0; i < files.Length; i++)
                 {
-                    string[] splits = files[i].Split(new char[] { '\\' });
+                    string[] splits = files[i].Split(new char[] { '\\', '/' });
                     if (splits != null && splits.Length > 0)
                     {
                         string fileName = splits[splits.Length - 1];
