@@ -211,6 +211,30 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void SoftwareUpdateAsksTheVersionServer()
+        {
+            var asked = new List<string>();
+            var server = new System.Net.HttpListener();
+            server.Prefixes.Add("http://127.0.0.1:18765/");
+            server.Start();
+            var answering = new System.Threading.Thread(() =>
+            {
+                var c = server.GetContext();
+                asked.Add(c.Request.Url.Query);
+                byte[] body = System.Text.Encoding.UTF8.GetBytes("{\"Code\":0,\"Message\":\"\",\"Data\":{\"HasNewVersion\":false,\"Url\":\"\",\"Version\":\"V1\",\"FileList\":[]}}");
+                c.Response.OutputStream.Write(body, 0, body.Length);
+                c.Response.Close();
+            });
+            answering.Start();
+            run.Click("btn软件升级");
+            answering.Join(5000);
+            server.Stop();
+            Assert.Contains("method=GetNewestVersion", asked.Single());
+            Assert.Contains("category=GARTEMEXSoftware", asked.Single());
+            Assert.Single(run.Hints);
+        }
+
+        [Fact]
         public void ClosingAsksAndCancelKeepsTheWindow()
         {
             run.Answer = DialogResult.Cancel;
