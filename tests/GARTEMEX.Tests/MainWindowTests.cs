@@ -235,6 +235,32 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void TerrainCheckTakesItsReferencePointFromTheMap()
+        {
+            var map = run.Get<GMapControl>("gMapControl");
+            run.Get<Control>("rbtn参数2").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数2"), true);
+            var mode = run.Get<Wcombox>("wcbo高程应用");
+            mode.K_SelectedItem = mode.K_Items.First(i => i.Value.ToInt() == 1);
+            // The elevation dialog is confirmed as it opens.
+            using (var confirm = new Timer { Interval = 100 })
+            {
+                confirm.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ElevationApplication).ToArray())
+                        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MainWindowRun.Get<Control>(f, "btn确定"), new object[] { EventArgs.Empty });
+                };
+                confirm.Start();
+                run.Click("btn高程应用设置");
+            }
+            Assert.Equal(FrmMain.DrawType.DrawRefPoint, run.Get<FrmMain.DrawType>("_curDrawType"));
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0) });
+            Assert.NotNull(run.Get<object>("_refPointLatLngAlt"));
+            Assert.Equal(FrmMain.DrawType.None, run.Get<FrmMain.DrawType>("_curDrawType"));
+            mode.K_SelectedItem = mode.K_Items.First(i => i.Value.ToInt() == 0);
+            run.Click("btn高程应用设置");
+        }
+
+        [Fact]
         public void ClosingAsksAndCancelKeepsTheWindow()
         {
             run.Answer = DialogResult.Cancel;
