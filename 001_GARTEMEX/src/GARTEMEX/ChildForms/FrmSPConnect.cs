@@ -435,7 +435,6 @@ namespace GARTEMEX.ChildForms
                 // The probe always uses 19200 baud, independent of the rate the operator picks for
                 // the real connection.
                 _serialPort.BaudRate = 19200;
-                _serialPort.ReceivedBytesThreshold = 1;
                 // The handler is attached once to a single SerialPort object that is reused for
                 // every port name. The port must be closed before PortName can be changed.
                 _serialPort.DataReceived += new SerialDataReceivedEventHandler(SerialPortReceivedMsg);
@@ -477,6 +476,9 @@ namespace GARTEMEX.ChildForms
                     while ((DateTime.Now - dtNow).TotalMilliseconds < 1380)
                     {
                         if (bgw串口检测.CancellationPending) { _indexSerialPort = -1;return; }
+                        // Mono's SerialPort never raises DataReceived: the waiting bytes are
+                        // handed to the handler from here.
+                        if (_serialPort.BytesToRead > 0) SerialPortReceivedMsg(_serialPort, null);
                         if (IsCorrectSerialPort)
                         {
                             // Returns with the port still open and _indexSerialPort on the match.

@@ -457,8 +457,23 @@ namespace GARTEMEX.ChildForms
 
                     return;
                 }
-                this.SPManage.KSerialPort.ReceivedBytesThreshold = 1;
                 this.SPManage.KSerialPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.SerialPortReceivedMsg);
+                // Mono's SerialPort never raises DataReceived (nor takes ReceivedBytesThreshold):
+                // there a background loop hands the waiting bytes to the same handler while the
+                // port stays open.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    System.IO.Ports.SerialPort port = this.SPManage.KSerialPort;
+                    new System.Threading.Thread(() =>
+                    {
+                        while (port.IsOpen)
+                        {
+                            try { if (port.BytesToRead > 0) SerialPortReceivedMsg(port, null); }
+                            catch (Exception) { }
+                            System.Threading.Thread.Sleep(20);
+                        }
+                    }) { IsBackground = true }.Start();
+                }
                 string str = LanguageHelper.GetText("T007", Global.CurrentLanguage.Logogram, "串口 < {0} > 打开成功 ");
                 str = str.Replace("|", "<").Replace("%", ">");
                 string strMSG = string.Format(str, this.SPManage.KSerialPort.PortName);
@@ -569,6 +584,10 @@ namespace GARTEMEX.ChildForms
                     lock (AnalysisSPDataBufferCachelocker)
                     {
                         string getDataStr = System.Text.Encoding.ASCII.GetString(_AnalysisSPData.BufferCache, 0, _AnalysisSPData.BufferCache.Length);
+                        // Once a whole GGA sentence is in, the next write starts a fresh buffer,
+                        // so the next fix is read instead of this one again.
+                        int gga = getDataStr.IndexOf("$GNGGA");
+                        if (gga >= 0 && getDataStr.IndexOf('\n', gga) > 0) _AnalysisSPData.isClearBufferCache = true;
 
                         System.Diagnostics.Debug.WriteLine("getDataStr :  " + getDataStr);
                         getGPSLng = GetGPS(getDataStr, "lng_d").Equals("E") ? Convert.ToDouble(GetGPS(getDataStr, "lng")) : Convert.ToDouble(GetGPS(getDataStr, "lng")) * -1;
