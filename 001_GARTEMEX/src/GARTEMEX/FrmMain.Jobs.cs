@@ -177,6 +177,7 @@ namespace GARTEMEX
             try
             {
                 if (!CanRunParamSet()) return;
+                Directory.CreateDirectory(Application.StartupPath + @"\data");
                 lock (_downloadParamLock)
                 {
                     _dicDownloadParam.Clear();
@@ -243,6 +244,7 @@ namespace GARTEMEX
             try
             {
                 if (!CanRunParamSet()) return;
+                Directory.CreateDirectory(Application.StartupPath + @"\data");
                 OpenFileDialog dialog = new OpenFileDialog { Filter = @"Parameters (*.fycnfg)|*.fycnfg|All files (*.*)|*.*" };
                 if (dialog.ShowDialog() != DialogResult.OK) return;
                 parmsFileWriteLock.EnterWriteLock();
@@ -376,6 +378,34 @@ namespace GARTEMEX
                 LogInfo(string.Format("【警告音】：高度（{0}）偏离目标高度（{1}）20以上", fyLinkData.GPSHeight, fyLinkData.CurHeight));
                 ShowOperateHint(LanguageHelper.GetText("T1215", Global.CurrentLanguage.Logogram, "高度偏离目标高度"), Color.Yellow, false);
             }
+        }
+        #endregion
+
+        #region 串口接收（Mono）
+        /// <summary>
+        /// Mono's SerialPort never raises DataReceived: under Mono a background loop hands the
+        /// waiting bytes to the same handler while the port stays open.
+        /// </summary>
+        private void StartMonoReceivePoll(System.IO.Ports.SerialPort port)
+        {
+            if (Type.GetType("Mono.Runtime") == null) return;
+            System.Threading.Thread poll = new System.Threading.Thread(() =>
+            {
+                while (port.IsOpen && !IsClose)
+                {
+                    try
+                    {
+                        if (port.BytesToRead > 0) SerialPortReceivedMsg(port, null);
+                    }
+                    catch (Exception)
+                    {
+                        // the port was closed between the check and the read
+                    }
+                    System.Threading.Thread.Sleep(5);
+                }
+            });
+            poll.IsBackground = true;
+            poll.Start();
         }
         #endregion
 
