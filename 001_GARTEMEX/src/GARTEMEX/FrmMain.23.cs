@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
@@ -592,12 +592,10 @@ namespace GARTEMEX
                 btn断开连接.Visible = true;
                 btn打开轨迹文件.Enabled = false;
 
-                // A threshold of 1 raises DataReceived for every byte that arrives. This is set
-                // after Open and before the handler is attached.
-                SPManage.KSerialPort.ReceivedBytesThreshold = 1;
                 canSendUnlock = true;
 
-                SPManage.KSerialPort.DataReceived += SerialPortReceivedMsg;
+                // SerialPortReceivedMsg runs for every arrival of bytes (DataReceived at threshold 1).
+                SerialPortReceive.Hook(SPManage.KSerialPort, SerialPortReceivedMsg);
 
                 string temStr = GARTEMEX.UI.LanguageHelper.GetText("T007", Global.CurrentLanguage.Logogram, "串口 < {0} > 打开成功 ");
                 // This swaps "|" and "%" in the translated text for "<" and ">" before it is
