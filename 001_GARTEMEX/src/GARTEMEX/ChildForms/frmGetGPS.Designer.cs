@@ -457,23 +457,7 @@ namespace GARTEMEX.ChildForms
 
                     return;
                 }
-                this.SPManage.KSerialPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.SerialPortReceivedMsg);
-                // Mono's SerialPort never raises DataReceived (nor takes ReceivedBytesThreshold):
-                // there a background loop hands the waiting bytes to the same handler while the
-                // port stays open.
-                if (Type.GetType("Mono.Runtime") != null)
-                {
-                    System.IO.Ports.SerialPort port = this.SPManage.KSerialPort;
-                    new System.Threading.Thread(() =>
-                    {
-                        while (port.IsOpen)
-                        {
-                            try { if (port.BytesToRead > 0) SerialPortReceivedMsg(port, null); }
-                            catch (Exception) { }
-                            System.Threading.Thread.Sleep(20);
-                        }
-                    }) { IsBackground = true }.Start();
-                }
+                GARTEMEX.Command.SerialPortReceive.Hook(this.SPManage.KSerialPort, SerialPortReceivedMsg);
                 string str = LanguageHelper.GetText("T007", Global.CurrentLanguage.Logogram, "串口 < {0} > 打开成功 ");
                 str = str.Replace("|", "<").Replace("%", ">");
                 string strMSG = string.Format(str, this.SPManage.KSerialPort.PortName);
