@@ -261,6 +261,60 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void MapRulerAndMarkersTakeTheClickedPoints()
+        {
+            var map = run.Get<GMapControl>("gMapControl");
+            run.Get<Control>("rbtn参数1").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数1"), true);
+            var press = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            map.GetType().GetProperty("K_IsSel测距").SetValue(map, true);
+            press.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0) });
+            press.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 400, 300, 0) });
+            map.GetType().GetProperty("K_IsSel测距").SetValue(map, false);
+            var ruler = run.Get<GMap.Controller.Model.GMapRouteRulerLineModel>("GMapRouteRulerLineModel");
+            Assert.Equal(2, ruler.PointList.Count);
+            Assert.NotEqual(ruler.PointList[0], ruler.PointList[1]);
+            map.GetType().GetProperty("K_IsSel坐标").SetValue(map, true);
+            press.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 300, 250, 0) });
+            map.GetType().GetProperty("K_IsSel坐标").SetValue(map, false);
+            Assert.Single(run.Get<GMap.Controller.Model.GMapSignListModel>("GMapSignListModel").SignPointList);
+        }
+
+        [Fact]
+        public void ClearTrackEmptiesTheFlownTrack()
+        {
+            var track = run.Get<GMapOverlay>("mTrackOverlay");
+            track.Markers.Add(new GMap.NET.WindowsForms.Markers.GMarkerGoogle(new GMap.NET.PointLatLng(25.27, 110.29), GMap.NET.WindowsForms.Markers.GMarkerGoogleType.red_small));
+            run.Click("btn清除轨迹");
+            Assert.Empty(track.Markers);
+        }
+
+        [Fact]
+        public void SurveyAreaIsNamedPlacedAndGivesWaypointsThatClearEmpties()
+        {
+            run.Get<Control>("rbtn参数2").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数2"), true);
+            run.Get<WProgress>("wProgress平均海拔").K_Progress = 100;
+            // The survey block is named in FrmBlock as it opens.
+            using (var name = new Timer { Interval = 100 })
+            {
+                name.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ChildForms.FrmBlock).ToArray())
+                    {
+                        MainWindowRun.Get<Control>(f, "txt测区名称").Text = "A1";
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                name.Start();
+                typeof(FrmMain).GetMethod("wcbo选择测区_KClickAdd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run.Main, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Contains("A1", run.Get<Wcombox>("wcbo选择测区").K_Items.Select(i => i.Text));
+            run.Click("btn生成轨迹");
+            Assert.NotEmpty(run.Get<System.Collections.IList>("_list轨迹").Cast<object>());
+            run.Click("btn清除航点");
+            Assert.Empty(run.Get<System.Collections.IList>("_list轨迹").Cast<object>());
+        }
+
+        [Fact]
         public void ClosingAsksAndCancelKeepsTheWindow()
         {
             run.Answer = DialogResult.Cancel;
