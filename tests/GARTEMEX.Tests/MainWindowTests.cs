@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using GARTEMEX.Command.DataCache;
 using GARTEMEX.Common;
 using GARTEMEX.Common.Helper;
@@ -69,6 +68,13 @@ namespace GARTEMEX.Tests
         public T Get<T>(string field)
         {
             return Get<T>(Main, field);
+        }
+
+        /// <summary>Checks the side-menu button of a page, as a user's click does.</summary>
+        public void Page(int page)
+        {
+            var button = Get<Control>("rbtn参数" + page);
+            button.GetType().GetProperty("Checked").SetValue(button, true);
         }
 
         /// <summary>Raises a control's Click as a user's click does.</summary>
@@ -165,10 +171,10 @@ namespace GARTEMEX.Tests
         public void SidePagesSwapTheMapAndTheHomePage()
         {
             var map = run.Get<GMapControl>("gMapControl");
-            run.Get<Control>("rbtn参数1").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数1"), true);
+            run.Page(1);
             Assert.Same(run.Get<TabPage>("tabPage飞行信息"), run.Get<TabControl>("tabControl参数").SelectedTab);
             Assert.Same(run.Get<Panel>("panelMap"), map.Parent);
-            run.Get<Control>("rbtn参数0").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数0"), true);
+            run.Page(0);
             Assert.Same(run.Get<TabPage>("tabPage连接面板"), run.Get<TabControl>("tabControl参数").SelectedTab);
             Assert.Null(map.Parent);
         }
@@ -185,7 +191,7 @@ namespace GARTEMEX.Tests
         public void MapZoomButtonsStepTheZoom()
         {
             var map = run.Get<GMapControl>("gMapControl");
-            run.Get<Control>("rbtn参数1").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数1"), true);
+            run.Page(1);
             MainWindowRun.Pump(() => false, 0.5);
             double zoom = map.Zoom;
             ClickMap(map, "bt_Min");
@@ -238,7 +244,7 @@ namespace GARTEMEX.Tests
         public void TerrainCheckTakesItsReferencePointFromTheMap()
         {
             var map = run.Get<GMapControl>("gMapControl");
-            run.Get<Control>("rbtn参数2").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数2"), true);
+            run.Page(2);
             var mode = run.Get<Wcombox>("wcbo高程应用");
             mode.K_SelectedItem = mode.K_Items.First(i => i.Value.ToInt() == 1);
             // The elevation dialog is confirmed as it opens.
@@ -264,7 +270,7 @@ namespace GARTEMEX.Tests
         public void MapRulerAndMarkersTakeTheClickedPoints()
         {
             var map = run.Get<GMapControl>("gMapControl");
-            run.Get<Control>("rbtn参数1").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数1"), true);
+            run.Page(1);
             var press = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
             map.GetType().GetProperty("K_IsSel测距").SetValue(map, true);
             press.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0) });
@@ -291,7 +297,7 @@ namespace GARTEMEX.Tests
         [Fact]
         public void SurveyAreaIsNamedPlacedAndGivesWaypointsThatClearEmpties()
         {
-            run.Get<Control>("rbtn参数2").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数2"), true);
+            run.Page(2);
             run.Get<WProgress>("wProgress平均海拔").K_Progress = 100;
             // The survey block is named in FrmBlock as it opens.
             using (var name = new Timer { Interval = 100 })
