@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using GARTEMEX.Command.DataCache;
 using GARTEMEX.Common;
 using GARTEMEX.Common.Helper;
@@ -69,6 +68,13 @@ namespace GARTEMEX.Tests
         public T Get<T>(string field)
         {
             return Get<T>(Main, field);
+        }
+
+        /// <summary>Checks the side-menu button of a page, as a user's click does.</summary>
+        public void Page(int page)
+        {
+            var button = Get<Control>("rbtn参数" + page);
+            button.GetType().GetProperty("Checked").SetValue(button, true);
         }
 
         /// <summary>Raises a control's Click as a user's click does.</summary>
@@ -165,10 +171,10 @@ namespace GARTEMEX.Tests
         public void SidePagesSwapTheMapAndTheHomePage()
         {
             var map = run.Get<GMapControl>("gMapControl");
-            run.Get<Control>("rbtn参数1").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数1"), true);
+            run.Page(1);
             Assert.Same(run.Get<TabPage>("tabPage飞行信息"), run.Get<TabControl>("tabControl参数").SelectedTab);
             Assert.Same(run.Get<Panel>("panelMap"), map.Parent);
-            run.Get<Control>("rbtn参数0").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数0"), true);
+            run.Page(0);
             Assert.Same(run.Get<TabPage>("tabPage连接面板"), run.Get<TabControl>("tabControl参数").SelectedTab);
             Assert.Null(map.Parent);
         }
@@ -185,7 +191,7 @@ namespace GARTEMEX.Tests
         public void MapZoomButtonsStepTheZoom()
         {
             var map = run.Get<GMapControl>("gMapControl");
-            run.Get<Control>("rbtn参数1").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数1"), true);
+            run.Page(1);
             MainWindowRun.Pump(() => false, 0.5);
             double zoom = map.Zoom;
             ClickMap(map, "bt_Min");
@@ -208,6 +214,110 @@ namespace GARTEMEX.Tests
             Form download = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is GARTEMEX.Download.FrmDownloadMap);
             Assert.NotNull(download);
             download.Close();
+        }
+
+        [Fact]
+        public void SoftwareUpdateAsksTheVersionServer()
+        {
+            var asked = new List<string>();
+            var server = new System.Net.HttpListener();
+            server.Prefixes.Add("http://127.0.0.1:18765/");
+            server.Start();
+            var answering = new System.Threading.Thread(() =>
+            {
+                var c = server.GetContext();
+                asked.Add(c.Request.Url.Query);
+                byte[] body = System.Text.Encoding.UTF8.GetBytes("{\"Code\":0,\"Message\":\"\",\"Data\":{\"HasNewVersion\":false,\"Url\":\"\",\"Version\":\"V1\",\"FileList\":[]}}");
+                c.Response.OutputStream.Write(body, 0, body.Length);
+                c.Response.Close();
+            });
+            answering.Start();
+            run.Click("btn软件升级");
+            answering.Join(5000);
+            server.Stop();
+            Assert.Contains("method=GetNewestVersion", asked.Single());
+            Assert.Contains("category=GARTEMEXSoftware", asked.Single());
+            Assert.Single(run.Hints);
+        }
+
+        [Fact]
+        public void TerrainCheckTakesItsReferencePointFromTheMap()
+        {
+            var map = run.Get<GMapControl>("gMapControl");
+            run.Page(2);
+            var mode = run.Get<Wcombox>("wcbo高程应用");
+            mode.K_SelectedItem = mode.K_Items.First(i => i.Value.ToInt() == 1);
+            // The elevation dialog is confirmed as it opens.
+            using (var confirm = new Timer { Interval = 100 })
+            {
+                confirm.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ElevationApplication).ToArray())
+                        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MainWindowRun.Get<Control>(f, "btn确定"), new object[] { EventArgs.Empty });
+                };
+                confirm.Start();
+                run.Click("btn高程应用设置");
+            }
+            Assert.Equal(FrmMain.DrawType.DrawRefPoint, run.Get<FrmMain.DrawType>("_curDrawType"));
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0) });
+            Assert.NotNull(run.Get<object>("_refPointLatLngAlt"));
+            Assert.Equal(FrmMain.DrawType.None, run.Get<FrmMain.DrawType>("_curDrawType"));
+            mode.K_SelectedItem = mode.K_Items.First(i => i.Value.ToInt() == 0);
+            run.Click("btn高程应用设置");
+        }
+
+        [Fact]
+        public void MapRulerAndMarkersTakeTheClickedPoints()
+        {
+            var map = run.Get<GMapControl>("gMapControl");
+            run.Page(1);
+            var press = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            map.GetType().GetProperty("K_IsSel测距").SetValue(map, true);
+            press.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0) });
+            press.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 400, 300, 0) });
+            map.GetType().GetProperty("K_IsSel测距").SetValue(map, false);
+            var ruler = run.Get<GMap.Controller.Model.GMapRouteRulerLineModel>("GMapRouteRulerLineModel");
+            Assert.Equal(2, ruler.PointList.Count);
+            Assert.NotEqual(ruler.PointList[0], ruler.PointList[1]);
+            map.GetType().GetProperty("K_IsSel坐标").SetValue(map, true);
+            press.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 300, 250, 0) });
+            map.GetType().GetProperty("K_IsSel坐标").SetValue(map, false);
+            Assert.Single(run.Get<GMap.Controller.Model.GMapSignListModel>("GMapSignListModel").SignPointList);
+        }
+
+        [Fact]
+        public void ClearTrackEmptiesTheFlownTrack()
+        {
+            var track = run.Get<GMapOverlay>("mTrackOverlay");
+            track.Markers.Add(new GMap.NET.WindowsForms.Markers.GMarkerGoogle(new GMap.NET.PointLatLng(25.27, 110.29), GMap.NET.WindowsForms.Markers.GMarkerGoogleType.red_small));
+            run.Click("btn清除轨迹");
+            Assert.Empty(track.Markers);
+        }
+
+        [Fact]
+        public void SurveyAreaIsNamedPlacedAndGivesWaypointsThatClearEmpties()
+        {
+            run.Page(2);
+            run.Get<WProgress>("wProgress平均海拔").K_Progress = 100;
+            // The survey block is named in FrmBlock as it opens.
+            using (var name = new Timer { Interval = 100 })
+            {
+                name.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ChildForms.FrmBlock).ToArray())
+                    {
+                        MainWindowRun.Get<Control>(f, "txt测区名称").Text = "A1";
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                name.Start();
+                typeof(FrmMain).GetMethod("wcbo选择测区_KClickAdd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run.Main, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Contains("A1", run.Get<Wcombox>("wcbo选择测区").K_Items.Select(i => i.Text));
+            run.Click("btn生成轨迹");
+            Assert.NotEmpty(run.Get<System.Collections.IList>("_list轨迹").Cast<object>());
+            run.Click("btn清除航点");
+            Assert.Empty(run.Get<System.Collections.IList>("_list轨迹").Cast<object>());
         }
 
         [Fact]

@@ -457,8 +457,7 @@ namespace GARTEMEX.ChildForms
 
                     return;
                 }
-                this.SPManage.KSerialPort.ReceivedBytesThreshold = 1;
-                this.SPManage.KSerialPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.SerialPortReceivedMsg);
+                GARTEMEX.Command.SerialPortReceive.Hook(this.SPManage.KSerialPort, SerialPortReceivedMsg);
                 string str = LanguageHelper.GetText("T007", Global.CurrentLanguage.Logogram, "串口 < {0} > 打开成功 ");
                 str = str.Replace("|", "<").Replace("%", ">");
                 string strMSG = string.Format(str, this.SPManage.KSerialPort.PortName);
@@ -569,6 +568,10 @@ namespace GARTEMEX.ChildForms
                     lock (AnalysisSPDataBufferCachelocker)
                     {
                         string getDataStr = System.Text.Encoding.ASCII.GetString(_AnalysisSPData.BufferCache, 0, _AnalysisSPData.BufferCache.Length);
+                        // Once a whole GGA sentence is in, the next write starts a fresh buffer,
+                        // so the next fix is read instead of this one again.
+                        int gga = getDataStr.IndexOf("$GNGGA");
+                        if (gga >= 0 && getDataStr.IndexOf('\n', gga) > 0) _AnalysisSPData.isClearBufferCache = true;
 
                         System.Diagnostics.Debug.WriteLine("getDataStr :  " + getDataStr);
                         getGPSLng = GetGPS(getDataStr, "lng_d").Equals("E") ? Convert.ToDouble(GetGPS(getDataStr, "lng")) : Convert.ToDouble(GetGPS(getDataStr, "lng")) * -1;
