@@ -2093,8 +2093,25 @@ namespace GARTEMEX
         /// <param name="wParam"></param>
         /// <param name="lParam"></param>
         /// <returns></returns>
-        [System.Runtime.InteropServices.DllImport("user32.dll")]
-        public static extern int PostMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
+        /// <remarks>user32 where Windows has it; elsewhere (Mono has no PostMessage) the message goes to
+        /// the window's own WndProc through its message loop.</remarks>
+        public static int PostMessage(IntPtr hWnd, int Msg, int wParam, int lParam)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                return PostMessageNative(hWnd, Msg, wParam, lParam);
+            FrmMain form = Control.FromHandle(hWnd) as FrmMain;
+            if (form == null)
+                return 0;
+            form.BeginInvoke(new MethodInvoker(() =>
+            {
+                Message m = Message.Create(hWnd, Msg, (IntPtr)wParam, (IntPtr)lParam);
+                form.WndProc(ref m);
+            }));
+            return 1;
+        }
+
+        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "PostMessage")]
+        private static extern int PostMessageNative(IntPtr hWnd, int Msg, int wParam, int lParam);
         #endregion
     }
 }
