@@ -1,7 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using GARTEMEX.Command.DataCache;
 using GARTEMEX.Controller.Common;
+using GARTEMEX.KMLParse;
+using GARTEMEX.UI.KControls;
+using GMap.NET;
+using GMap.NET.WindowsForms;
 using GMap.Utilities;
 using Xunit;
 
@@ -77,6 +86,102 @@ namespace GARTEMEX.Tests
                     Assert.Equal(100, across, 6);
                 }
             }
+        }
+
+        [Fact]
+        public void WaypointKmlReadsBackOntoTheSameMapPoints()
+        {
+            // On a GoogleChina map the points are GCJ-02: CreateKML writes them back in WGS-84 and the
+            // KML reader shifts them onto the map again.
+            var waypoints = new List<PointLine>
+            {
+                new PointLine { ID = 1, Latitude = "25.2720198", Longitude = "110.2961940", Height = 390 },
+                new PointLine { ID = 2, Latitude = "25.2744798", Longitude = "110.2944777", Height = 400 },
+                new PointLine { ID = 3, Latitude = "25.2709931", Longitude = "110.3005523", Height = 390 },
+            };
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".kml");
+            CreateKML.CreateWPKML(Map("GoogleChinaMap"), waypoints, file);
+            var overlay = new GMapOverlay("kml");
+            new KmlModel(new GMapControl(), overlay);
+            KmlModel.linePoints.Clear();
+            KmlModel.linecolor.Clear();
+            KmlModel.linewidth.Clear();
+            new SharpKml("GoogleChinaMap").LadKML(file);
+            File.Delete(file);
+
+            // Each waypoint comes back as a marker, and the route as one line through them all.
+            Assert.Equal(3, overlay.Markers.Count);
+            Assert.Single(KmlModel.linePoints);
+            for (int i = 0; i < 3; i++)
+            {
+                foreach (PointLatLng p in new[] { overlay.Markers[i].Position, KmlModel.linePoints[0][i] })
+                {
+                    Assert.Equal(double.Parse(waypoints[i].Latitude), p.Lat, 6);
+                    Assert.Equal(double.Parse(waypoints[i].Longitude), p.Lng, 6);
+                }
+            }
+        }
+
+        [Fact]
+        public void PlanSavedIsLoadedBackWithItsBlocks()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            DCASFilePath paths = DataCache.KDCASFilePath;
+            DataCache.KDCASFilePath = new DCASFilePath { KPathAirLine = folder };
+            try
+            {
+                FrmMain main = Map("BingSatelliteMap");
+                var block = new FrmMain.PlanParaModel
+                {
+                    BlockName = "A1", PlanName = "Rect", Startdirect = 3, RotateAngle = 19.12,
+                    Points = new List<PointLatLng> { new PointLatLng(25.2712, 110.2948), new PointLatLng(25.2700, 110.2986), new PointLatLng(25.2728, 110.2997), new PointLatLng(25.2740, 110.2959) },
+                    str相机型号 = "ILCE-5100 (20mm)", d旁向重叠率 = 40, d航向重叠率 = 80, d拍摄高程 = 150, d航线高度 = 240, _curDrawType = FrmMain.DrawType.DrawRectNew,
+                };
+                Assert.True((bool)typeof(FrmMain).GetMethod("SavePlanFileEx", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(main, new object[] { new List<FrmMain.PlanParaModel> { block }, "p.pla" }));
+
+                List<FrmMain.PlanParaModel> plan;
+                using (AnswerFileDialog(Path.Combine(folder, "p.pla")))
+                    Assert.True(main.LoadPlanFileEx(out plan));
+                FrmMain.PlanParaModel back = Assert.Single(plan);
+                Assert.Equal(new object[] { "A1", "Rect", 3, 19.12, "ILCE-5100 (20mm)", 40.0, 80.0, 150.0, 240.0, FrmMain.DrawType.DrawRectNew },
+                    new object[] { back.BlockName, back.PlanName, back.Startdirect, back.RotateAngle, back.str相机型号, back.d旁向重叠率, back.d航向重叠率, back.d拍摄高程, back.d航线高度, back._curDrawType });
+                Assert.Equal(block.Points, back.Points);
+            }
+            finally
+            {
+                DataCache.KDCASFilePath = paths;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// The main window as its map-point conversions see it, on a map of the given source; the
+        /// window itself is not built.
+        /// </summary>
+        private static FrmMain Map(string mapSource)
+        {
+            var main = (FrmMain)FormatterServices.GetUninitializedObject(typeof(FrmMain));
+            GC.SuppressFinalize(main);
+            typeof(FrmMain).GetField("_curMapProvider", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, mapSource);
+            return main;
+        }
+
+        /// <summary>Answers the next (Mono) file dialog with a file name, as a user typing it and pressing Open.</summary>
+        private static Timer AnswerFileDialog(string file)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            };
+            timer.Start();
+            return timer;
         }
     }
 }

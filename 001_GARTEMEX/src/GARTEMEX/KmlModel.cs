@@ -9,6 +9,9 @@ using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 
+// The KML classes (KmlModel, KMLParse) are internal; the tests write and read KML through them.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("GARTEMEX.Tests")]
+
 
 namespace GARTEMEX
 {
