@@ -28,6 +28,7 @@ namespace GARTEMEX.Tests
         public readonly string StartMapSource, StartModel;
         public readonly string[] StartPorts;
         private readonly Timer closer = new Timer { Interval = 100 };
+        private readonly Dictionary<FieldInfo, string> paths = new Dictionary<FieldInfo, string>();
 
         public MainWindowRun()
         {
@@ -42,7 +43,10 @@ namespace GARTEMEX.Tests
             foreach (Type t in new[] { typeof(Globals), typeof(ConfigHelper), typeof(GARTEMEX.UI.LanguageHelper), typeof(FrmMain) })
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                     if (f.FieldType == typeof(string) && !f.IsInitOnly && !f.IsLiteral && f.GetValue(null) is string v && v.StartsWith(Application.StartupPath))
+                    {
+                        paths[f] = v;
                         f.SetValue(null, Folder + v.Substring(Application.StartupPath.Length));
+                    }
             closer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ChildForms.FrmHint).ToArray())
@@ -100,6 +104,7 @@ namespace GARTEMEX.Tests
             // Closing asks before it exits the process; the fixture closes without the question.
             typeof(FrmMain).GetField("_isExitHint", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Main, false);
             Main.Close();
+            foreach (var p in paths) p.Key.SetValue(null, p.Value);
             try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
     }

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using GARTEMEX.Command.DataCache;
 using GARTEMEX.Download;
 using GMap.NET;
 using GMap.NET.MapProviders;
@@ -58,17 +60,17 @@ namespace GARTEMEX.Tests
             Stored = GMaps.Instance.PrimaryCache.DeleteOlderThan(DateTime.Now.AddDays(1), null);
         }
 
-        private static T Get<T>(object o, string field)
+        internal static T Get<T>(object o, string field)
         {
             return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
-        private static void Call(object o, string method, EventArgs e)
+        internal static void Call(object o, string method, EventArgs e)
         {
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { e });
         }
 
-        private static void PumpUntil(Func<bool> done)
+        internal static void PumpUntil(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(120);
             while (!done() && DateTime.Now < end)
@@ -86,13 +88,19 @@ namespace GARTEMEX.Tests
         }
     }
 
-    public class MapDownloadTests : IClassFixture<MapDownloadRun>
+    public class MapDownloadTests : IClassFixture<MapDownloadRun>, IClassFixture<MainWindowRun>
     {
         private readonly MapDownloadRun run;
+        private readonly MainWindowRun main;
+        private readonly GMapControl map;
 
-        public MapDownloadTests(MapDownloadRun run)
+        public MapDownloadTests(MapDownloadRun run, MainWindowRun main)
         {
             this.run = run;
+            this.main = main;
+            main.Hints.Clear();
+            map = main.Get<GMapControl>("gMapControl");
+            map.CacheLocation = Path.Combine(run.Folder, "cache");
         }
 
         private int TilesOfArea()
@@ -106,16 +114,58 @@ namespace GARTEMEX.Tests
         {
             Assert.False(run.Area.IsEmpty);
             Assert.Equal(TilesOfArea(), run.Stored);
-            Assert.Single(run.Txt);
-            Assert.Equal("GoogleChinaMap", File.ReadAllLines(run.Txt[0])[0]);
+            Assert.Single(run.Gmdb);
+            Assert.Equal("GoogleChinaMap", File.ReadAllLines(run.Txt.Single())[0]);
         }
 
         [Fact]
-        public void ExportFileLoadsBackIntoTheCache()
+        public void OpenOfflineMapLoadsTheExportAndShowsItsProviderCentreAndZoom()
         {
-            Assert.Single(run.Gmdb);
-            Assert.True(GMaps.Instance.ImportFromGMDB(run.Gmdb[0]));
+            string[] txt = File.ReadAllLines(run.Txt[0]);
+            using (var answer = new Timer { Interval = 100 })
+            {
+                // The open file dialog is answered with the exported database.
+                answer.Tick += (s, e) =>
+                {
+                    Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text.StartsWith("GMap.NET: Import"));
+                    if (dlg == null) return;
+                    answer.Stop();
+                    All(dlg).OfType<ComboBox>().First(c => c.Text == "DataImport").Text = run.Gmdb[0];
+                    dlg.AcceptButton.PerformClick();
+                };
+                answer.Start();
+                main.Get<ToolStripMenuItem>("打开离线地图ToolStripMenuItem").PerformClick();
+                MapDownloadRun.PumpUntil(() => main.Hints.Count > 0);
+            }
+            Assert.Equal(new[] { "Complete!" }, main.Hints);
+            Assert.Equal(AccessMode.CacheOnly, map.Manager.Mode);
+            Assert.Equal(txt, new[] { map.MapProvider.Name, map.Position.Lat + "," + map.Position.Lng, map.Zoom.ToString() });
             Assert.Equal(TilesOfArea(), GMaps.Instance.PrimaryCache.DeleteOlderThan(DateTime.Now.AddDays(1), null));
+        }
+
+        [Fact]
+        public void CancelStopsTheMapPageDownloadAfterTheLevelUnderWay()
+        {
+            DataCache.KDCASFilePath.KPathMap = Path.Combine(run.Folder, "page");
+            var page = main.Get<Control>("rbtn参数7");
+            page.GetType().GetProperty("Checked").SetValue(page, true);
+            foreach (int i in new[] { 0, 10 })
+            {
+                MapDownloadRun.Call(map, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 300 + i, 250 + i, 0));
+                MapDownloadRun.Call(map, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 300 + i, 250 + i, 0));
+            }
+            MapDownloadRun.Call(main.Get<Control>("btn下载离线地图"), "OnClick", EventArgs.Empty);
+            MapDownloadRun.Call(MapDownloadRun.Get<Control>(main.Get<Form>("frmCache"), "btnCancel"), "OnClick", EventArgs.Empty);
+            MapDownloadRun.PumpUntil(() => map.Enabled);
+            // Only zoom 0 was fetched, and nothing was exported.
+            Assert.Empty(main.Hints);
+            Assert.Equal(1, GMaps.Instance.PrimaryCache.DeleteOlderThan(DateTime.Now.AddDays(1), null));
+            Assert.False(Directory.Exists(DataCache.KDCASFilePath.KPathMap));
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
     }
 }
