@@ -166,6 +166,7 @@ namespace AircraftSim
                 case 246:
                     if (armed) { res = 1; break; }
                     if (p1 == 0) break;
+                    if (p1 == 3) { After(0.5, EnterBootloader); break; }   // reboot into the bootloader (Bootloader.cs)
                     After(0.5, () => { rebooting = true; Log("rebooting"); });
                     After(3.5, () => { rebooting = false; ResetAfterBoot(); Log("booted"); });
                     break;

@@ -55,7 +55,7 @@ namespace AircraftSim
                 while (true)
                 {
                     int n = io.Read(buf);
-                    if (n > 0) ap.Feed(buf, n); else Thread.Sleep(20);
+                    if (n > 0) { if (ap.Boot != null) ap.Boot.Feed(buf, n); else ap.Feed(buf, n); } else Thread.Sleep(20);
                 }
             }) { IsBackground = true }.Start();
             ap.Run();
