@@ -29,7 +29,8 @@ namespace GARTEMEX.Command
         public readonly int PREFLIGHT_REBOOT_SHUTDOWN = (int)MAV_CMD.PREFLIGHT_REBOOT_SHUTDOWN;
         public readonly int MAV_CMD_REQUEST_AUTOPILOT_CAPABILITIES = (int)MAV_CMD.REQUEST_AUTOPILOT_CAPABILITIES;
 
-        // Custom modes as the autopilot reports them in HEARTBEAT: main mode in bits 16-23, auto sub-mode in bits 24-31.
+        // Custom modes as the autopilot reports them in HEARTBEAT: main mode in bits 16-23, auto sub-mode in bits 24-31
+        // (FY_M numbers its modes plainly, see the constructor).
         public readonly uint MANUAL_MODE = 1u << 16;
         public readonly uint GPS_MODE = 2u << 16;
         public readonly uint POSITION_MODE = 3u << 16;
@@ -96,6 +97,12 @@ namespace GARTEMEX.Command
         public FYLinkData(byte header1)
         {
             _header1 = header1;
+            // FY_M (start byte 0xB8) reports and takes its modes as plain numbers: 0 manual, 2 altitude hold,
+            // 3 mission, 4 guided (takeoff), 5 hold, 6 return, 16 position hold; FrmMain checks 3, 5 and 6 by value.
+            if (header1 == 0xB8)
+            {
+                MANUAL_MODE = 0; GPS_MODE = 2; POSITION_MODE = 16; TAKEOFF_MODE = 4; HOLD_MODE = 5; MISSION_MODE = 3; RTL_MODE = 6;
+            }
         }
 
         #region 接收
@@ -442,10 +449,12 @@ namespace GARTEMEX.Command
         // The FY_M autopilot takes the same frames; where a builder's name says what it does, that is what it sends.
         public byte[] FY_M_Get_Param_generatePacket() { return PARAM_REQUEST_LIST(); }
         public byte[] FY_M_AutoFly_generatePacket(MAVLINK_MSG_ID messageType, byte[] payload) { return generatePacket(messageType, payload); }
-        public byte[] FY_M_AutoFly_generatePacket_Mode(MAVLINK_MSG_ID messageType, byte[] payload) { return generatePacket(messageType, payload); }
+        /// <summary>The mode step of the FY_M takeoff: SET_MODE to the takeoff (guided) mode, whatever payload comes.</summary>
+        public byte[] FY_M_AutoFly_generatePacket_Mode(MAVLINK_MSG_ID messageType, byte[] payload) { return generatePacket(MAVLINK_MSG_ID.SET_MODE, SET_MODE(TAKEOFF_MODE)); }
         public byte[] FY_M_Hover_GenerateMAVLinkPacket50(MAVLINK_MSG_ID messageType, byte[] payload) { return generatePacket(messageType, payload); }
         public byte[] FY_M_back_generatePacket(MAVLINK_MSG_ID messageType, byte[] payload) { return generatePacket(messageType, payload); }
-        public byte[] FY_M_AirLineFly_GenerateMAVLinkPacket_Mode(MAVLINK_MSG_ID messageType, byte[] payload) { return generatePacket(messageType, payload); }
+        /// <summary>The mode step of the FY_M mission flight: SET_MODE to the mission mode, whatever payload comes.</summary>
+        public byte[] FY_M_AirLineFly_GenerateMAVLinkPacket_Mode(MAVLINK_MSG_ID messageType, byte[] payload) { return generatePacket(MAVLINK_MSG_ID.SET_MODE, SET_MODE(MISSION_MODE)); }
         public byte[] FY_M_AirLineFly_GenerateMAVLinkPacket40(MAVLINK_MSG_ID messageType, byte[] payload) { return generatePacket(messageType, payload); }
         public byte[] FY_M_Battery_num_GenerateMAVLinkPacket40(MAVLINK_MSG_ID messageType, byte[] payload) { return generatePacket(messageType, payload); }
         public byte[] FY_M_go_point_generatePacket(MAVLINK_MSG_ID messageType, byte[] payload) { return generatePacket(messageType, payload); }
