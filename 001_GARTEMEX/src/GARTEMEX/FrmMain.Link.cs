@@ -53,11 +53,12 @@ namespace GARTEMEX
                 (int)Math.Round(wp.Lat * 1e7), (int)Math.Round(wp.Lng * 1e7), (float)wp.Alt, wp.Param1, wp.Param2, wp.Param3, wp.Param4)));
         }
 
-        /// <summary>Announces an upload of total items; once the last item is sent (isDone) there is nothing more to announce.</summary>
+        /// <summary>
+        /// Announces an upload of total items (MISSION_COUNT); sent again once the last item is out (isDone), it closes
+        /// the upload (FY_M announces one item more than it sends).
+        /// </summary>
         public bool sendWPTotal(ushort total, bool isDone)
         {
-            if (isDone)
-                return true;
             return SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.MISSION_COUNT, fyLinkData.MISSION_COUNT(total)));
         }
 
