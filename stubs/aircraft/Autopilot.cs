@@ -149,6 +149,12 @@ namespace AircraftSim
                     takeoffDone = false;
                     if (p7 > 1 && !float.IsNaN(p7)) takeoffAlt = p7;
                     break;
+                case 42001:   // FY_M's own takeoff, to the height in param1
+                    if (!fyM) { res = 3; break; }
+                    SetMode(ModeTakeoff, "takeoff command");
+                    takeoffDone = false;
+                    if (p1 > 1) takeoffAlt = p1;
+                    break;
                 case 20: SetMode(ModeRtl, "return command"); break;
                 case 21: case 85: SetMode(ModeLand, "land command"); break;
                 case 176: SetMode(fyM ? (uint)p2 : (uint)p2 << 16 | (uint)p3 << 24, "DO_SET_MODE"); break;
@@ -495,6 +501,7 @@ namespace AircraftSim
                 }
                 Send(62, new Pb().F(roll).F(pitch).F(0).F(0).F(0).I16((int)hdg).I16((int)tb).U16((int)Math.Min(65535, wd)));
             }
+            if (tick % 100 == 0) SendVersion();   // unprompted every 5 s: nothing in the program asks for it
             if (tick % 20 == 0)
             {
                 byte baseMode = (byte)(1 | 16 | (armed ? 128 : 0) | (Beh != Beh.Other ? 4 : 0));
