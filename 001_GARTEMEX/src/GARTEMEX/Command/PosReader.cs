@@ -371,8 +371,8 @@ namespace GARTEMEX.Command
         {
             try
             {
-                // Drops a 4-character extension, e.g. "a.ulg" becomes "a-POS.txt".
-                POSpath = ParsePOSpath.Substring(0, ParsePOSpath.Length - 4) + "-POS.txt"; //每次解析一个飞控数据文件，都会在和飞控数据文件同目录下生成一个相关联的pos数据文件
+                // Drops the extension, e.g. "a.fylg" becomes "a-POS.txt".
+                POSpath = ParsePOSpath.Substring(0, ParsePOSpath.LastIndexOf('.')) + "-POS.txt"; //每次解析一个飞控数据文件，都会在和飞控数据文件同目录下生成一个相关联的pos数据文件
                 // OpenOrCreate does not truncate, so a shorter output leaves old trailing bytes in
                 // place.
                 FileStream fs = new FileStream(POSpath, FileMode.OpenOrCreate);
@@ -407,7 +407,7 @@ namespace GARTEMEX.Command
                 sw.Flush();
                 sw.Close();
                 fs = null;
-                string posKml = ParsePOSpath.Substring(0, ParsePOSpath.Length - 4) + ".kml";
+                string posKml = ParsePOSpath.Substring(0, ParsePOSpath.LastIndexOf('.')) + ".kml";
                 CreateKML.CreatPOSKml(dataSourcePOS, posKml);
             }
             catch (Exception ex)
