@@ -1,36 +1,44 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Threading;
 using FYLink;
 using GARTEMEX.Command;
 using GARTEMEX.Common;
+using GARTEMEX.UI.KControls.WTabControl;
+using GMap.Utilities;
 using Xunit;
 
 namespace GARTEMEX.Tests
 {
     /// <summary>
-    /// Frames built by FYLinkData, checked and parsed back by the pieces that the receive worker
-    /// (FrmMain.4.cs) and FrmMain.CRC (FrmMain.8.cs) call.
+    /// The aircraft link through the main window's own receive path: bytes handed to the receive worker
+    /// (bgw分析接收数据缓存_DoWork) as SerialPortReceivedMsg hands them on, split, checked by FrmMain.CRC and handled.
     /// </summary>
-    public class LinkTests
+    public class LinkTests : IClassFixture<MainWindowRun>
     {
-        const byte Header1 = 0xA6, Header2 = 0xA7;
+        private readonly MainWindowRun run;
 
-        /// <summary>FrmMain.CRC's check, over the same pieces.</summary>
-        static bool Check(FYLinkMessage message)
+        public LinkTests(MainWindowRun run)
         {
-            message_info info = FYlinkUtil.GetMessageInfo(FYlinkUtil.MAVLINK_MESSAGE_INFOS, message.msgid);
-            int signlength = message.sig != null ? FYlinkUtil.MAVLINK_SIGNATURE_BLOCK_LEN : 0;
-            ushort crc = FYlinkCRC.crc_calculate(message.buffer, message.Length - signlength - 2);
-            crc = FYlinkCRC.crc_accumulate(info.crc, crc);
-            if ((!message.isFYlink2 && message.payloadlength != info.minlength) || (message.isFYlink2 && message.payloadlength > info.length))
-                return false;
-            return message.crc16 == crc;
+            this.run = run;
+            // As after SPConnnect: the telemetry workers take what the receive worker queues for them.
+            run.Get<SerialPortManage>("SPManage").IsOpenSPSuccess = true;
         }
 
-        /// <summary>What the aircraft sends: a payload struct in wire order.</summary>
-        static byte[] Payload<T>(T message) where T : struct
+        private FrmMain Main { get { return run.Main; } }
+        private FYLinkData Link { get { return run.Get<FYLinkData>("fyLinkData"); } }
+
+        private void Set(string field, object value)
+        {
+            typeof(FrmMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(Main, value);
+        }
+
+        /// <summary>A payload struct in wire order, as the aircraft sends it.</summary>
+        private static byte[] Payload<T>(T message) where T : struct
         {
             byte[] data = new byte[Marshal.SizeOf(typeof(T))];
             GCHandle handle = GCHandle.Alloc(data, GCHandleType.Pinned);
@@ -39,16 +47,21 @@ namespace GARTEMEX.Tests
             return data;
         }
 
-        /// <summary>A v1 frame behind the model's second start byte, as the aircraft may send it.</summary>
-        static byte[] V1Frame(uint msgid, byte[] payload)
+        private byte[] Frame<T>(MAVLINK_MSG_ID id, T message) where T : struct
         {
-            message_info info = FYlinkUtil.GetMessageInfo(FYlinkUtil.MAVLINK_MESSAGE_INFOS, msgid);
+            return Link.generatePacket(id, Payload(message));
+        }
+
+        /// <summary>A v1 frame behind the model's second start byte.</summary>
+        private byte[] V1Frame(MAVLINK_MSG_ID id, byte[] payload)
+        {
+            message_info info = FYlinkUtil.GetMessageInfo(FYlinkUtil.MAVLINK_MESSAGE_INFOS, (uint)id);
             byte[] frame = new byte[info.minlength + 8];
-            frame[0] = Header2;
+            frame[0] = run.Get<byte>("_headerByte2");
             frame[1] = (byte)info.minlength;
             frame[3] = 1;
             frame[4] = 1;
-            frame[5] = (byte)msgid;
+            frame[5] = (byte)id;
             Array.Copy(payload, 0, frame, 6, info.minlength);
             ushort crc = FYlinkCRC.crc_accumulate(info.crc, FYlinkCRC.crc_calculate(frame, frame.Length - 2));
             frame[frame.Length - 2] = (byte)crc;
@@ -56,136 +69,186 @@ namespace GARTEMEX.Tests
             return frame;
         }
 
-        /// <summary>The receive worker's cut (FrmMain.4.cs): drop bytes before a start byte, then take len + 12 (first start byte) or len + 8.</summary>
-        static FYLinkMessage Cut(TelemetryDataBase received)
+        private static byte[] Id(string name)
         {
-            int start = 0;
-            while (start < received.BufferLen - 1 && received.BufferCache[start] != Header1 && received.BufferCache[start] != Header2)
-                start++;
-            received.Read(start);
-            byte head = received.BufferCache[0] == Header1 ? (byte)9 : (byte)5;
-            return new FYLinkMessage(received.Read(received.BufferCache[1] + head + 1 + 2));
+            byte[] id = new byte[16];
+            Encoding.ASCII.GetBytes(name, 0, name.Length, id, 0);
+            return id;
+        }
+
+        /// <summary>Hands the bytes to the receive worker and runs it once; the worker takes a frame once 14 bytes more than its payload have come.</summary>
+        private void Receive(params byte[][] frames)
+        {
+            TelemetryDataBase buffer = run.Get<TelemetryDataBase>("_AnalysisSPData");
+            foreach (byte[] frame in frames)
+                buffer.Write(frame, frame.Length);
+            buffer.Write(new byte[16], 16);
+            typeof(FrmMain).GetMethod("bgw分析接收数据缓存_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main, new object[] { null, null });
+            MainWindowRun.Pump(() => false, 0.2);
         }
 
         [Fact]
         public void FrameOfEachLayoutIsSplitCheckedAndParsedBack()
         {
-            var link = new FYLinkData(Header1);
             var attitude = new mavlink_attitude_t { roll = (float)(Math.PI / 6), pitch = -(float)(Math.PI / 18) };
-            var received = new TelemetryDataBase();
-            received.Write(new byte[] { 0x00, 0x55 }, 2);
-            byte[] v2 = link.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG, link.COMMAND_LONG(link.SET_HEIGHT, -1, 1, 0, float.NaN, 30.5f, 114.25f, 120));
-            received.Write(v2, v2.Length);
-            byte[] v1 = V1Frame((uint)MAVLINK_MSG_ID.ATTITUDE, Payload(attitude));
-            received.Write(v1, v1.Length);
+            var position = new mavlink_global_position_int_t { lat = 305000000, lon = 1142500000, alt = 170000, relative_alt = 120000, hdg = 9000 };
+            var heartbeat = new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE, base_mode = (byte)MAV_MODE_FLAG.DECODE_POSITION_SAFETY };
+            Receive(new byte[] { 0x00, 0x55 }, Frame(MAVLINK_MSG_ID.ATTITUDE, attitude), V1Frame(MAVLINK_MSG_ID.GLOBAL_POSITION_INT, Payload(position)),
+                Frame(MAVLINK_MSG_ID.HEARTBEAT, heartbeat));
 
-            var message = Cut(received);
-            Assert.True(message.isFYlink2);
-            Assert.True(Check(message));
-            Assert.Equal((uint)MAVLINK_MSG_ID.COMMAND_LONG, message.msgid);
-            var command = message.ToStructure<mavlink_command_long_t>();
-            Assert.Equal((ushort)MAV_CMD.DO_REPOSITION, command.command);
-            Assert.Equal(-1f, command.param1);
-            Assert.True(float.IsNaN(command.param4));
-            Assert.Equal(114.25f, command.param6);
-            Assert.Equal(120f, command.param7);
-
-            // The v1 frame behind the second start byte parses into the telemetry fields.
-            message = Cut(received);
-            Assert.Equal(0, received.BufferLen);
-            Assert.False(message.isFYlink2);
-            Assert.True(Check(message));
-            link.ParseDataPlayBack(message);
-            Assert.Equal(30f, link.RollValue, 3);
-            Assert.Equal(-10f, link.PitchValue, 3);
+            Assert.Equal(30f, Link.RollValue, 3);
+            Assert.Equal(-10f, Link.PitchValue, 3);
+            Assert.Equal(30.5, Link.CurLat, 7);
+            Assert.Equal(114.25, Link.CurLng, 7);
+            Assert.Equal(120f, Link.AirPressureHeight, 3);
+            Assert.Equal(90f, Link.GPSCourse, 3);
+            Assert.True(Link.isArm);
+            Assert.Equal(Link.HOLD_MODE, Link.HBcustom_mode);
+            Assert.Equal("盘旋", Link.FlightMode);
         }
 
         [Fact]
         public void FrameWithBadCrcOrLengthIsRefused()
         {
-            var link = new FYLinkData(Header1);
-            byte[] frame = link.HEARTBEAT();
-            Assert.True(Check(new FYLinkMessage(frame)));
-            frame[frame.Length - 1] ^= 0x01;
-            Assert.False(Check(new FYLinkMessage(frame)));
-
-            // A payload byte changed in transit, and a v1 frame shorter than its message, are refused too.
-            frame = link.HEARTBEAT();
-            frame[12] ^= 0x80;
-            Assert.False(Check(new FYLinkMessage(frame)));
-            byte[] v1 = V1Frame((uint)MAVLINK_MSG_ID.ATTITUDE, new byte[28]);
+            byte[] frame = Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.RTL_MODE });
+            Assert.True(Main.CRC(new FYLinkMessage(frame)));
+            byte[] badCrc = (byte[])frame.Clone();
+            badCrc[badCrc.Length - 1] ^= 0x01;
+            Assert.False(Main.CRC(new FYLinkMessage(badCrc)));
+            byte[] badPayload = (byte[])frame.Clone();
+            badPayload[12] ^= 0x80;
+            Assert.False(Main.CRC(new FYLinkMessage(badPayload)));
+            // A v1 frame shorter than its message.
+            byte[] v1 = V1Frame(MAVLINK_MSG_ID.ATTITUDE, new byte[28]);
             byte[] shortV1 = new byte[v1.Length - 1];
             Array.Copy(v1, shortV1, 6 + 27);
             shortV1[1] = 27;
-            Assert.False(Check(new FYLinkMessage(shortV1)));
+            Assert.False(Main.CRC(new FYLinkMessage(shortV1)));
+
+            // A refused frame changes nothing.
+            Receive(Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.MISSION_MODE }));
+            Receive(badCrc);
+            Assert.Equal(Link.MISSION_MODE, Link.HBcustom_mode);
         }
 
         [Fact]
-        public void ParamValueAndMissionItemIntParseIntoWhatTheWindowShows()
+        public void ParamValueShowsTheAircraftsValueAndAcknowledgesItsSet()
         {
-            var link = new FYLinkData(Header1);
-            byte[] id = new byte[16];
-            Encoding.ASCII.GetBytes("RC3_MIN", 0, 7, id, 0);
-            byte[] frame = link.generatePacket(MAVLINK_MSG_ID.PARAM_VALUE, Payload(new mavlink_param_value_t
-            {
-                param_id = id, param_value = 1100f, param_type = (byte)MAV_PARAM_TYPE.REAL32, param_count = 120, param_index = 7,
-            }));
-            var message = new FYLinkMessage(frame);
-            Assert.True(Check(message));
-            var value = message.ToStructure<mavlink_param_value_t>();
-            Assert.Equal("RC3_MIN", Encoding.ASCII.GetString(value.param_id).Replace("\0", ""));
-            Assert.Equal(1100f, value.param_value);
-            Assert.Equal(7, value.param_index);
-            Assert.Equal(120, value.param_count);
-            link.ParseDataPlayBack(message);
-            Assert.True(link.ParamReceivedAt.ContainsKey("RC3_MIN"));
+            // A REAL32 value shown converted, an INT32 value read from the bits of the float field.
+            Receive(Frame(MAVLINK_MSG_ID.PARAM_VALUE, new mavlink_param_value_t { param_id = Id("FW_AIRSPD_TRIM"), param_value = 20f, param_type = 9 }),
+                Frame(MAVLINK_MSG_ID.PARAM_VALUE, new mavlink_param_value_t
+                {
+                    param_id = Id("SYS_AUTOSTART"), param_value = BitConverter.ToSingle(BitConverter.GetBytes(2100), 0), param_type = 6,
+                }));
+            Assert.Equal(72, run.Get<GARTEMEX.UI.KControls.KTextBoxWithAddSubtract>("txt设置目标速度").K_Value, 3);
+            Assert.Equal(2100f, Main.SYS_AUTOSTART_VALUE);
 
-            // An INT32 parameter set by PARAM_SET_INT travels as its bits, which the window reads back (FrmMain.4.cs).
-            var set = new FYLinkMessage(link.generatePacket(MAVLINK_MSG_ID.PARAM_SET, link.PARAM_SET_INT("BAT_N_CELLS", 6)));
-            Assert.True(Check(set));
-            var sent = set.ToStructure<mavlink_param_set_t>();
-            Assert.Equal((byte)MAV_PARAM_TYPE.INT32, sent.param_type);
-            Assert.Equal(6, BitConverter.ToInt32(BitConverter.GetBytes(sent.param_value), 0));
-
-            // A route item as downloaded: degrees x 1e7.
-            byte[] item = link.MISSION_ITEM_INT(3, (ushort)MAV_CMD.WAYPOINT, (byte)MAV_FRAME.GLOBAL_INT, 305123456, 1142345678, 150f, 0, 0, 0, 0);
-            frame = link.generatePacket(MAVLINK_MSG_ID.MISSION_ITEM_INT, item);
-            var mission = new FYLinkMessage(frame);
-            Assert.True(Check(mission));
-            var wp = mission.ToStructure<mavlink_mission_item_int_t>();
-            Assert.Equal(3, wp.seq);
-            Assert.Equal((ushort)MAV_CMD.WAYPOINT, wp.command);
-            Assert.Equal((byte)MAV_FRAME.GLOBAL_INT, wp.frame);
-            Assert.Equal(30.5123456, wp.x * 1.0E-07, 7);
-            Assert.Equal(114.2345678, wp.y * 1.0E-07, 7);
-            Assert.Equal(150f, wp.z);
+            // A PARAM_SET waiting (as SetParamValue leaves it) is acknowledged by the echo of its name and value only.
+            Set("isSendSetParamCommond", true);
+            Set("comondparam_id", "NAV_LOITER_RAD");
+            Set("sendParamValue", 110f);
+            Set("isSetParamCommondACK", false);
+            Receive(Frame(MAVLINK_MSG_ID.PARAM_VALUE, new mavlink_param_value_t { param_id = Id("NAV_LOITER_RAD"), param_value = 80f, param_type = 9 }));
+            Assert.False(run.Get<bool>("isSetParamCommondACK"));
+            Receive(Frame(MAVLINK_MSG_ID.PARAM_VALUE, new mavlink_param_value_t { param_id = Id("NAV_LOITER_RAD"), param_value = 110f, param_type = 9 }));
+            Assert.True(run.Get<bool>("isSetParamCommondACK"));
+            Set("isSendSetParamCommond", false);
         }
 
         [Fact]
-        public void ReceivedFrameIsWrittenToTheOpenTrackLog()
+        public void RouteUploadAnswersEachRequestedSeqAndEndsAtTheLast()
+        {
+            // The state btn上传航点_Click leaves once MISSION_COUNT is out.
+            var items = new List<PointLatLngAlt> { new PointLatLngAlt(30.1, 114.1, 100, ""), new PointLatLngAlt(30.2, 114.2, 110, ""), new PointLatLngAlt(30.3, 114.3, 120, "") };
+            Set("_list上传航点", items);
+            Set("_uploadWayPointCount", 3);
+            Set("_isUpLoading", true);
+
+            Receive(Frame(MAVLINK_MSG_ID.MISSION_REQUEST_INT, new mavlink_mission_request_int_t { seq = 1 }));
+            Assert.Equal(1, run.Get<int>("getWpNo"));
+            Receive(Frame(MAVLINK_MSG_ID.MISSION_REQUEST_INT, new mavlink_mission_request_int_t { seq = 7 }));
+            Assert.Equal(1, run.Get<int>("getWpNo"));
+            Assert.True(run.Get<bool>("_isUpLoading"));
+            Receive(Frame(MAVLINK_MSG_ID.MISSION_REQUEST_INT, new mavlink_mission_request_int_t { seq = 2 }));
+            Assert.Equal(2, run.Get<int>("getWpNo"));
+            Assert.False(run.Get<bool>("_isUpLoading"));
+            Assert.Equal(0, run.Get<int>("_uploadWayPointCount"));
+            Assert.Empty(items);
+        }
+
+        [Fact]
+        public void RouteDownloadTakesTheItemsInTurn()
+        {
+            var route = run.Get<List<PointLatLngAlt>>("_list轨迹");
+            route.Clear();
+            Receive(Frame(MAVLINK_MSG_ID.MISSION_COUNT, new mavlink_mission_count_t { count = 2 }));
+            Assert.Equal((ushort)2, run.Get<ushort>("_getTotalWp"));
+            var first = new mavlink_mission_item_int_t { seq = 0, command = 16, frame = (byte)MAV_FRAME.GLOBAL_RELATIVE_ALT_INT, x = 301000000, y = 1141000000, z = 100 };
+            var second = new mavlink_mission_item_int_t { seq = 1, command = 16, frame = (byte)MAV_FRAME.GLOBAL_RELATIVE_ALT_INT, x = 302000000, y = 1142000000, z = 120 };
+            // An item out of turn is asked for again and not taken.
+            Receive(Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, second));
+            Assert.Empty(route);
+            Receive(Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, first), Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, second));
+            Assert.Equal(new[] { 100.0, 120.0 }, route.ConvertAll(p => p.Alt));
+            Assert.True(route[0].IsATO);
+            Assert.Equal((ushort)0, run.Get<ushort>("_getTotalWp"));
+        }
+
+        [Fact]
+        public void CalibrationWaitsForItsAcknowledgement()
+        {
+            bool acknowledged = false;
+            var wait = new Thread(() => acknowledged = Main.sendCalibrationCommandAndWait(1, 0, 0, 0, 0, 0, 0));
+            wait.Start();
+            Thread.Sleep(300);
+            Assert.True(wait.IsAlive);
+            Receive(Frame(MAVLINK_MSG_ID.COMMAND_ACK, new mavlink_command_ack_t { command = (ushort)MAV_CMD.PREFLIGHT_CALIBRATION }));
+            Assert.True(wait.Join(2000));
+            Assert.True(acknowledged);
+        }
+
+        [Fact]
+        public void OnboardLogsAreListedFromLogEntries()
+        {
+            var grid = run.Get<ListGridControl>("listGrid日志列表");
+            grid.DataSource = new List<object>();
+            FYLinkData.readlogmode = true;
+            try
+            {
+                Receive(Frame(MAVLINK_MSG_ID.LOG_ENTRY, new mavlink_log_entry_t { id = 1, num_logs = 1, last_log_num = 1, size = 980, time_utc = 1700000000 }));
+            }
+            finally
+            {
+                FYLinkData.readlogmode = false;
+            }
+            var row = (LogData)Assert.Single(grid.DataSource);
+            Assert.Equal(1, row.ID);
+            Assert.Equal("980", row.Size);
+        }
+
+        [Fact]
+        public void ReceivedFramesAreWrittenToTheTrackLogAndReplayed()
         {
             string dir = Path.Combine(Path.GetTempPath(), "glog-" + Guid.NewGuid().ToString("N"));
             try
             {
                 string path = TrackLogHelper.getInstance().CreateNewFYLinkLog(dir);
-                var link = new FYLinkData(Header1);
                 DateTime received = new DateTime(2024, 5, 6, 7, 8, 9, 500);
-                var message = new FYLinkMessage(link.HEARTBEAT(), received);
-                link.ParseData(message);
+                var first = new FYLinkMessage(Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE }), received);
+                var second = new FYLinkMessage(Frame(MAVLINK_MSG_ID.ATTITUDE, new mavlink_attitude_t { roll = 0.5f }), received.AddSeconds(1));
+                Link.ParseData(first);
+                Link.ParseData(second);
                 TrackLogHelper.getInstance().closeCurLog();
 
-                // The record as the replay reader takes it: 8 bytes of big-endian microseconds since
-                // the local 1970 epoch, then the frame, every byte decrypted.
-                byte[] record = TrackLogHelper.Decryption(File.ReadAllBytes(path));
-                Assert.Equal(8 + message.Length, record.Length);
-                byte[] time = new byte[8];
-                Array.Copy(record, time, 8);
-                Array.Reverse(time);
-                DateTime epoch = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
-                Assert.Equal(received, epoch.AddTicks(BitConverter.ToInt64(time, 0) * 10));
-                byte[] frame = new byte[message.Length];
-                Array.Copy(record, 8, frame, 0, frame.Length);
-                Assert.Equal(message.buffer, frame);
+                var replay = new FYlinkTrackReplayController(run.Get<byte>("_headerByte1"), run.Get<byte>("_headerByte2"));
+                replay.loadTrackFile(path);
+                var seconds = (System.Collections.IList)typeof(FYlinkTrackReplayController)
+                    .GetField("logCommondList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(replay);
+                Assert.Equal(2, seconds.Count);
+                var packet = (FYlinkTrackReplayController.MAVLinkPacket)seconds[1];
+                Assert.Equal(received.AddSeconds(1), packet.Time);
+                Assert.Equal(second.buffer, Assert.Single(packet.LstMessage).buffer);
+                Assert.Equal(first.buffer, ((FYlinkTrackReplayController.MAVLinkPacket)seconds[0]).LstMessage[0].buffer);
             }
             finally
             {
