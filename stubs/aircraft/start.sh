@@ -37,7 +37,7 @@ for _ in $(seq 50); do [ -e "$gcs" ] && [ -e "$uav" ] && break; sleep 0.1; done
 cat <<MSG
 Aircraft stand-in ($model) on $uav; the program's end is $gcs.
 GARTEMEX must be started with: LD_PRELOAD=$lib
-    cd $root && LD_PRELOAD=$lib MONO_IOMAP=all mono bin/Debug/GARTEMEX.exe
+    cd $root && LD_PRELOAD=$lib ALSA_CONFIG_PATH=/usr/share/alsa/alsa.conf:$here/alsa-null.conf MONO_IOMAP=all mono bin/Debug/GARTEMEX.exe
 MSG
 if [ "$model" = GPS ] || [ "$model" = gps ]; then
     mono "$exe" --gps --port "$uav" "$@"
