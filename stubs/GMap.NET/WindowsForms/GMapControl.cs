@@ -522,6 +522,19 @@ namespace GMap.NET.WindowsForms
             }
         }
 
+        /// <summary>
+        /// Repaints now on the map's own thread; called from another thread it asks for a repaint there, as on Windows,
+        /// where the paint message goes to the window's thread (Mono would paint on the calling thread, at the same time
+        /// as the map's own thread, and GDI+ corrupts its memory).
+        /// </summary>
+        public override void Refresh()
+        {
+            if (InvokeRequired)
+                Redraw();
+            else
+                base.Refresh();
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
