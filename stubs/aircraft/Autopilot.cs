@@ -181,6 +181,7 @@ namespace AircraftSim
                 case 42425: case 42426: break;   // accept / cancel magnetometer calibration
                 case 42429: AccelNext(); break;   // ACCELCAL_VEHICLE_POS
                 case 520: then = SendVersion; break;
+                case 410: then = SendHome; break;   // GET_HOME_POSITION
                 case 512: if ((int)p1 == 148) then = SendVersion; else if ((int)p1 == 242) then = SendHome; else res = 3; break;
                 case 511: break;   // message intervals: this device keeps its own rates
                 default: res = 3; break;   // UNSUPPORTED
