@@ -859,6 +859,8 @@ namespace GARTEMEX
                     packet.len = count;
                     // Every packet from this protocol is passed on with 0 as the first argument.
                     this.visitGCSNetPacket(0, packet);
+                    // The UI thread takes it off the queue (Mono has no PostMessage for message 33018).
+                    this.BeginInvoke(new Action(() => visitGCSNetPacket(1, null)));
                     return true;
                 });
             }

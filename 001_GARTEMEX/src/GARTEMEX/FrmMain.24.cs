@@ -676,6 +676,8 @@ namespace GARTEMEX
                         {
                             byte[] byte1 = new byte[len1];
                             SPManage.KSerialPort.Read(byte1, 0, len1);
+                            // Panda2 replies (A5 5A ... AA) to SPManage's command queue share the line.
+                            mPanda2Protocol.parsePacket(byte1, len1);
                             // A gap of more than 2 seconds since the last data makes the parser
                             // drop its cached partial frame, so stale bytes are not joined to new
                             // ones.
