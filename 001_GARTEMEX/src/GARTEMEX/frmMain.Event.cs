@@ -777,6 +777,95 @@ namespace GARTEMEX
         /// </summary>
         public bool onGCSPacketEvent(int main, byte[] buffer, int count)
         {
+            try
+            {
+                Panda2MsgID msgID = (Panda2MsgID)main;
+                Common.Stream.IStream stream = new Common.Stream.MyCacheStream(buffer, count);
+
+                // A reply ends the wait for the command it answers: a read's registered reply
+                // (DicCommandReadToReturn), or SettingResult naming the written command.
+                Panda2MsgID answered = msgID == Panda2MsgID.SettingResult && count > 0 ? (Panda2MsgID)buffer[0] : SPManage.GetCommandReadByReturn(msgID);
+                if (answered != Panda2MsgID.None && SPManage.CurrentWaitCMD.Priority > 0 && SPManage.CurrentWaitCMD.MsgType == (byte)answered)
+                {
+                    SPManage.CurrentWaitCMD.Priority = 0;
+                    StartOrStop(false);
+                    string hint = LanguageHelper.GetText("T005", Global.CurrentLanguage.Logogram, "指令 < {0} > 发送成功").Replace("|", "<").Replace("%", ">");
+                    ShowOperateHint(string.Format(hint, SPManage.CurrentWaitCMD.CurrentCommandDescEx), false);
+                    SPManage.SendNextCMD();
+                }
+
+                UpdateAdvancedSetupFlag flag = UpdateAdvancedSetupFlag.ALL;
+                switch (msgID)
+                {
+                    case Panda2MsgID.ResponsePIDControlParams:
+                        DataCache.KPIDDataCache = new Command.SerializationAbout.NewPIDControlParams();
+                        DataCache.KPIDDataCache.deserialization(ref stream);
+                        // The reply ends with the settings of codes 230-233; cruise throttle is shown from its own cache.
+                        DataCache.KCruiseThrottle = DataCache.KPIDDataCache.mCruiseThrotllePosition;
+                        break;
+                    case Panda2MsgID.ResponseRudderDirections:
+                        DataCache.KRudderDirections = new Command.SerializationAbout.ResponseRudderDirections();
+                        DataCache.KRudderDirections.deserialization(ref stream);
+                        flag = UpdateAdvancedSetupFlag.增稳方向;
+                        break;
+                    case Panda2MsgID.FCInstallDir:
+                        // Wire codes as FrmSysSet writes them: 0 back, 1 left, 2 front, 3 right.
+                        DataCache.KInstallDirection = new[] { DCFCInstallDirections.Back, DCFCInstallDirections.Left, DCFCInstallDirections.Front, DCFCInstallDirections.Right }[buffer[0]];
+                        break;
+                    case Panda2MsgID.ResponseMixedModeParameter:
+                        // Wire codes as FrmSysSet writes them: 0-2 aileron layouts, 128-130 rudder layouts.
+                        DataCache.KAircraftType = (DCAircraftTypes)(buffer[0] < 128 ? buffer[0] + 1 : buffer[0] - 124);
+                        break;
+                    case Panda2MsgID.FlightParams:
+                        // Turn radius, photo spacing and POS delay, big-endian as their set commands send them.
+                        Common.Stream.MySerializationReverse.read(ref stream, ref DataCache.KCircleRadius);
+                        Common.Stream.MySerializationReverse.read(ref stream, ref DataCache.KPhotoDistance);
+                        Common.Stream.MySerializationReverse.read(ref stream, ref DataCache.KPOSDelayd);
+                        break;
+                    case Panda2MsgID.ParachuteHeight:
+                        // The landing mode, then the parachute height it goes with.
+                        DataCache.KASTakeOfforLandVlaue = new DCASTakeOfforLandValue { kAutoLandMode = buffer[0], kOpenUmbrellaHeight = buffer[1] };
+                        flag = UpdateAdvancedSetupFlag.自动降落模式;
+                        break;
+                    case Panda2MsgID.RecRemoteControlSW2:
+                        DataCache.KRemoteControlSW2 = new DCRemoteControlSW2 { KTop = buffer[0], KCenter = buffer[1], KBottom = buffer[2] };
+                        break;
+                    case Panda2MsgID.GetRadiusRail:
+                        int radius = 0;
+                        Common.Stream.MySerialization.read(ref stream, ref radius);
+                        DataCache.KDCRadiusRail = (short)radius;
+                        break;
+                    case Panda2MsgID.ReadGainFactors:
+                        var gains = new Command.SerializationAbout.GainFactors();
+                        gains.deserialization(ref stream);
+                        txt增益副翼.K_Value = gains.mAileronGain;
+                        txt增益升降.K_Value = gains.mLiftGain;
+                        txt增益油门.K_Value = gains.mThrottleGain;
+                        txt增益方向.K_Value = gains.mDirectionGain;
+                        return true;
+                    case Panda2MsgID.ReadPOSFileList:
+                        // One file a frame; an empty frame answers that there is none.
+                        if (count == 0 || _FrmPosData == null) return true;
+                        var file = new Command.SerializationAbout.ReadPOSFileList();
+                        file.deserialization(ref stream);
+                        _FrmPosData.AddFileListItem((_FrmPosData.mReadPOSFileListBegin++).ToString(), file.mDateTime.ToString("yy-MM-dd,HH:mm:ss"), file.mBlock.ToString());
+                        return true;
+                    case Panda2MsgID.POSFileContent:
+                        // One photo record a frame, in the column order of the POS text files (PosReader).
+                        var pos = new Command.SerializationAbout.POSFileContent();
+                        pos.deserialization(ref stream);
+                        if (_FrmPosData != null) _FrmPosData.ShowContent(string.Join(",", pos.mID, pos.mHour, pos.mMinute, pos.mSecond, pos.mPointLatLng.Lat.ToString("F6"), pos.mPointLatLng.Lng.ToString("F6"),
+                            pos.mGPSHeight, pos.mPressureHeight, pos.mFlightSpeed, pos.mPitch.ToString("F2"), pos.mRoll.ToString("F2"), pos.mYaw.ToString("F2"), pos.mHeading));
+                        return true;
+                    default:
+                        return true;
+                }
+                if (_frmAdvancedSet != null) _frmAdvancedSet.UpdateData(flag);
+            }
+            catch (Exception ex)
+            {
+                LogError(ex);
+            }
             return true;
         }
 
