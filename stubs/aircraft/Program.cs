@@ -48,6 +48,7 @@ namespace AircraftSim
             if (gps) { Console.WriteLine($"ground GPS on {port}: $GNRMC and $GNGGA once a second at 9600 baud"); GroundGps(io, lat, lon, alt); return 0; }
 
             var ap = new Autopilot(model, lat, lon, alt, attitudeHz, io.Send);
+            var panda2 = new Panda2(lat, lon, alt, io.Send);
             Console.WriteLine($"simulated autopilot on {port}: {ap.Describe()}");
             new Thread(() =>
             {
@@ -55,7 +56,7 @@ namespace AircraftSim
                 while (true)
                 {
                     int n = io.Read(buf);
-                    if (n > 0) ap.Feed(buf, n); else Thread.Sleep(20);
+                    if (n > 0) ap.Feed(buf, panda2.Take(buf, n)); else Thread.Sleep(20);
                 }
             }) { IsBackground = true }.Start();
             ap.Run();
