@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using GARTEMEX.Command;
 using GARTEMEX.Command.SerializationAbout;
 using GARTEMEX.Common;
@@ -65,16 +67,39 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
-        public void ReturnHomeCommandIsFramedAsPanda2()
+        public void ReturnHomeCommandIsQueuedAsAPanda2Frame()
         {
             var command = new SpecialControlMode { mSpecialTask = 0, mData1 = 239, mData2 = 144 };
-            IStream stream = new MyCacheStream(4096);
-            command.serialization(ref stream);
-            var cache = (MyCacheStream)stream;
-            var frame = new SPMessage { BType = new[] { (byte)Panda2MsgID.SpecialControlMode }, BData = cache.getBuffer().AsSpanOf(cache.Length) }.CombineSendData;
+            byte[] data = new SerialPortManage().SerializationCommand(command);
+            var frame = new SPMessage { BType = new[] { (byte)Panda2MsgID.SpecialControlMode }, BData = data }.CombineSendData;
 
             byte id = (byte)Panda2MsgID.SpecialControlMode;
             Assert.Equal(new byte[] { 0xA5, 0x5A, 7, id, 0, 239, 144, (byte)((7 + id + 239 + 144) % 256), 0xAA }, frame);
+        }
+
+        [Fact]
+        public void PosFileListReplyReachesThePosDataWindowAndEndsTheWait()
+        {
+            // The main window is built but not shown: its handle is what the parser's listener
+            // hands the replies to.
+            using (var main = new FrmMain())
+            using (var pos = new ChildForms.FrmPosData(main))
+            {
+                _ = main.Handle;
+                typeof(FrmMain).GetField("_FrmPosData", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, pos);
+                main.SPManage.CurrentWaitCMD = new QueueMsg { MsgType = (byte)Panda2MsgID.ReadPOSFileList, Priority = 1 };
+                main.SPManage.DicCommandReadToReturn[Panda2MsgID.ReadPOSFileList] = Panda2MsgID.ReadPOSFileList;
+
+                // Block 2185 and its start time packed as the aircraft sends them, framed as the command queue frames.
+                uint t = 26u << 26 | 12u << 22 | 15u << 17 | 9u << 12 | 30u << 6 | 5;
+                byte[] reply = new SPMessage { BType = new[] { (byte)Panda2MsgID.ReadPOSFileList }, BData = new byte[] { 0x08, 0x89, (byte)(t >> 24), (byte)(t >> 16), (byte)(t >> 8), (byte)t } }.CombineSendData;
+                MainWindowRun.Get<Common.Protocol.Panda2Protocol>(main, "mPanda2Protocol").parsePacket(reply, reply.Length);
+
+                var list = MainWindowRun.Get<System.Windows.Forms.ListView>(pos, "listViewFileList");
+                MainWindowRun.Pump(() => list.Items.Count > 0, 5);
+                Assert.Equal(new[] { "0", "26-12-15,09:30:05", "2185" }, list.Items[0].SubItems.Cast<System.Windows.Forms.ListViewItem.ListViewSubItem>().Select(i => i.Text));
+                Assert.Equal(0, main.SPManage.CurrentWaitCMD.Priority);
+            }
         }
 
         [Fact]
