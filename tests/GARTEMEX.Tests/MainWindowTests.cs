@@ -158,12 +158,15 @@ namespace GARTEMEX.Tests
         [Fact]
         public void LanguageMenuAndComboSwitchTheLanguageAndSaveIt()
         {
+            var connect = run.Get<GARTEMEX.UI.KControls.KButtonPicture>("btn连接飞控");
             run.Get<ToolStripMenuItem>("tsmiEnglish").PerformClick();
             Assert.Equal(1, Global.CurrentLanguage.ID);
             Assert.Equal("1", XMLHelper.QueryElementValue(ConfigHelper.ConfigPathOther, "GCS", ConfigHelper.StrLanguage));
+            Assert.Equal("Connect", connect.K_Text);
             var combo = run.Get<Wcombox>("wcbo语言");
             combo.K_SelectedItem = combo.K_Items.First(i => i.Value.ToInt() == 0);
             Assert.Equal(0, Global.CurrentLanguage.ID);
+            Assert.Equal("连接飞控", connect.K_Text);
             Assert.Empty(run.Hints);
         }
 
