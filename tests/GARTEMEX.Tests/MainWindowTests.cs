@@ -312,7 +312,8 @@ namespace GARTEMEX.Tests
             {
                 name.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ChildForms.FrmBlock).ToArray())
+                    // Answered once it is shown, after its Load has put the default name in.
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ChildForms.FrmBlock && f.Visible).ToArray())
                     {
                         MainWindowRun.Get<Control>(f, "txt测区名称").Text = "A1";
                         f.DialogResult = DialogResult.OK;
