@@ -6,4 +6,4 @@ dotnet build GARTEMEX.slnx -c Debug -v q --nologo
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 export MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then run=(); else run=(xvfb-run -a -s "-screen 0 1600x900x24"); fi
-"${run[@]}" mono "$runner" bin/Debug/GARTEMEX.Tests.dll -noshadow -parallel none "$@"
+timeout 900 "${run[@]}" mono "$runner" bin/Debug/GARTEMEX.Tests.dll -noshadow -parallel none "$@"
