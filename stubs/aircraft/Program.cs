@@ -56,7 +56,7 @@ namespace AircraftSim
                 while (true)
                 {
                     int n = io.Read(buf);
-                    if (n > 0) ap.Feed(buf, panda2.Take(buf, n)); else Thread.Sleep(20);
+                    if (n > 0) { if (ap.Boot != null) ap.Boot.Feed(buf, n); else ap.Feed(buf, panda2.Take(buf, n)); } else Thread.Sleep(20);
                 }
             }) { IsBackground = true }.Start();
             ap.Run();

@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using GARTEMEX.Command.DataCache;
 using GARTEMEX.Common;
 using GARTEMEX.Common.Helper;
@@ -29,6 +28,7 @@ namespace GARTEMEX.Tests
         public readonly string StartMapSource, StartModel;
         public readonly string[] StartPorts;
         private readonly Timer closer = new Timer { Interval = 100 };
+        private readonly Dictionary<FieldInfo, string> paths = new Dictionary<FieldInfo, string>();
 
         public MainWindowRun()
         {
@@ -43,7 +43,10 @@ namespace GARTEMEX.Tests
             foreach (Type t in new[] { typeof(Globals), typeof(ConfigHelper), typeof(GARTEMEX.UI.LanguageHelper), typeof(FrmMain) })
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                     if (f.FieldType == typeof(string) && !f.IsInitOnly && !f.IsLiteral && f.GetValue(null) is string v && v.StartsWith(Application.StartupPath))
+                    {
+                        paths[f] = v;
                         f.SetValue(null, Folder + v.Substring(Application.StartupPath.Length));
+                    }
             closer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ChildForms.FrmHint).ToArray())
@@ -71,6 +74,13 @@ namespace GARTEMEX.Tests
             return Get<T>(Main, field);
         }
 
+        /// <summary>Checks the side-menu button of a page, as a user's click does.</summary>
+        public void Page(int page)
+        {
+            var button = Get<Control>("rbtn参数" + page);
+            button.GetType().GetProperty("Checked").SetValue(button, true);
+        }
+
         /// <summary>Raises a control's Click as a user's click does.</summary>
         public void Click(string control)
         {
@@ -94,6 +104,7 @@ namespace GARTEMEX.Tests
             // Closing asks before it exits the process; the fixture closes without the question.
             typeof(FrmMain).GetField("_isExitHint", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Main, false);
             Main.Close();
+            foreach (var p in paths) p.Key.SetValue(null, p.Value);
             try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
     }
@@ -152,12 +163,15 @@ namespace GARTEMEX.Tests
         [Fact]
         public void LanguageMenuAndComboSwitchTheLanguageAndSaveIt()
         {
+            var connect = run.Get<GARTEMEX.UI.KControls.KButtonPicture>("btn连接飞控");
             run.Get<ToolStripMenuItem>("tsmiEnglish").PerformClick();
             Assert.Equal(1, Global.CurrentLanguage.ID);
             Assert.Equal("1", XMLHelper.QueryElementValue(ConfigHelper.ConfigPathOther, "GCS", ConfigHelper.StrLanguage));
+            Assert.Equal("Connect", connect.K_Text);
             var combo = run.Get<Wcombox>("wcbo语言");
             combo.K_SelectedItem = combo.K_Items.First(i => i.Value.ToInt() == 0);
             Assert.Equal(0, Global.CurrentLanguage.ID);
+            Assert.Equal("连接飞控", connect.K_Text);
             Assert.Empty(run.Hints);
         }
 
@@ -165,10 +179,10 @@ namespace GARTEMEX.Tests
         public void SidePagesSwapTheMapAndTheHomePage()
         {
             var map = run.Get<GMapControl>("gMapControl");
-            run.Get<Control>("rbtn参数1").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数1"), true);
+            run.Page(1);
             Assert.Same(run.Get<TabPage>("tabPage飞行信息"), run.Get<TabControl>("tabControl参数").SelectedTab);
             Assert.Same(run.Get<Panel>("panelMap"), map.Parent);
-            run.Get<Control>("rbtn参数0").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数0"), true);
+            run.Page(0);
             Assert.Same(run.Get<TabPage>("tabPage连接面板"), run.Get<TabControl>("tabControl参数").SelectedTab);
             Assert.Null(map.Parent);
         }
@@ -185,7 +199,7 @@ namespace GARTEMEX.Tests
         public void MapZoomButtonsStepTheZoom()
         {
             var map = run.Get<GMapControl>("gMapControl");
-            run.Get<Control>("rbtn参数1").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数1"), true);
+            run.Page(1);
             MainWindowRun.Pump(() => false, 0.5);
             double zoom = map.Zoom;
             ClickMap(map, "bt_Min");
@@ -238,7 +252,7 @@ namespace GARTEMEX.Tests
         public void TerrainCheckTakesItsReferencePointFromTheMap()
         {
             var map = run.Get<GMapControl>("gMapControl");
-            run.Get<Control>("rbtn参数2").GetType().GetProperty("Checked").SetValue(run.Get<Control>("rbtn参数2"), true);
+            run.Page(2);
             var mode = run.Get<Wcombox>("wcbo高程应用");
             mode.K_SelectedItem = mode.K_Items.First(i => i.Value.ToInt() == 1);
             // The elevation dialog is confirmed as it opens.
@@ -258,6 +272,61 @@ namespace GARTEMEX.Tests
             Assert.Equal(FrmMain.DrawType.None, run.Get<FrmMain.DrawType>("_curDrawType"));
             mode.K_SelectedItem = mode.K_Items.First(i => i.Value.ToInt() == 0);
             run.Click("btn高程应用设置");
+        }
+
+        [Fact]
+        public void MapRulerAndMarkersTakeTheClickedPoints()
+        {
+            var map = run.Get<GMapControl>("gMapControl");
+            run.Page(1);
+            var press = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            map.GetType().GetProperty("K_IsSel测距").SetValue(map, true);
+            press.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0) });
+            press.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 400, 300, 0) });
+            map.GetType().GetProperty("K_IsSel测距").SetValue(map, false);
+            var ruler = run.Get<GMap.Controller.Model.GMapRouteRulerLineModel>("GMapRouteRulerLineModel");
+            Assert.Equal(2, ruler.PointList.Count);
+            Assert.NotEqual(ruler.PointList[0], ruler.PointList[1]);
+            map.GetType().GetProperty("K_IsSel坐标").SetValue(map, true);
+            press.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 300, 250, 0) });
+            map.GetType().GetProperty("K_IsSel坐标").SetValue(map, false);
+            Assert.Single(run.Get<GMap.Controller.Model.GMapSignListModel>("GMapSignListModel").SignPointList);
+        }
+
+        [Fact]
+        public void ClearTrackEmptiesTheFlownTrack()
+        {
+            var track = run.Get<GMapOverlay>("mTrackOverlay");
+            track.Markers.Add(new GMap.NET.WindowsForms.Markers.GMarkerGoogle(new GMap.NET.PointLatLng(25.27, 110.29), GMap.NET.WindowsForms.Markers.GMarkerGoogleType.red_small));
+            run.Click("btn清除轨迹");
+            Assert.Empty(track.Markers);
+        }
+
+        [Fact]
+        public void SurveyAreaIsNamedPlacedAndGivesWaypointsThatClearEmpties()
+        {
+            run.Page(2);
+            run.Get<WProgress>("wProgress平均海拔").K_Progress = 100;
+            // The survey block is named in FrmBlock as it opens.
+            using (var name = new Timer { Interval = 100 })
+            {
+                name.Tick += (s, e) =>
+                {
+                    // Answered once it is shown, after its Load has put the default name in.
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ChildForms.FrmBlock && f.Visible).ToArray())
+                    {
+                        MainWindowRun.Get<Control>(f, "txt测区名称").Text = "A1";
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                name.Start();
+                typeof(FrmMain).GetMethod("wcbo选择测区_KClickAdd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run.Main, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Contains("A1", run.Get<Wcombox>("wcbo选择测区").K_Items.Select(i => i.Text));
+            run.Click("btn生成轨迹");
+            Assert.NotEmpty(run.Get<System.Collections.IList>("_list轨迹").Cast<object>());
+            run.Click("btn清除航点");
+            Assert.Empty(run.Get<System.Collections.IList>("_list轨迹").Cast<object>());
         }
 
         [Fact]
