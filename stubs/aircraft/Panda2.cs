@@ -23,7 +23,7 @@ namespace AircraftSim
         byte mount = 2, airframe = 0, landMode = 1, chuteHeight = 60;
         byte[] sw2 = { 0, 1, 2 }, gains = { 50, 45, 40, 35 };
         short radius = 150, photoSpacing = 80, posDelay = 200;
-        int fence = 1000;
+        int fence = 5;                              // km, as the settings window shows it
         readonly List<KeyValuePair<short, DateTime>> files = new List<KeyValuePair<short, DateTime>>();
 
         public Panda2(double homeLat, double homeLon, double homeAlt, Action<byte[]> send)
