@@ -455,7 +455,7 @@ namespace GARTEMEX
                                 if (_isSend取消指令) _isSend取消指令 = false;
                                 if (_isSend返航) _isSend返航 = false;
                             }
-                            string temp = LanguageHelper.GetText("T005",
+                            string temp = LanguageHelper.GetText("T006",
                                                          Global.CurrentLanguage.Logogram,
                                                          "指令 < {0} > 发送失败");
                             // The translated text uses '|' and '%' in place of angle brackets;
