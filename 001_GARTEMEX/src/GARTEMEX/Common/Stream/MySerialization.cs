@@ -58,11 +58,14 @@ namespace GARTEMEX.Common.Stream
             return true;
         }
 
-        private static bool writeBytes(ref IStream stream, uint value, int size)
+        /// <summary>
+        /// 写 size 个字节：小端低字节在前，大端（MySerializationReverse）高字节在前
+        /// </summary>
+        internal static bool writeBytes(ref IStream stream, uint value, int size, bool bigEndian = false)
         {
             for (int i = 0; i < size; i++)
             {
-                stream.writeByte((byte)(value >> (8 * i)));
+                stream.writeByte((byte)(value >> (8 * (bigEndian ? size - 1 - i : i))));
             }
             return true;
         }
@@ -70,13 +73,13 @@ namespace GARTEMEX.Common.Stream
         /// <summary>
         /// 数据不足 size 个字节时不读取，返回 false
         /// </summary>
-        private static bool readBytes(ref IStream stream, int size, out uint value)
+        internal static bool readBytes(ref IStream stream, int size, out uint value, bool bigEndian = false)
         {
             value = 0;
             if (stream == null || stream.Length < size) return false;
             for (int i = 0; i < size; i++)
             {
-                value |= (uint)stream.readByte() << (8 * i);
+                value |= (uint)stream.readByte() << (8 * (bigEndian ? size - 1 - i : i));
             }
             return true;
         }

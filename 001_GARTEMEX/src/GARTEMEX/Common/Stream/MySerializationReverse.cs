@@ -13,23 +13,23 @@ namespace GARTEMEX.Common.Stream
 
         public static bool write(ref IStream stream, short value)
         {
-            return writeBytes(ref stream, (uint)(ushort)value, 2);
+            return MySerialization.writeBytes(ref stream, (uint)(ushort)value, 2, true);
         }
 
         public static bool write(ref IStream stream, ushort value)
         {
-            return writeBytes(ref stream, value, 2);
+            return MySerialization.writeBytes(ref stream, value, 2, true);
         }
 
         public static bool write(ref IStream stream, int value)
         {
-            return writeBytes(ref stream, (uint)value, 4);
+            return MySerialization.writeBytes(ref stream, (uint)value, 4, true);
         }
 
         public static bool read(ref IStream stream, ref byte value)
         {
             uint v;
-            if (!readBytes(ref stream, 1, out v)) return false;
+            if (!MySerialization.readBytes(ref stream, 1, out v, true)) return false;
             value = (byte)v;
             return true;
         }
@@ -37,7 +37,7 @@ namespace GARTEMEX.Common.Stream
         public static bool read(ref IStream stream, ref short value)
         {
             uint v;
-            if (!readBytes(ref stream, 2, out v)) return false;
+            if (!MySerialization.readBytes(ref stream, 2, out v, true)) return false;
             value = (short)v;
             return true;
         }
@@ -45,7 +45,7 @@ namespace GARTEMEX.Common.Stream
         public static bool read(ref IStream stream, ref ushort value)
         {
             uint v;
-            if (!readBytes(ref stream, 2, out v)) return false;
+            if (!MySerialization.readBytes(ref stream, 2, out v, true)) return false;
             value = (ushort)v;
             return true;
         }
@@ -53,31 +53,8 @@ namespace GARTEMEX.Common.Stream
         public static bool read(ref IStream stream, ref int value)
         {
             uint v;
-            if (!readBytes(ref stream, 4, out v)) return false;
+            if (!MySerialization.readBytes(ref stream, 4, out v, true)) return false;
             value = (int)v;
-            return true;
-        }
-
-        private static bool writeBytes(ref IStream stream, uint value, int size)
-        {
-            for (int i = size - 1; i >= 0; i--)
-            {
-                stream.writeByte((byte)(value >> (8 * i)));
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// 数据不足 size 个字节时不读取，返回 false
-        /// </summary>
-        private static bool readBytes(ref IStream stream, int size, out uint value)
-        {
-            value = 0;
-            if (stream == null || stream.Length < size) return false;
-            for (int i = 0; i < size; i++)
-            {
-                value = (value << 8) | (uint)stream.readByte();
-            }
             return true;
         }
     }
