@@ -46,22 +46,10 @@ namespace GARTEMEX
     /// </summary>
     public static class gps2bd
     {
-        private const double A = 6378245.0;
-        private const double EE = 0.00669342162296594323;
-
         public static double[] wgs2gcj(double lat, double lng)
         {
-            if (lng < 72.004 || lng > 137.8347 || lat < 0.8293 || lat > 55.8271)
-                return new[] { lat, lng };
-            double dLat = TransformLat(lng - 105.0, lat - 35.0);
-            double dLng = TransformLng(lng - 105.0, lat - 35.0);
-            double radLat = lat / 180.0 * Math.PI;
-            double magic = Math.Sin(radLat);
-            magic = 1 - EE * magic * magic;
-            double sqrtMagic = Math.Sqrt(magic);
-            dLat = dLat * 180.0 / (A * (1 - EE) / (magic * sqrtMagic) * Math.PI);
-            dLng = dLng * 180.0 / (A / sqrtMagic * Math.Cos(radLat) * Math.PI);
-            return new[] { lat + dLat, lng + dLng };
+            GMap.NET.PointLatLng p = Utilities.PLLConversion.Convert_WGS84_To_GCJ02(lat, lng);
+            return new[] { p.Lat, p.Lng };
         }
 
         /// <summary>
@@ -80,24 +68,6 @@ namespace GARTEMEX
                 if (Math.Abs(eLat) < 1e-10 && Math.Abs(eLng) < 1e-10) break;
             }
             return new[] { wLat, wLng };
-        }
-
-        private static double TransformLat(double x, double y)
-        {
-            double ret = -100.0 + 2.0 * x + 3.0 * y + 0.2 * y * y + 0.1 * x * y + 0.2 * Math.Sqrt(Math.Abs(x));
-            ret += (20.0 * Math.Sin(6.0 * x * Math.PI) + 20.0 * Math.Sin(2.0 * x * Math.PI)) * 2.0 / 3.0;
-            ret += (20.0 * Math.Sin(y * Math.PI) + 40.0 * Math.Sin(y / 3.0 * Math.PI)) * 2.0 / 3.0;
-            ret += (160.0 * Math.Sin(y / 12.0 * Math.PI) + 320.0 * Math.Sin(y * Math.PI / 30.0)) * 2.0 / 3.0;
-            return ret;
-        }
-
-        private static double TransformLng(double x, double y)
-        {
-            double ret = 300.0 + x + 2.0 * y + 0.1 * x * x + 0.1 * x * y + 0.1 * Math.Sqrt(Math.Abs(x));
-            ret += (20.0 * Math.Sin(6.0 * x * Math.PI) + 20.0 * Math.Sin(2.0 * x * Math.PI)) * 2.0 / 3.0;
-            ret += (20.0 * Math.Sin(x * Math.PI) + 40.0 * Math.Sin(x / 3.0 * Math.PI)) * 2.0 / 3.0;
-            ret += (150.0 * Math.Sin(x / 12.0 * Math.PI) + 300.0 * Math.Sin(x / 30.0 * Math.PI)) * 2.0 / 3.0;
-            return ret;
         }
     }
 

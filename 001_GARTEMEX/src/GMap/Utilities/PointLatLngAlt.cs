@@ -109,12 +109,7 @@ namespace GMap.Utilities
         /// </summary>
         public double GetDistance(PointLatLngAlt other)
         {
-            double lat1 = Lat * System.Math.PI / 180, lat2 = other.Lat * System.Math.PI / 180;
-            double dLat = lat2 - lat1;
-            double dLng = (other.Lng - Lng) * System.Math.PI / 180;
-            double h = System.Math.Sin(dLat / 2) * System.Math.Sin(dLat / 2)
-                + System.Math.Cos(lat1) * System.Math.Cos(lat2) * System.Math.Sin(dLng / 2) * System.Math.Sin(dLng / 2);
-            return 2 * EarthRadius * System.Math.Asin(System.Math.Min(1, System.Math.Sqrt(h)));
+            return GARTEMEX.Controller.Model.FallPointModel.algorithm(this, other);
         }
 
         /// <summary>

@@ -251,10 +251,7 @@ namespace GARTEMEX.Command
         /// <summary>Great-circle distance in metres.</summary>
         public static double algorithm(PointLatLng a, PointLatLng b)
         {
-            double rad = Math.PI / 180;
-            double dLat = (b.Lat - a.Lat) * rad, dLng = (b.Lng - a.Lng) * rad;
-            double h = Math.Sin(dLat / 2) * Math.Sin(dLat / 2) + Math.Cos(a.Lat * rad) * Math.Cos(b.Lat * rad) * Math.Sin(dLng / 2) * Math.Sin(dLng / 2);
-            return 2 * 6371000 * Math.Asin(Math.Min(1, Math.Sqrt(h)));
+            return Controller.Model.FallPointModel.algorithm(a, b);
         }
         #endregion
 
