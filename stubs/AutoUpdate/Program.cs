@@ -2,10 +2,9 @@
 // It reads the list that GARTEMEX wrote (first line: the program's own file name; then the files of the
 // new version, as the version server's FileList gives them: addresses of the files), downloads each into
 // the program's folder, and starts the program again.
-// usage: mono AutoUpdate.exe [list file, default: setting FileListPath, else data/updateFileList.upload
-// (Globals.UpdateGCSFileListPath), relative to this folder]
+// usage: mono AutoUpdate.exe [list file, default data/updateFileList.upload (Globals.UpdateGCSFileListPath),
+// relative to this folder]
 using System;
-using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -19,7 +18,7 @@ namespace AutoUpdate
         static int Main(string[] args)
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;
-            string listPath = Path.Combine(folder, args.Length > 0 ? args[0] : ConfigurationManager.AppSettings["FileListPath"] ?? Path.Combine("data", "updateFileList.upload"));
+            string listPath = Path.Combine(folder, args.Length > 0 ? args[0] : Path.Combine("data", "updateFileList.upload"));
             if (!File.Exists(listPath))
             {
                 Console.WriteLine("AutoUpdate: no update list at " + listPath);

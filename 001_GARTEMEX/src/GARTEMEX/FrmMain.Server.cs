@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Security.Cryptography;
@@ -66,14 +65,14 @@ namespace GARTEMEX.Common
     }
 
     /// <summary>
-    /// DES (CBC, Base64) of the texts sent to the server's *Encrypt methods; the 8-byte key and IV
-    /// are the setting ApiDesKey.
+    /// DES (CBC, Base64) of the texts sent to the server's *Encrypt methods; the key is a placeholder,
+    /// as PostFYGCSBGHelper's sign key is.
     /// </summary>
     public static class EncryptionDes
     {
         public static string Encrypt(string text)
         {
-            byte[] key = Encoding.UTF8.GetBytes((ConfigurationManager.AppSettings["ApiDesKey"] ?? string.Empty).PadRight(8).Substring(0, 8));
+            byte[] key = Encoding.UTF8.GetBytes("YOUR_KEY");
             using (DESCryptoServiceProvider des = new DESCryptoServiceProvider { Key = key, IV = key })
             using (ICryptoTransform encryptor = des.CreateEncryptor())
             {

@@ -169,17 +169,6 @@ namespace GMap.NET.WindowsForms
             }
         }
 
-        /// <summary>The geographic area the control shows.</summary>
-        public RectLatLng ViewArea
-        {
-            get
-            {
-                PointLatLng tl = FromLocalToLatLng(0, 0);
-                PointLatLng rb = FromLocalToLatLng(Width, Height);
-                return RectLatLng.FromLTRB(tl.Lng, tl.Lat, rb.Lng, rb.Lat);
-            }
-        }
-
         /// <summary>The area drawn filled with SelectedAreaFillColor (e.g. the area to download).</summary>
         public RectLatLng SelectedArea
         {
