@@ -193,14 +193,14 @@ namespace GARTEMEX
             if (_isDownloading)
             {
                 string msg = LanguageHelper.GetText("T030", Global.CurrentLanguage.Logogram, "正在下载航点中，请稍候...");
-                PublicMothod.KShowMsg("", msg, KDialogIcons.Info);
+                PublicMothod.KShowMsg("", msg);
                 return;
             }
 
             if (_isUpLoading)
             {
                 string msg = LanguageHelper.GetText("T031", Global.CurrentLanguage.Logogram, "正在上传航点中，请稍候...");
-                PublicMothod.KShowMsg("", msg, KDialogIcons.Info);
+                PublicMothod.KShowMsg("", msg);
                 return;
             }
             saveWayPointList();
@@ -211,14 +211,14 @@ namespace GARTEMEX
             if (_isDownloading)
             {
                 string msg = LanguageHelper.GetText("T030", Global.CurrentLanguage.Logogram, "正在下载航点中，请稍候...");
-                PublicMothod.KShowMsg("", msg, KDialogIcons.Info);
+                PublicMothod.KShowMsg("", msg);
                 return;
             }
 
             if (_isUpLoading)
             {
                 string msg = LanguageHelper.GetText("T031", Global.CurrentLanguage.Logogram, "正在上传航点中，请稍候...");
-                PublicMothod.KShowMsg("", msg, KDialogIcons.Info);
+                PublicMothod.KShowMsg("", msg);
                 return;
             }
 
@@ -230,14 +230,14 @@ namespace GARTEMEX
             if (_isDownloading)
             {
                 string msg = LanguageHelper.GetText("T030", Global.CurrentLanguage.Logogram, "正在下载航点中，请稍候...");
-                PublicMothod.KShowMsg("", msg, KDialogIcons.Info);
+                PublicMothod.KShowMsg("", msg);
                 return;
             }
 
             if (_isUpLoading)
             {
                 string msg = LanguageHelper.GetText("T031", Global.CurrentLanguage.Logogram, "正在上传航点中，请稍候...");
-                PublicMothod.KShowMsg("", msg, KDialogIcons.Info);
+                PublicMothod.KShowMsg("", msg);
                 return;
             }
 
@@ -260,7 +260,7 @@ namespace GARTEMEX
                 }
                 else
                 {
-                    PublicMothod.KShowMsg("", "没有航点", KDialogIcons.Info);
+                    PublicMothod.KShowMsg("", "没有航点");
                 }
             }
             catch (Exception ex)
@@ -334,7 +334,7 @@ namespace GARTEMEX
                 }
                 else
                 {
-                    PublicMothod.KShowMsg("", "没有航点", KDialogIcons.Info);
+                    PublicMothod.KShowMsg("", "没有航点");
                 }
             }
             catch (Exception ex)
@@ -553,7 +553,7 @@ namespace GARTEMEX
                 else
                 {
                     string msg = LanguageHelper.GetText("T950", Global.CurrentLanguage.Logogram, "文档不存在");
-                    PublicMothod.KShowMsg("", msg, KDialogIcons.Info);
+                    PublicMothod.KShowMsg("", msg);
                 }
 
 
@@ -702,7 +702,7 @@ namespace GARTEMEX
                     if (_isPlayBack)
                     {
                         string msg = LanguageHelper.GetText("T052", Global.CurrentLanguage.Logogram, "请先结束回放");
-                        PublicMothod.KShowMsg("", msg, KDialogIcons.Info);
+                        PublicMothod.KShowMsg("", msg);
                         return;
                     }
                     if (bgw串口检测.IsBusy)
@@ -719,7 +719,7 @@ namespace GARTEMEX
                     if (arraySerialPortName.Count() == 0 || arraySerialPortName.Contains(wcboCOM.K_Text.Trim()) == false)
                     {
                         string msg = LanguageHelper.GetText("T8021", Global.CurrentLanguage.Logogram, "串口已失效，请重新获取");//"串口已失效，请重新获取"
-                        PublicMothod.KShowMsg("", msg, KDialogIcons.Info);
+                        PublicMothod.KShowMsg("", msg);
                         return;
                     }
                     if (string.IsNullOrEmpty(wcboBaudRate.K_Text.Trim())) return;
@@ -899,7 +899,7 @@ namespace GARTEMEX
                 else
                 {
                     string msg = LanguageHelper.GetText("T950", Global.CurrentLanguage.Logogram, "文档不存在");
-                    PublicMothod.KShowMsg("", msg, KDialogIcons.Info);
+                    PublicMothod.KShowMsg("", msg);
                 }
             }
             catch (Exception ex)

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using GARTEMEX.ChildForms;
 using GARTEMEX.ChildFormsNew;
 using GARTEMEX.Command;
+using GARTEMEX.Command.DataCache;
 using GARTEMEX.Common.Protocol;
 using GARTEMEX.Controller.CustomMarkers;
 using GARTEMEX.Download;
@@ -1053,7 +1054,7 @@ namespace GARTEMEX
         /// <summary>
         /// 电池类型
         /// </summary>
-        private Command.DataCache.BattaryType _BattaryType = Command.DataCache.BattaryType.None;
+        private BattaryType _BattaryType = BattaryType.AB6S16_8s;
         /// <summary>
         /// 电池电量
         /// </summary>

@@ -76,7 +76,7 @@ namespace GARTEMEX
         /// <param name="icon">需要用到的图片资源</param>
         /// <param name="isCancel">是否有取消按钮</param>
         /// <returns></returns>
-        public static DialogResult KShowMsg(string title, string hint, ChildForms.KDialogIcons icon, bool isCancel = true)
+        public static DialogResult KShowMsg(string title, string hint, ChildForms.KDialogIcons icon = ChildForms.KDialogIcons.Info, bool isCancel = true)
         {
             // Topmost is dropped first so the hint dialog is not hidden behind that form, and
             // restored after the dialog closes.

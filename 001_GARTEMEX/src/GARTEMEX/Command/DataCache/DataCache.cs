@@ -139,6 +139,7 @@ namespace GARTEMEX.Command.DataCache
         T6S,
         T7S,
         T8S,
-        Default
+        Default,
+        AB6S16_8s
     }
 }
