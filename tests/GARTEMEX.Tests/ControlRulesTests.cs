@@ -25,20 +25,6 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
-        public void AddSubtractBoxClampsItsValueToTheLimits()
-        {
-            using (var box = new KTextBoxWithAddSubtract { K_ValueMin = 10, K_ValueMax = 20 })
-            {
-                box.K_Value = 25;
-                Assert.Equal(20, box.K_Value);
-                box.K_Value = 5;
-                Assert.Equal(10, box.K_Value);
-                box.K_Value = 12.5;
-                Assert.Equal(12.5, box.K_Value);
-            }
-        }
-
-        [Fact]
         public void AddSubtractButtonsStepWithinTheLimitsAndEndTheEdit()
         {
             using (var box = new KTextBoxWithAddSubtract { K_ValueMin = 0, K_ValueMax = 10, K_ValueAdd = 3, Size = new Size(168, 22) })

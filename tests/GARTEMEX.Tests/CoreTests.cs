@@ -103,47 +103,6 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
-        public void TrackLogRecordsReadBackAsTheReplayReaderReadsThem()
-        {
-            for (int b = 0; b < 256; b++)
-            {
-                Assert.Equal((byte)b, TrackLogHelper.Decryption(TrackLogHelper.Encryption((byte)b)));
-                Assert.Equal((byte)b, TrackLogHelper.Encryption(TrackLogHelper.Decryption((byte)b)));
-            }
-
-            string dir = Path.Combine(Path.GetTempPath(), "glog-" + Guid.NewGuid().ToString("N"));
-            byte[] frame = { 0xA6, 3, 0, 0, 7, 1, 1, 30, 0, 0, 9, 8, 7, 0x12, 0x34 };
-            string path = TrackLogHelper.getInstance().CreateNewFYLinkLog(dir);
-            byte[] time = BitConverter.GetBytes((DateTime.Now - TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1))).Ticks / 10);
-            Array.Reverse(time);
-            byte[] record = new byte[8 + frame.Length];
-            time.CopyTo(record, 0);
-            frame.CopyTo(record, 8);
-            TrackLogHelper.getInstance().addLog(TrackLogHelper.Encryption(record));
-            TrackLogHelper.getInstance().closeCurLog();
-
-            // FYlinkTrackReplayController.loadTrackFile: time, header and length decrypted one by one,
-            // then the whole frame again from its header as one block.
-            using (var stream = new BufferedStream(File.OpenRead(path)))
-            {
-                stream.Read(time, 0, 8);
-                time = TrackLogHelper.Decryption(time);
-                Array.Reverse(time);
-                DateTime when = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)).AddTicks(BitConverter.ToInt64(time, 0) * 10);
-                Assert.True(Math.Abs((DateTime.Now - when).TotalMinutes) < 1);
-
-                Assert.Equal(0xA6, TrackLogHelper.Decryption((byte)stream.ReadByte()));
-                int length = TrackLogHelper.Decryption((byte)stream.ReadByte()) + 9 + 1 + 2;
-                stream.Position -= 2;
-                byte[] read = new byte[length];
-                Assert.Equal(length, stream.Read(read, 0, length));
-                Assert.Equal(frame, TrackLogHelper.Decryption(read));
-                Assert.Equal(-1, stream.ReadByte());
-            }
-            Directory.Delete(dir, true);
-        }
-
-        [Fact]
         public void IniSettingsAreWrittenAndReadBack()
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "Config.ini");

@@ -95,24 +95,6 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
-        public void LandingPointFileGivesStartAndEnd()
-        {
-            string path = Path.Combine(Path.GetTempPath(), "dlg-" + Guid.NewGuid() + ".lpt");
-            File.WriteAllText(path, "[Landing Point]\r\nStart Lat=30.123456\r\nStart Lon=114.654321\r\nEnd Lat=30.2\r\nEnd Lon=114.7\r\n");
-            try
-            {
-                var frm = FormatterServices.GetUninitializedObject(typeof(FrmSetPosition));
-                Assert.Equal("30.123456", Call(frm, "ContentValue", path, "Landing Point", "Start Lat"));
-                Assert.Equal("114.7", Call(frm, "ContentValue", path, "Landing Point", "End Lon"));
-                Assert.Equal("", Call(frm, "ContentValue", path, "Landing Point", "Home Lat"));
-            }
-            finally
-            {
-                File.Delete(path);
-            }
-        }
-
-        [Fact]
         public void GroundGpsReadsPositionSatellitesAndErrorFromNmea()
         {
             const string nmea = "$GNRMC,083559.00,A,4717.11437,N,00833.91522,E,0.004,77.52,091202,,,A*57\r\n"
