@@ -1,12 +1,13 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Camera;
 
 namespace GARTEMEX.ChildForms
 {
     /// <summary>
-    /// A window that shows one video source, ten frames a second, from when it is shown until it
-    /// closes; FrmVideo and FrmVideo2 are its two cameras.
+    /// A window that shows one video source (stubs/Camera stands in for the camera), ten frames a
+    /// second, from when it is shown until it closes; FrmVideo and FrmVideo2 are its two cameras.
     /// </summary>
     public class FormVideoShow : Form
     {

@@ -1,3 +1,5 @@
+using Camera;
+
 namespace GARTEMEX.ChildForms
 {
     /// <summary>

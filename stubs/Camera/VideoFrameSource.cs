@@ -1,12 +1,13 @@
+// Stands in for the aircraft's video camera, a device that can't be had here: each frame is a plain test
+// picture (dark field, moving horizon bar, camera name, frame number and time), so the video windows
+// (FrmVideo, FrmVideo2 through FormVideoShow) have something to show.
 using System;
 using System.Drawing;
 
-namespace GARTEMEX.ChildForms
+namespace Camera
 {
     /// <summary>
-    /// Stands in for the aircraft's video camera, which is not here: each frame is a plain test
-    /// picture (dark field, moving horizon bar, camera name, frame number and time), so the video
-    /// windows have something to show.
+    /// One camera: NextFrame draws its next picture.
     /// </summary>
     public class VideoFrameSource
     {
