@@ -326,6 +326,19 @@ namespace GARTEMEX.UI.KForms
             }
         }
 
+        /// <summary>
+        /// 按派生窗体布局后的大小，把标题栏按钮放到右上角并置于标题栏之上
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            foreach (PictureBox pic in new[] { pic关闭, pic最大化, pic最小化 })
+            {
+                pic.Location = new Point(ClientSize.Width - 4 - (4 - (int)pic.Tag) * (ButtonWidth + 1), 5);
+                pic.BringToFront();
+            }
+            base.OnLoad(e);
+        }
+
         protected override void OnInvalidated(InvalidateEventArgs e)
         {
             base.OnInvalidated(e);
