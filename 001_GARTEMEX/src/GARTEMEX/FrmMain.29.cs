@@ -458,7 +458,7 @@ namespace GARTEMEX
                             case DrawType.DrawZonal:
                                 {
                                     GMap.Controller.Model.GMapPolygonRoundWayAirServiceModel model = new GMap.Controller.Model.GMapPolygonRoundWayAirServiceModel(gMapControl, overlay, kmlmodel.Points,
-                                        0.0002, _AirLineDistance, kmlmodel.Startdirect, int.Parse(kmlmodel.RotateAngle.ToString()));
+                                        0.0002, _AirLineDistance, kmlmodel.Startdirect, kmlmodel.i飞行模式);
                                     blockModel.Zonalmodel = model;
                                     List<PointLatLng> RectPointList = model.RectPoints;
                                     if (RectPointList[0].Lat > 0)
