@@ -103,7 +103,7 @@ namespace GARTEMEX.Command.DataCache
 
         public override string ToString()
         {
-            return KCameraModel + " (" + KCameralens + "mm)";
+            return KCameraModel + " " + KCameralens + "mm";
         }
     }
 
