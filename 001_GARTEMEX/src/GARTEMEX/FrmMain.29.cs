@@ -297,6 +297,7 @@ namespace GARTEMEX
                                             //为地图添加遮罩
                                             GMapOverlaysOperate(GMapOverlaysOperateTypes.Add, airway);
                                         }
+                                        _CurrentSelected = blockModel;//DrawPolygonPlanLine 画当前测区的航线
                                         DrawPolygonPlanLine();
                                         break;
                                     }
@@ -508,6 +509,7 @@ namespace GARTEMEX
                                         //为地图添加遮罩
                                         GMapOverlaysOperate(GMapOverlaysOperateTypes.Add, airway);
                                     }
+                                    _CurrentSelected = blockModel;//DrawPolygonPlanLine 画当前测区的航线
                                     DrawPolygonPlanLine();
                                     break;
                                 }
