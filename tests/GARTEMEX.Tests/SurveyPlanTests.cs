@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GARTEMEX.Command.DataCache;
+using GARTEMEX.UI.KControls.WTabControl;
+using GMap.NET;
+using Xunit;
+
+namespace GARTEMEX.Tests
+{
+    public class SurveyPlanTests : IClassFixture<MainWindowRun>, IDisposable
+    {
+        private readonly MainWindowRun run;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "gartemex-plan-" + Guid.NewGuid().ToString("N"));
+
+        public SurveyPlanTests(MainWindowRun run)
+        {
+            this.run = run;
+            run.Hints.Clear();
+            run.Answer = DialogResult.OK;
+            Directory.CreateDirectory(folder);
+            run.Page(2);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void CameraLibraryClosesWithItsTitleBarX()
+        {
+            Control top = null, x = null;
+            bool atRight = false;
+            // While the camera library (modal) is open, its X is looked at and clicked.
+            using (Timer answer = Answer(f => f is ChildForms.FrmASCamera, f =>
+            {
+                x = MainWindowRun.Get<Control>(f, "pic关闭");
+                top = f.GetChildAtPoint(new Point(x.Left + x.Width / 2, x.Top + x.Height / 2));
+                atRight = x.Right > f.ClientSize.Width - 10;
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            }))
+                typeof(FrmMain).GetMethod("wcbo相机型号_KClickAdd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run.Main, new object[] { null, EventArgs.Empty });
+            Assert.NotNull(x);
+            Assert.Same(x, top);
+            Assert.True(atRight);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ChildForms.FrmASCamera);
+        }
+
+        [Fact]
+        public void LoadedPlanShowsItsBlocksAsSaved()
+        {
+            var polygon = new List<PointLatLng> { new PointLatLng(25.2712, 110.2948), new PointLatLng(25.2700, 110.2986), new PointLatLng(25.2728, 110.2997), new PointLatLng(25.2740, 110.2959) };
+            var strip = new List<PointLatLng> { new PointLatLng(25.2800, 110.2900), new PointLatLng(25.2850, 110.2950), new PointLatLng(25.2900, 110.2990) };
+            var plan = new List<FrmMain.PlanParaModel>();
+            foreach (var type in new[] { FrmMain.DrawType.DrawPolygon, FrmMain.DrawType.DrawZonal })
+                plan.Add(new FrmMain.PlanParaModel
+                {
+                    BlockName = type.ToString(), Startdirect = 1, Points = type == FrmMain.DrawType.DrawPolygon ? polygon : strip, _curDrawType = type,
+                    i飞行模式 = type == FrmMain.DrawType.DrawZonal ? 1 : 0, str相机型号 = "ILCE-5100 20mm", d地面分辨率 = 4.7, d航线高度 = 240, d旁向重叠率 = 40, d航向重叠率 = 80,
+                });
+            DCASFilePath paths = DataCache.KDCASFilePath;
+            DataCache.KDCASFilePath = new DCASFilePath { KPathAirLine = folder };
+            try
+            {
+                Assert.True((bool)typeof(FrmMain).GetMethod("SavePlanFileEx", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run.Main, new object[] { plan, "p.pla" }));
+                using (AnswerFileDialog(Path.Combine(folder, "p.pla")))
+                    run.Click("btn载入规划");
+            }
+            finally
+            {
+                DataCache.KDCASFilePath = paths;
+            }
+            var blocks = run.Get<List<BlockModel>>("_blockModelList");
+            Assert.Equal(new[] { "DrawPolygon", "DrawZonal" }, blocks.Select(b => b.BlockName));
+            // The polygon block is shown with the figures of its survey lines.
+            Assert.Same(blocks[0], run.Get<BlockModel>("_CurrentSelected"));
+            Assert.InRange(double.Parse(run.Get<Control>("lbl作业航程").Text.Replace(" km", "")), 0.1, 100);
+            // The strip block is flown back and forth (往复), as saved.
+            Assert.Equal(1, blocks[1].FlyModeEx);
+            Assert.Equal(1, blocks[1].Zonalmodel.TypeDraw);
+            Assert.Equal(strip, blocks[1].Zonalmodel.PointListCenter);
+        }
+
+        [Fact]
+        public void KmlSurveyAreaTakesItsCamera()
+        {
+            var camera = run.Get<Wcombox>("wcbo相机型号");
+            camera.K_SelectedItem = camera.K_Items.First(i => ((DCASCamera)i.Value).KCameraModel == "ILCE-A7R");
+            string kml = Path.Combine(folder, "area.kml");
+            File.WriteAllText(kml, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document><Placemark><Polygon><outerBoundaryIs><LinearRing><coordinates>"
+                + "110.2948,25.2712,0 110.2986,25.2700,0 110.2997,25.2728,0 110.2959,25.2740,0 110.2948,25.2712,0</coordinates></LinearRing></outerBoundaryIs></Polygon></Placemark></Document></kml>");
+            using (AnswerFileDialog(kml))
+                run.Click("btn载入KML");
+            Assert.Equal("ILCE-5100 20mm", camera.K_SelectedItem?.Text);
+            Assert.Equal("ILCE-5100", run.Get<DCASCamera>("_curSeletedCamera").KCameraModel);
+        }
+
+        /// <summary>
+        /// Does act to each open form that match picks, as long as one is open; a form that act fails
+        /// on, or that is still open after five seconds, is closed, so the test fails instead of hanging.
+        /// </summary>
+        private static Timer Answer(Func<Form, bool> match, Action<Form> act)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && match(f)).ToArray())
+                {
+                    try
+                    {
+                        if (DateTime.Now > end)
+                            throw new TimeoutException();
+                        act(f);
+                    }
+                    catch (Exception)
+                    {
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Answers the (Mono) file dialog with a file name, as a user typing it and pressing Open.</summary>
+        private static Timer AnswerFileDialog(string file)
+        {
+            return Answer(f => f.GetType().Name == "DialogForm", f =>
+            {
+                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            });
+        }
+    }
+}
