@@ -297,6 +297,7 @@ namespace GARTEMEX
                                             //为地图添加遮罩
                                             GMapOverlaysOperate(GMapOverlaysOperateTypes.Add, airway);
                                         }
+                                        _CurrentSelected = blockModel;//DrawPolygonPlanLine 画当前测区的航线
                                         DrawPolygonPlanLine();
                                         break;
                                     }
@@ -458,7 +459,7 @@ namespace GARTEMEX
                             case DrawType.DrawZonal:
                                 {
                                     GMap.Controller.Model.GMapPolygonRoundWayAirServiceModel model = new GMap.Controller.Model.GMapPolygonRoundWayAirServiceModel(gMapControl, overlay, kmlmodel.Points,
-                                        0.0002, _AirLineDistance, kmlmodel.Startdirect, int.Parse(kmlmodel.RotateAngle.ToString()));
+                                        0.0002, _AirLineDistance, kmlmodel.Startdirect, kmlmodel.i飞行模式);
                                     blockModel.Zonalmodel = model;
                                     List<PointLatLng> RectPointList = model.RectPoints;
                                     if (RectPointList[0].Lat > 0)
@@ -508,6 +509,7 @@ namespace GARTEMEX
                                         //为地图添加遮罩
                                         GMapOverlaysOperate(GMapOverlaysOperateTypes.Add, airway);
                                     }
+                                    _CurrentSelected = blockModel;//DrawPolygonPlanLine 画当前测区的航线
                                     DrawPolygonPlanLine();
                                     break;
                                 }
