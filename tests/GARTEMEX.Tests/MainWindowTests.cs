@@ -17,7 +17,8 @@ namespace GARTEMEX.Tests
     /// <summary>
     /// Starts the main window as Program.Main does (new FrmMain, shown, its message loop pumped),
     /// once for the class, on copies of the settings files that ship beside the exe. The message
-    /// boxes it raises (FrmHint) are answered with Answer and their texts kept in Hints.
+    /// boxes it raises (FrmHint) are answered with Answer and their texts kept in Hints; one that
+    /// stays open for seconds after its answer is hidden, and kept as "stayed open: text".
     /// </summary>
     public class MainWindowRun : IDisposable
     {
@@ -47,12 +48,23 @@ namespace GARTEMEX.Tests
                         paths[f] = v;
                         f.SetValue(null, Folder + v.Substring(Application.StartupPath.Length));
                     }
+            var answered = new Dictionary<Form, DateTime>();
             closer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ChildForms.FrmHint).ToArray())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ChildForms.FrmHint && f.Visible).ToArray())
                 {
-                    Hints.Add(Get<Control>(f, "lbl提示信息").Text);
-                    f.DialogResult = Answer;
+                    if (!answered.ContainsKey(f))
+                    {
+                        answered[f] = DateTime.Now;
+                        Hints.Add(Get<Control>(f, "lbl提示信息").Text);
+                    }
+                    if (DateTime.Now < answered[f].AddSeconds(10))
+                        f.DialogResult = Answer;
+                    else
+                    {
+                        Hints.Add("stayed open: " + Get<Control>(f, "lbl提示信息").Text);
+                        f.Hide();
+                    }
                 }
             };
             closer.Start();
@@ -86,6 +98,53 @@ namespace GARTEMEX.Tests
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(control), new object[] { EventArgs.Empty });
             Pump(() => false, 0.3);
+        }
+
+        /// <summary>
+        /// Runs open, during which the program's own code shows a modal window (a T that which picks),
+        /// and answers that window with answer as it shows and again on each tick until it is gone, so
+        /// an answer that came before the window could take it is given again. The answer is posted to
+        /// the window, so the timer goes on while the answer waits in a window of its own. Fails if no
+        /// such window showed while open ran, or if a modal window shown meanwhile stayed open for seconds:
+        /// that one is hidden, which ends its modal loop, so the run goes on.
+        /// </summary>
+        public static void AnswerDialog<T>(Action open, Action<T> answer, Func<T, bool> which = null, double seconds = 10) where T : Form
+        {
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var shown = new Dictionary<Form, DateTime>();
+            var answering = new HashSet<Form>();
+            var stuck = new List<string>();
+            bool asked = false;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !before.Contains(f)).ToArray())
+                    {
+                        if (!shown.ContainsKey(f))
+                            shown[f] = DateTime.Now;
+                        T t = f as T;
+                        if (DateTime.Now > shown[f].AddSeconds(seconds))
+                        {
+                            stuck.Add(f.Text);
+                            f.Hide();
+                        }
+                        else if (t != null && (which == null || which(t)) && answering.Add(f))
+                        {
+                            asked = true;
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                try { answer(t); }
+                                finally { answering.Remove(f); }
+                            }));
+                        }
+                    }
+                };
+                timer.Start();
+                open();
+            }
+            Assert.True(asked, typeof(T).Name + " was not shown");
+            Assert.True(stuck.Count == 0, "stayed open: " + string.Join(", ", stuck));
         }
 
         public static void Pump(Func<bool> done, double seconds)
@@ -228,21 +287,48 @@ namespace GARTEMEX.Tests
         public void SoftwareUpdateAsksTheVersionServer()
         {
             var asked = new List<string>();
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            string root = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
             var server = new System.Net.HttpListener();
-            server.Prefixes.Add("http://127.0.0.1:18765/");
+            server.Prefixes.Add(root);
             server.Start();
+            // The version server's address (setting GcsServerUrl, which PostFYGCSBGHelper reads once) points at
+            // this server for the test: the setting in the configuration that Mono loaded for the run.
+            object system = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var setting = ((System.Configuration.Configuration)system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system)).AppSettings.Settings["GcsServerUrl"];
+            var postUrl = typeof(PostFYGCSBGHelper).GetField("postURL", BindingFlags.NonPublic | BindingFlags.Static);
+            string before = setting.Value, posted = (string)postUrl.GetValue(null);
+            setting.Value = root + "OpenApi/GARTEMEX/GetRequestData";
+            postUrl.SetValue(null, setting.Value);
             var answering = new System.Threading.Thread(() =>
             {
-                var c = server.GetContext();
-                asked.Add(c.Request.Url.Query);
-                byte[] body = System.Text.Encoding.UTF8.GetBytes("{\"Code\":0,\"Message\":\"\",\"Data\":{\"HasNewVersion\":false,\"Url\":\"\",\"Version\":\"V1\",\"FileList\":[]}}");
-                c.Response.OutputStream.Write(body, 0, body.Length);
-                c.Response.Close();
+                try
+                {
+                    var c = server.GetContext();
+                    asked.Add(c.Request.Url.Query);
+                    byte[] body = System.Text.Encoding.UTF8.GetBytes("{\"Code\":0,\"Message\":\"\",\"Data\":{\"HasNewVersion\":false,\"Url\":\"\",\"Version\":\"V1\",\"FileList\":[]}}");
+                    c.Response.OutputStream.Write(body, 0, body.Length);
+                    c.Response.Close();
+                }
+                catch (Exception)
+                {
+                    // Closed before the program asked: the asserts below tell.
+                }
             });
             answering.Start();
-            run.Click("btn软件升级");
-            answering.Join(5000);
-            server.Stop();
+            try
+            {
+                run.Click("btn软件升级");
+                answering.Join(5000);
+            }
+            finally
+            {
+                server.Close();
+                setting.Value = before;
+                postUrl.SetValue(null, posted);
+            }
             Assert.Contains("method=GetNewestVersion", asked.Single());
             Assert.Contains("category=GARTEMEXSoftware", asked.Single());
             Assert.Single(run.Hints);
@@ -256,16 +342,8 @@ namespace GARTEMEX.Tests
             var mode = run.Get<Wcombox>("wcbo高程应用");
             mode.K_SelectedItem = mode.K_Items.First(i => i.Value.ToInt() == 1);
             // The elevation dialog is confirmed as it opens.
-            using (var confirm = new Timer { Interval = 100 })
-            {
-                confirm.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ElevationApplication).ToArray())
-                        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MainWindowRun.Get<Control>(f, "btn确定"), new object[] { EventArgs.Empty });
-                };
-                confirm.Start();
-                run.Click("btn高程应用设置");
-            }
+            MainWindowRun.AnswerDialog<ElevationApplication>(() => run.Click("btn高程应用设置"),
+                f => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MainWindowRun.Get<Control>(f, "btn确定"), new object[] { EventArgs.Empty }));
             Assert.Equal(FrmMain.DrawType.DrawRefPoint, run.Get<FrmMain.DrawType>("_curDrawType"));
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0) });
             Assert.NotNull(run.Get<object>("_refPointLatLngAlt"));
@@ -307,21 +385,14 @@ namespace GARTEMEX.Tests
         {
             run.Page(2);
             run.Get<WProgress>("wProgress平均海拔").K_Progress = 100;
-            // The survey block is named in FrmBlock as it opens.
-            using (var name = new Timer { Interval = 100 })
-            {
-                name.Tick += (s, e) =>
+            // The survey block is named in FrmBlock once it is shown, after its Load has put the default name in.
+            MainWindowRun.AnswerDialog<ChildForms.FrmBlock>(
+                () => typeof(FrmMain).GetMethod("wcbo选择测区_KClickAdd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run.Main, new object[] { null, EventArgs.Empty }),
+                f =>
                 {
-                    // Answered once it is shown, after its Load has put the default name in.
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ChildForms.FrmBlock && f.Visible).ToArray())
-                    {
-                        MainWindowRun.Get<Control>(f, "txt测区名称").Text = "A1";
-                        f.DialogResult = DialogResult.OK;
-                    }
-                };
-                name.Start();
-                typeof(FrmMain).GetMethod("wcbo选择测区_KClickAdd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run.Main, new object[] { null, EventArgs.Empty });
-            }
+                    MainWindowRun.Get<Control>(f, "txt测区名称").Text = "A1";
+                    f.DialogResult = DialogResult.OK;
+                });
             Assert.Contains("A1", run.Get<Wcombox>("wcbo选择测区").K_Items.Select(i => i.Text));
             run.Click("btn生成轨迹");
             Assert.NotEmpty(run.Get<System.Collections.IList>("_list轨迹").Cast<object>());

@@ -28,17 +28,8 @@ namespace GARTEMEX.Tests
         public MapDownloadRun()
         {
             GMaps.Instance.PrimaryCache.CacheLocation = Path.Combine(Folder, "cache");
-            using (var timer = new Timer { Interval = 200 })
             using (var frm = new FrmDownloadMap())
             {
-                // The run ends with a "Complete!" message box: the timer answers it.
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                        if (f.GetType().Name == "MessageBoxForm")
-                            f.Close();
-                };
-                timer.Start();
                 frm.PathMap = Path.Combine(Folder, "maps");
                 frm.Show();
                 var map = Get<GMapControl>(frm, "MainMap");
@@ -51,8 +42,12 @@ namespace GARTEMEX.Tests
                 Call(map, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 310, 258, 0));
                 Area = map.SelectedArea;
 
-                Call(download, "OnClick", EventArgs.Empty);
-                PumpUntil(() => download.Enabled && Directory.Exists(frm.PathMap) && Directory.GetFiles(frm.PathMap, "*.gmdb").Length > 0);
+                // The run ends with a "Complete!" message box.
+                MainWindowRun.AnswerDialog<Form>(() =>
+                {
+                    Call(download, "OnClick", EventArgs.Empty);
+                    PumpUntil(() => download.Enabled && Directory.Exists(frm.PathMap) && Directory.GetFiles(frm.PathMap, "*.gmdb").Length > 0);
+                }, f => f.Close(), f => f.GetType().Name == "MessageBoxForm");
                 Gmdb = Directory.GetFiles(frm.PathMap, "Data-*.gmdb");
                 Txt = Directory.GetFiles(frm.PathMap, "Data-*.txt");
             }
@@ -122,21 +117,13 @@ namespace GARTEMEX.Tests
         public void OpenOfflineMapLoadsTheExportAndShowsItsProviderCentreAndZoom()
         {
             string[] txt = File.ReadAllLines(run.Txt[0]);
-            using (var answer = new Timer { Interval = 100 })
+            // The open file dialog is answered with the exported database.
+            MainWindowRun.AnswerDialog<Form>(() => main.Get<ToolStripMenuItem>("打开离线地图ToolStripMenuItem").PerformClick(), dlg =>
             {
-                // The open file dialog is answered with the exported database.
-                answer.Tick += (s, e) =>
-                {
-                    Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text.StartsWith("GMap.NET: Import"));
-                    if (dlg == null) return;
-                    answer.Stop();
-                    All(dlg).OfType<ComboBox>().First(c => c.Text == "DataImport").Text = run.Gmdb[0];
-                    dlg.AcceptButton.PerformClick();
-                };
-                answer.Start();
-                main.Get<ToolStripMenuItem>("打开离线地图ToolStripMenuItem").PerformClick();
-                MapDownloadRun.PumpUntil(() => main.Hints.Count > 0);
-            }
+                All(dlg).OfType<ComboBox>().First(c => c.Text == "DataImport" || c.Text == run.Gmdb[0]).Text = run.Gmdb[0];
+                dlg.AcceptButton.PerformClick();
+            }, f => f.Text.StartsWith("GMap.NET: Import"));
+            MapDownloadRun.PumpUntil(() => main.Hints.Count > 0);
             Assert.Equal(new[] { "Complete!" }, main.Hints);
             Assert.Equal(AccessMode.CacheOnly, map.Manager.Mode);
             Assert.Equal(txt, new[] { map.MapProvider.Name, map.Position.Lat + "," + map.Position.Lng, map.Zoom.ToString() });

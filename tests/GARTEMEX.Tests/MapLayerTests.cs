@@ -127,10 +127,12 @@ namespace GARTEMEX.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             DCASFilePath paths = DataCache.KDCASFilePath;
-            DataCache.KDCASFilePath = new DCASFilePath { KPathAirLine = folder };
+            DataCache.KDCASFilePath = new DCASFilePath { KPathAirLine = Path.Combine(folder, "Plan") };
             try
             {
                 FrmMain main = Map("BingSatelliteMap");
+                // The project folder, whose Plan folder the open dialog starts in (Mono's asks again when that folder does not exist).
+                main.projectFile = folder;
                 var block = new FrmMain.PlanParaModel
                 {
                     BlockName = "A1", PlanName = "Rect", Startdirect = 3, RotateAngle = 19.12,
@@ -140,9 +142,10 @@ namespace GARTEMEX.Tests
                 Assert.True((bool)typeof(FrmMain).GetMethod("SavePlanFileEx", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(main, new object[] { new List<FrmMain.PlanParaModel> { block }, "p.pla" }));
 
-                List<FrmMain.PlanParaModel> plan;
-                using (AnswerFileDialog(Path.Combine(folder, "p.pla")))
-                    Assert.True(main.LoadPlanFileEx(out plan));
+                List<FrmMain.PlanParaModel> plan = null;
+                bool loaded = false;
+                AnswerFileDialog(() => loaded = main.LoadPlanFileEx(out plan), Path.Combine(folder, "Plan", "p.pla"));
+                Assert.True(loaded);
                 FrmMain.PlanParaModel back = Assert.Single(plan);
                 Assert.Equal(new object[] { "A1", "Rect", 3, 19.12, "ILCE-5100 (20mm)", 40.0, 80.0, 150.0, 240.0, FrmMain.DrawType.DrawRectNew },
                     new object[] { back.BlockName, back.PlanName, back.Startdirect, back.RotateAngle, back.str相机型号, back.d旁向重叠率, back.d航向重叠率, back.d拍摄高程, back.d航线高度, back._curDrawType });
@@ -167,21 +170,14 @@ namespace GARTEMEX.Tests
             return main;
         }
 
-        /// <summary>Answers the next (Mono) file dialog with a file name, as a user typing it and pressing Open.</summary>
-        private static Timer AnswerFileDialog(string file)
+        /// <summary>Answers the (Mono) file dialog that open shows with a file name, as a user typing it and pressing Open.</summary>
+        private static void AnswerFileDialog(Action open, string file)
         {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            MainWindowRun.AnswerDialog<Form>(open, dialog =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                if (dialog == null)
-                    return;
-                timer.Stop();
                 dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                 dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            };
-            timer.Start();
-            return timer;
+            }, f => f.GetType().Name == "DialogForm");
         }
     }
 }
