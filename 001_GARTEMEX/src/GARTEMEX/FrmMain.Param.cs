@@ -285,20 +285,20 @@ namespace GARTEMEX
             {
                 isClickAirLineFly = false;
                 airLineFlyCheck?.Dispose();
-                // The hint key depends on isAirLineFly: "T892" when true, otherwise "110".
-                ShowCommondHint(true, isAirLineFly ? "T892" : "110");//航线飞行操作成功
+                // The hint key depends on isAirLineFly: "T892" when true, otherwise "T110".
+                ShowCommondHint(true, isAirLineFly ? "T892" : "T110");//航线飞行操作成功
             }
             // On FY_M, mission flight is also confirmed when the heartbeat mode is 3.
             if (FYMode.Equals("FY_M") && fyLinkData.HBcustom_mode == 3)
             {
                 isClickAirLineFly = false;
                 airLineFlyCheck?.Dispose();
-                ShowCommondHint(true, isAirLineFly ? "T892" : "110");//航线飞行操作成功
+                ShowCommondHint(true, isAirLineFly ? "T892" : "T110");//航线飞行操作成功
             }
             if (airLineFlyTimes >= 5)
             {
                 isClickAirLineFly = false;
-                ShowCommondHint(false, isAirLineFly ? "T892" : "110");//指令发送失败
+                ShowCommondHint(false, isAirLineFly ? "T892" : "T110");//指令发送失败
                 airLineFlyCheck?.Dispose();
 
             }
