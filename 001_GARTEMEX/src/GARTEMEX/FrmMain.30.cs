@@ -174,9 +174,8 @@ namespace GARTEMEX
             this.wcbo拍照模式.K_SelectedItem = itemPhotoDis[0];
             //拍照电频率
             var itemPhotoElectricityFrequency = new List<WTabControl.ItemCollection>();
-            itemPhotoElectricityFrequency.Add(new WTabControl.ItemCollection() { Text = LanguageHelper.GetText("T905", Global.CurrentLanguage.Logogram, "定时拍照"), Value = "1" });
-            // Both entries show the same fallback text; they differ only by Value, 1 and 0.
-            itemPhotoElectricityFrequency.Add(new WTabControl.ItemCollection() { Text = LanguageHelper.GetText("T906", Global.CurrentLanguage.Logogram, "定时拍照"), Value = "0" });
+            itemPhotoElectricityFrequency.Add(new WTabControl.ItemCollection() { Text = LanguageHelper.GetText("T905", Global.CurrentLanguage.Logogram, "高电平触发"), Value = "1" });
+            itemPhotoElectricityFrequency.Add(new WTabControl.ItemCollection() { Text = LanguageHelper.GetText("T906", Global.CurrentLanguage.Logogram, "低电平触发"), Value = "0" });
 
             this.wcbo拍照电频率.K_Items = itemPhotoElectricityFrequency;
             this.wcbo拍照电频率.K_SelectedItem = itemPhotoElectricityFrequency[1];
