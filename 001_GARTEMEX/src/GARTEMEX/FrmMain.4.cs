@@ -184,10 +184,15 @@ namespace GARTEMEX
 
                                             
                                             // While reading logs, only LOG_DATA and LOG_ENTRY are
-                                            // handled. Nothing is queued for the telemetry workers
-                                            // and the switch below is skipped.
+                                            // handled, and ATTITUDE counted for the signal timer.
+                                            // Nothing is queued for the telemetry workers and the
+                                            // switch below is skipped.
                                             if (FYLinkData.readlogmode)
                                             {
+                                                if (link.msgid == (uint)MAVLINK_MSG_ID.ATTITUDE)
+                                                {
+                                                    _receiveAttitudeCount++;
+                                                }
                                                 if (link.msgid == (uint)MAVLINK_MSG_ID.LOG_DATA)
                                                 {
                                                     if (ms != null)
