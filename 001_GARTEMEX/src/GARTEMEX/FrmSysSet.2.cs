@@ -65,12 +65,7 @@ namespace GARTEMEX
                             sValue = -1;
                             break;
                     }
-                    // The index is assigned only when it differs, so an unchanged value does not
-                    // raise the combo's selection event again.
-                    if (cbo飞机类型.K_SelectidIndex != sValue)
-                    {
-                        cbo飞机类型.K_SelectidIndex = sValue;
-                    }
+                    cbo飞机类型.K_SelectidIndex = sValue;
                 }
                 
                 // Mount direction is shown as Front=0, Back=1, Left=2, Right=3. btn设置飞控安装方向_Click
@@ -96,10 +91,7 @@ namespace GARTEMEX
                             sValue = -1;
                             break;
                     }
-                    if (cbo飞控安装方向.K_SelectidIndex != sValue)
-                    {
-                        cbo飞控安装方向.K_SelectidIndex = sValue; 
-                    }
+                    cbo飞控安装方向.K_SelectidIndex = sValue;
                 }
                 // data1 and data2 are null-checked here, but later reads of data1 (PictureMode,
                 // IsAutoTurnback) are not. A null data1 throws there and skips every field after
