@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # Builds every project of GARTEMEX.slnx and runs the tests under Mono (under Xvfb where no display is set).
-# The runner runs from a copy in a temporary folder of this run: the program writes its settings, logs,
-# project and tile files beside the exe (Application.StartupPath), so they stay out of the NuGet package
-# folder, and no run starts from what an earlier one left.
+# The runner runs from a copy in a temporary folder of this run, which is also the run's HOME: the program
+# writes its settings, logs, project and tile files beside the exe (Application.StartupPath), and Mono's
+# file dialogs their last folder and recent files under HOME, so they stay out of the NuGet package folder
+# and the user's home, and no run starts from what an earlier one left.
 set -eo pipefail
 cd "$(dirname "$0")"
 dotnet build GARTEMEX.slnx -c Debug -v q --nologo
@@ -11,4 +12,4 @@ trap 'rm -rf "$runner"' EXIT
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/*.{exe,dll,config} "$runner"/
 export MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then run=(); else run=(xvfb-run -a -s "-screen 0 1600x900x24"); fi
-timeout 900 "${run[@]}" mono "$runner/xunit.console.exe" bin/Debug/GARTEMEX.Tests.dll -noshadow -parallel none "$@"
+HOME="$runner" timeout 900 "${run[@]}" mono "$runner/xunit.console.exe" bin/Debug/GARTEMEX.Tests.dll -noshadow -parallel none "$@"

@@ -147,6 +147,24 @@ namespace GARTEMEX.Tests
             Assert.True(stuck.Count == 0, "stayed open: " + string.Join(", ", stuck));
         }
 
+        /// <summary>
+        /// Answers the (Mono) file dialog that open shows with a file, as a user would: goes to the file's
+        /// folder first (Mono's dialog refuses a name while it stands in a folder that is gone, such as the
+        /// last one an earlier test used), then gives the name and presses Open or Save.
+        /// </summary>
+        public static void AnswerFileDialog(Action open, string file)
+        {
+            AnswerDialog<Form>(open, dialog =>
+            {
+                var name = dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                foreach (string text in new[] { Path.GetDirectoryName(file), file })
+                {
+                    name.Text = text;
+                    dialog.AcceptButton.PerformClick();
+                }
+            }, f => f.GetType().Name == "DialogForm");
+        }
+
         public static void Pump(Func<bool> done, double seconds)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);

@@ -118,11 +118,7 @@ namespace GARTEMEX.Tests
         {
             string[] txt = File.ReadAllLines(run.Txt[0]);
             // The open file dialog is answered with the exported database.
-            MainWindowRun.AnswerDialog<Form>(() => main.Get<ToolStripMenuItem>("打开离线地图ToolStripMenuItem").PerformClick(), dlg =>
-            {
-                All(dlg).OfType<ComboBox>().First(c => c.Text == "DataImport" || c.Text == run.Gmdb[0]).Text = run.Gmdb[0];
-                dlg.AcceptButton.PerformClick();
-            }, f => f.Text.StartsWith("GMap.NET: Import"));
+            MainWindowRun.AnswerFileDialog(() => main.Get<ToolStripMenuItem>("打开离线地图ToolStripMenuItem").PerformClick(), run.Gmdb[0]);
             MapDownloadRun.PumpUntil(() => main.Hints.Count > 0);
             Assert.Equal(new[] { "Complete!" }, main.Hints);
             Assert.Equal(AccessMode.CacheOnly, map.Manager.Mode);
@@ -148,11 +144,6 @@ namespace GARTEMEX.Tests
             Assert.Empty(main.Hints);
             Assert.Equal(1, GMaps.Instance.PrimaryCache.DeleteOlderThan(DateTime.Now.AddDays(1), null));
             Assert.False(Directory.Exists(DataCache.KDCASFilePath.KPathMap));
-        }
-
-        private static IEnumerable<Control> All(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
     }
 }

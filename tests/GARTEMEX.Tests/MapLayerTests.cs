@@ -127,12 +127,10 @@ namespace GARTEMEX.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             DCASFilePath paths = DataCache.KDCASFilePath;
-            DataCache.KDCASFilePath = new DCASFilePath { KPathAirLine = Path.Combine(folder, "Plan") };
+            DataCache.KDCASFilePath = new DCASFilePath { KPathAirLine = folder };
             try
             {
                 FrmMain main = Map("BingSatelliteMap");
-                // The project folder, whose Plan folder the open dialog starts in (Mono's asks again when that folder does not exist).
-                main.projectFile = folder;
                 var block = new FrmMain.PlanParaModel
                 {
                     BlockName = "A1", PlanName = "Rect", Startdirect = 3, RotateAngle = 19.12,
@@ -144,7 +142,7 @@ namespace GARTEMEX.Tests
 
                 List<FrmMain.PlanParaModel> plan = null;
                 bool loaded = false;
-                AnswerFileDialog(() => loaded = main.LoadPlanFileEx(out plan), Path.Combine(folder, "Plan", "p.pla"));
+                MainWindowRun.AnswerFileDialog(() => loaded = main.LoadPlanFileEx(out plan), Path.Combine(folder, "p.pla"));
                 Assert.True(loaded);
                 FrmMain.PlanParaModel back = Assert.Single(plan);
                 Assert.Equal(new object[] { "A1", "Rect", 3, 19.12, "ILCE-5100 (20mm)", 40.0, 80.0, 150.0, 240.0, FrmMain.DrawType.DrawRectNew },
@@ -168,16 +166,6 @@ namespace GARTEMEX.Tests
             GC.SuppressFinalize(main);
             typeof(FrmMain).GetField("_curMapProvider", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, mapSource);
             return main;
-        }
-
-        /// <summary>Answers the (Mono) file dialog that open shows with a file name, as a user typing it and pressing Open.</summary>
-        private static void AnswerFileDialog(Action open, string file)
-        {
-            MainWindowRun.AnswerDialog<Form>(open, dialog =>
-            {
-                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            }, f => f.GetType().Name == "DialogForm");
         }
     }
 }
