@@ -634,8 +634,7 @@ namespace GARTEMEX
                 btn下载航点.Enabled = false;
                 downloadTimeout = DateTime.Now;
                 downloadWayPointTimer.Interval = 500;
-                // A new Elapsed handler is attached on every click. After several downloads the
-                // handler will run more than once per tick.
+                downloadWayPointTimer.Elapsed -= new System.Timers.ElapsedEventHandler(DownloadWayPointTimer_Elapsed);
                 downloadWayPointTimer.Elapsed += new System.Timers.ElapsedEventHandler(DownloadWayPointTimer_Elapsed);
                 downloadWayPointTimer.Enabled = true;
 

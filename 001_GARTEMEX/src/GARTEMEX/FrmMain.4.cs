@@ -1068,6 +1068,7 @@ namespace GARTEMEX
                                                                     _isGetWPFinish = true;
                                                                     ShowOperateHint(LanguageHelper.GetText("T060", Global.CurrentLanguage.Logogram, "航线下载完成"), false);
                                                                     _isDownloading = false;
+                                                                    _timerGetWP.Start();
                                                                     // Photo spacing is copied only when it has one entry
                                                                     // per route point. On a mismatch, the upload button
                                                                     // is disabled again.
