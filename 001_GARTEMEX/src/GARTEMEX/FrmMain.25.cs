@@ -813,6 +813,7 @@ namespace GARTEMEX
                     // (21).
                     if (FYMode.Equals("PANDA3"))//固定翼
                     {
+                        landStartNum = inMa;
                         p = new PointLatLngAlt(0, 0, 0, "", inMa++, (ushort)189, 0, 0, 0, 0);
                         _list上传航点.Add(p);
 

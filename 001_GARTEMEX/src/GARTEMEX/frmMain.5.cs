@@ -274,6 +274,7 @@ namespace GARTEMEX
                     // PANDA3 announces a fixed count of 3 waypoints. The points themselves are
                     // sent later, in reply to the aircraft's requests.
                     sendWPTotal(3, false);
+                    landStartNum = 0;
 
                     // The button is disabled for about 2 s so that a double click cannot start a
                     // second clear-and-upload while the first is running.
