@@ -732,8 +732,7 @@ namespace GARTEMEX
                                                             }
                                                             _lastFlyPoint = p;
                                                         }
-                                                        // Seq 0 sets isCommondPoint.
-                                                        if (current.seq == 0)
+                                                        if (current.seq == airLineFlyPointIndex)
                                                         {
 
                                                             isCommondPoint = true;

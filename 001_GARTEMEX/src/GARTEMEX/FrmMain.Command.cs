@@ -973,6 +973,7 @@ namespace GARTEMEX
                 SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.MISSION_SET_CURRENT, fyLinkData.MISSION_SET_CURRENT((ushort)airLineFlyPointIndex)));
                 SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.SET_MODE,
                     fyLinkData.SET_MODE(fyLinkData.MISSION_MODE)));
+                isSendMode = true;
             }
 
             // The old check timer is disposed before a new 500 ms one starts, so only one route
