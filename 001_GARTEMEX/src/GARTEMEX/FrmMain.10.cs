@@ -729,9 +729,7 @@ namespace GARTEMEX
         {
             try
             {
-                StringBuilder temp = new StringBuilder(1024);
-                GetPrivateProfileString(Section, key, "", temp, 1024, strFilePath);
-                return temp.ToString();
+                return INIHelper.ReadString(strFilePath, Section, key, "");
             }
             catch(Exception ex)
             {
