@@ -382,8 +382,7 @@ namespace GARTEMEX
             wcomboxItemInit();
 
             //调整拍照测试按钮位置
-            btn拍摄测试.Location = new System.Drawing.Point(185, 523);
-            btn拍摄测试.Size = new Size(145,36);
+            btn拍摄测试.Bounds = new Rectangle(btn开伞测试.Right + btn开伞测试.Left, btn开伞测试.Top, btn开伞测试.Width, btn开伞测试.Height);
             btn紧急开伞.Name = "btn紧急开伞";
 
             //对一键停止进行设置文本
