@@ -732,7 +732,7 @@ namespace GARTEMEX
                                                             }
                                                             _lastFlyPoint = p;
                                                         }
-                                                        if (current.seq == airLineFlyPointIndex)
+                                                        if (current.seq == (fyLinkData.isAutoLand ? landStartNum : airLineFlyPointIndex))
                                                         {
 
                                                             isCommondPoint = true;

@@ -60,6 +60,7 @@ namespace GARTEMEX
             // mode, so the mission begins at the landing items rather than resuming the route.
             SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.MISSION_SET_CURRENT, fyLinkData.MISSION_SET_CURRENT((ushort)landStartNum)));
             SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.SET_MODE, fyLinkData.SET_MODE((uint)fyLinkData.MISSION_MODE)));
+            isSendMode = true;
 
             // Any earlier retry timer is disposed first, so only one auto-land retry loop runs at
             // a time.
