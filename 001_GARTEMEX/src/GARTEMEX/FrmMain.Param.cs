@@ -45,8 +45,8 @@ namespace GARTEMEX
             autoLandTimes = 0;
      
             // Both flags are cleared here, so the success check in AutoLandCheck_Elapsed only
-            // passes after other code sets them true again. A stale state cannot confirm the
-            // landing.
+            // passes on the mode sent below and the landing start reported after it. A stale
+            // state cannot confirm the landing.
             isSendMode = false;//发送一次就行了
             isCommondPoint = false;
             // Stays true until AutoLandCheck_Elapsed reports success or failure, and is cleared on
