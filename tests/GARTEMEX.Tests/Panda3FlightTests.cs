@@ -1,0 +1,187 @@
+using System;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using FYLink;
+using GARTEMEX.Command;
+using GARTEMEX.Command.DataCache;
+using GARTEMEX.Controller.Model;
+using GMap.NET;
+using GMap.Utilities;
+using Xunit;
+
+namespace GARTEMEX.Tests
+{
+    /// <summary>
+    /// PANDA3 flight jobs through the main window: its buttons and commands, and the aircraft's answers handed to its
+    /// receive worker as LinkTests hands them.
+    /// </summary>
+    public class Panda3FlightTests : IClassFixture<MainWindowRun>
+    {
+        private readonly MainWindowRun run;
+
+        public Panda3FlightTests(MainWindowRun run)
+        {
+            this.run = run;
+            run.Hints.Clear();
+            run.Answer = DialogResult.OK;
+            run.Get<SerialPortManage>("SPManage").IsOpenSPSuccess = true;
+        }
+
+        private FYLinkData Link { get { return run.Get<FYLinkData>("fyLinkData"); } }
+
+        private object Call(string method, params object[] args)
+        {
+            return typeof(FrmMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run.Main, args);
+        }
+
+        private byte[] Frame<T>(MAVLINK_MSG_ID id, T message) where T : struct
+        {
+            byte[] data = new byte[Marshal.SizeOf(typeof(T))];
+            GCHandle handle = GCHandle.Alloc(data, GCHandleType.Pinned);
+            Marshal.StructureToPtr(message, handle.AddrOfPinnedObject(), false);
+            handle.Free();
+            return Link.generatePacket(id, data);
+        }
+
+        private void Receive(params byte[][] frames)
+        {
+            TelemetryDataBase buffer = run.Get<TelemetryDataBase>("_AnalysisSPData");
+            foreach (byte[] frame in frames)
+                buffer.Write(frame, frame.Length);
+            buffer.Write(new byte[16], 16);
+            Call("bgw分析接收数据缓存_DoWork", null, null);
+            MainWindowRun.Pump(() => false, 0.2);
+        }
+
+        /// <summary>The aircraft at item seq in mission mode.</summary>
+        private void InMission(ushort seq)
+        {
+            Receive(Frame(MAVLINK_MSG_ID.MISSION_CURRENT, new mavlink_mission_current_t { seq = seq }),
+                Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.MISSION_MODE }));
+        }
+
+        [Fact]
+        public void RouteDownloadEnablesItsButtonAgain()
+        {
+            // As btn下载航点_Click leaves it once MISSION_REQUEST_LIST is out.
+            run.Get<System.Collections.Generic.List<PointLatLngAlt>>("_list轨迹").Clear();
+            var button = run.Get<Control>("btn下载航点");
+            button.Enabled = false;
+            Receive(Frame(MAVLINK_MSG_ID.MISSION_COUNT, new mavlink_mission_count_t { count = 2 }),
+                Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, new mavlink_mission_item_int_t { seq = 0, command = 16, frame = 3, x = 226000000, y = 1139000000, z = 100 }),
+                Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, new mavlink_mission_item_int_t { seq = 1, command = 16, frame = 3, x = 226040000, y = 1139000000, z = 110 }));
+            MainWindowRun.Pump(() => button.Enabled, 4);
+            Assert.True(button.Enabled);
+        }
+
+        [Fact]
+        public void AutoLandAfterALandingUploadStartsAtItsLandingStart()
+        {
+            // Connected: the port counts as open (Mono's SerialPort keeps that in is_open); what is written to it goes nowhere.
+            var manage = run.Get<SerialPortManage>("SPManage");
+            FieldInfo isOpen = typeof(SerialPort).GetField("is_open", BindingFlags.NonPublic | BindingFlags.Instance);
+            manage.KSerialPort = new SerialPort("PANDA3");
+            isOpen.SetValue(manage.KSerialPort, true);
+            try
+            {
+                // A landing pattern placed on the map, the aircraft holding.
+                run.Main.FallPosCurrent = new PointLatLng(22.599, 113.896);
+                run.Main.ShowFallPosCurrent();
+                Receive(Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE }));
+                run.Main.landStartNum = -1;
+                run.Click("btn上传降落点");
+                Assert.Equal(0, run.Main.landStartNum);
+
+                Call("AutoLand", null, EventArgs.Empty);
+                InMission(0);
+                MainWindowRun.Pump(() => !Link.isAutoLand, 10);
+                // Confirmed by the aircraft before the five retries ran out.
+                Assert.False(Link.isAutoLand);
+                Assert.InRange(run.Get<int>("autoLandTimes"), 0, 4);
+            }
+            finally
+            {
+                isOpen.SetValue(manage.KSerialPort, false);
+                manage.KSerialPort = null;
+            }
+        }
+
+        [Fact]
+        public void MissionStartFromAWaypointIsConfirmed()
+        {
+            // What ▶ on the third waypoint row sends.
+            Call("sendAirLineFly", false, 2);
+            InMission(2);
+            MainWindowRun.Pump(() => !run.Get<bool>("isClickAirLineFly"), 10);
+            Assert.False(run.Get<bool>("isClickAirLineFly"));
+            Assert.InRange(run.Get<int>("airLineFlyTimes"), 0, 4);
+        }
+
+        [Fact]
+        public void SavedLandingPatternLoadsBack()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "lpt-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            DCASFilePath paths = DataCache.KDCASFilePath;
+            DataCache.KDCASFilePath = new DCASFilePath { KPathLandPoint = folder + Path.DirectorySeparatorChar };
+            try
+            {
+                run.Main.FallPosCurrent = new PointLatLng(22.599, 113.896);
+                run.Main.ShowFallPosCurrent();
+                var model = run.Get<FallPointModel>("fallPointModel");
+                PointLatLng fall = model.FallPoint, hover = model.HoverPoint;
+                run.Click("btn保存降落点");
+                string file = Assert.Single(Directory.GetFiles(folder, "*.lpt"));
+
+                run.Main.FallPosCurrent = new PointLatLng(22.61, 113.91);
+                run.Main.ShowFallPosCurrent();
+                Timer answer = AnswerFileDialog(file);
+                try
+                {
+                    run.Click("btn载入降落点");
+                }
+                finally
+                {
+                    answer.Dispose();
+                }
+                model = run.Get<FallPointModel>("fallPointModel");
+                // Back where it was saved, to within the pattern's own rebuild (under a metre).
+                Assert.InRange(new PointLatLngAlt(fall).GetDistance(new PointLatLngAlt(model.FallPoint)), 0, 1);
+                Assert.InRange(new PointLatLngAlt(hover).GetDistance(new PointLatLngAlt(model.HoverPoint)), 0, 1);
+            }
+            finally
+            {
+                DataCache.KDCASFilePath = paths;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// Answers the (Mono) file dialog with a file name and Open while it is shown; one still shown after 5 s is cancelled.
+        /// </summary>
+        private static Timer AnswerFileDialog(string file)
+        {
+            DateTime giveUp = DateTime.Now.AddSeconds(5);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (dialog == null)
+                    return;
+                if (DateTime.Now > giveUp)
+                {
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+                    return;
+                }
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+    }
+}
