@@ -634,8 +634,7 @@ namespace GARTEMEX
                 btn下载航点.Enabled = false;
                 downloadTimeout = DateTime.Now;
                 downloadWayPointTimer.Interval = 500;
-                // A new Elapsed handler is attached on every click. After several downloads the
-                // handler will run more than once per tick.
+                downloadWayPointTimer.Elapsed -= new System.Timers.ElapsedEventHandler(DownloadWayPointTimer_Elapsed);
                 downloadWayPointTimer.Elapsed += new System.Timers.ElapsedEventHandler(DownloadWayPointTimer_Elapsed);
                 downloadWayPointTimer.Enabled = true;
 
@@ -814,6 +813,7 @@ namespace GARTEMEX
                     // (21).
                     if (FYMode.Equals("PANDA3"))//固定翼
                     {
+                        landStartNum = inMa;
                         p = new PointLatLngAlt(0, 0, 0, "", inMa++, (ushort)189, 0, 0, 0, 0);
                         _list上传航点.Add(p);
 

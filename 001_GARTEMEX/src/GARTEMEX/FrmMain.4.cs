@@ -737,8 +737,7 @@ namespace GARTEMEX
                                                             }
                                                             _lastFlyPoint = p;
                                                         }
-                                                        // Seq 0 sets isCommondPoint.
-                                                        if (current.seq == 0)
+                                                        if (current.seq == (fyLinkData.isAutoLand ? landStartNum : airLineFlyPointIndex))
                                                         {
 
                                                             isCommondPoint = true;
@@ -1073,6 +1072,7 @@ namespace GARTEMEX
                                                                     _isGetWPFinish = true;
                                                                     ShowOperateHint(LanguageHelper.GetText("T060", Global.CurrentLanguage.Logogram, "航线下载完成"), false);
                                                                     _isDownloading = false;
+                                                                    _timerGetWP.Start();
                                                                     // Photo spacing is copied only when it has one entry
                                                                     // per route point. On a mismatch, the upload button
                                                                     // is disabled again.

@@ -45,8 +45,8 @@ namespace GARTEMEX
             autoLandTimes = 0;
      
             // Both flags are cleared here, so the success check in AutoLandCheck_Elapsed only
-            // passes after other code sets them true again. A stale state cannot confirm the
-            // landing.
+            // passes on the mode sent below and the landing start reported after it. A stale
+            // state cannot confirm the landing.
             isSendMode = false;//发送一次就行了
             isCommondPoint = false;
             // Stays true until AutoLandCheck_Elapsed reports success or failure, and is cleared on
@@ -60,6 +60,7 @@ namespace GARTEMEX
             // mode, so the mission begins at the landing items rather than resuming the route.
             SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.MISSION_SET_CURRENT, fyLinkData.MISSION_SET_CURRENT((ushort)landStartNum)));
             SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.SET_MODE, fyLinkData.SET_MODE((uint)fyLinkData.MISSION_MODE)));
+            isSendMode = true;
 
             // Any earlier retry timer is disposed first, so only one auto-land retry loop runs at
             // a time.
