@@ -491,14 +491,15 @@ namespace GARTEMEX
                                                         break;
                                                     case (uint)MAVLINK_MSG_ID.MISSION_REQUEST://MISSION_REQUEST #40
                                                         // The autopilot asks for items by seq. Each request
-                                                        // sends that item from _list上传航点. A seq beyond the
-                                                        // list is ignored.
+                                                        // sends that item from _list上传航点 (FY_M: seq 0 is
+                                                        // home, seq n the item n - 1). A seq beyond the
+                                                        // announced count is ignored.
                                                         if (_uploadWayPointCount > 0)
                                                         {
                                                             isSendWPOK = false;
                                                             var waypointGet = link.ToStructure<mavlink_mission_request_t>();
                                                             ushort index = waypointGet.seq;
-                                                            if (index >= _list上传航点.Count)
+                                                            if (index >= _uploadWayPointCount)
                                                             {
                                                                 break;
                                                             }
@@ -522,13 +523,13 @@ namespace GARTEMEX
                                                             {
                                                                 getWpNo = index;
                                                             }
-                                                            sendWP(_list上传航点[index], index);
+                                                            sendWP(_list上传航点[FYMode.Equals("FY_M") && index > 0 ? index - 1 : index], index);
                                                             if (FYMode.Equals("FY_M"))
                                                             {
-                                                                // FY_M shows progress against count - 1, because it
-                                                                // finishes one item early. With 5 items and index 3,
-                                                                // that is 100 * 4 / 4 = 100%.
-                                                                ShowOperateHint(LanguageHelper.GetText("T055", Global.CurrentLanguage.Logogram) + (100 * (index + 1) / (_uploadWayPointCount - 1)) + "%", false);
+                                                                // FY_M shows progress against count - 1, the home
+                                                                // item left out. With 5 items and index 4, that is
+                                                                // 100 * 4 / 4 = 100%.
+                                                                ShowOperateHint(LanguageHelper.GetText("T055", Global.CurrentLanguage.Logogram) + (100 * index / (_uploadWayPointCount - 1)) + "%", false);
                                                             }
                                                             else
                                                             {
@@ -543,15 +544,8 @@ namespace GARTEMEX
                                                             {
                                                                 sendWPTotal((ushort)_uploadWayPointCount, true);
                                                                 Debug.WriteLine("所有航点发送完成");
-                                                                _uploadWayPointCount = 0;
-                                                                _list上传航点.Clear();
-                                                                _isUpLoading = false;
-                                                            }
-                                                            else if (FYMode.Equals("FY_M") && index + 2 == _uploadWayPointCount)
-                                                            {
-                                                                sendWPTotal((ushort)_uploadWayPointCount, true);
-                                                                Debug.WriteLine("所有航点发送完成");
-                                                                ShowOperateHint(LanguageHelper.GetText("T057", Global.CurrentLanguage.Logogram, "航点上传完成，可以开始航线飞行"), false);
+                                                                if (FYMode.Equals("FY_M"))
+                                                                    ShowOperateHint(LanguageHelper.GetText("T057", Global.CurrentLanguage.Logogram, "航点上传完成，可以开始航线飞行"), false);
                                                                 _uploadWayPointCount = 0;
                                                                 _list上传航点.Clear();
                                                                 _isUpLoading = false;
