@@ -496,7 +496,7 @@ namespace GARTEMEX
 			{
 				string msg1 = LanguageHelper.GetText("T1320", Global.CurrentLanguage.Logogram, "是否自动起飞？");
 				string msg2 = LanguageHelper.GetText("T1332", Global.CurrentLanguage.Logogram, "起飞高度：");
-				string msg3 = "2" + "m\r";
+				string msg3 = MIS_TAKEOFF_ALT_VALUE + "m\r";
 				string msg6 = LanguageHelper.GetText("T1322", Global.CurrentLanguage.Logogram, "请确保周边飞行环境安全");
 				if (PublicMothod.KShowMsg(msg1, msg2 + msg3 + msg6, KDialogIcons.Info, true) == DialogResult.OK)
 				{
