@@ -308,85 +308,89 @@ namespace GARTEMEX
                         // as correct until then; the serial receive handler also stops logging
                         // exceptions once this is false.
                         SPManage.IsCorrectConnect = false;
-                        kipDialPlate表盘.SetValue(0);
-                        kipDivdingRule刻度尺.SetValue(0, 0, 0, 0, Global.CurrentLanguage.ID);
-                        // Arm state and flight mode are passed through unchanged, while the two
-                        // numeric readings are reset to 0.
-                        kip背景.SetValue(fyLinkData.isArm, 0, 0, _FlightMode, Global.CurrentLanguage.ID);
-                        //飞行模式
-                        lbl飞行模式.Text = "N/A";
-                        //信号强度
-                        lbl信号强度.Text = "N/A";
-                        //GPS高度
-                        lblGPS高度.Text = "N/A";
-                        //消耗电量
-                        lbl消耗电量1.Text = "N/A";
-                        //电量
-                        lbl电量.Text = "N/A";
-                        //卫星
-                        lbl卫星.Text = "N/A";
-                        //定位精度
-                        lbl定位精度.Text = "N/A";
-                        pic卫星.BackgroundImage = Resources._1卫星1;
-                        //海拔高度
-                        lbl海拔高度.Text = "N/A";
-                        //GPS速度
-                        lblGPS速度.Text = "N/A";
-                        //气压高度
-                        lbl气压高度.Text = "N/A";
-                        //空速
-                        lbl空速.Text = "N/A";
-                        //目标高度
-                        lbl目标高度.Text = "N/A";
-                        //目标速度
-                        lbl目标速度.Text = "N/A";
-                        //目标距离
-                        lbl目标距离.Text = "N/A";
-                        //回家距离
-                        lbl回家距离.Text = "N/A";
-                        //飞行时间
-                        lbl飞行时间.Text = "N/A";
-                        //飞行距离
-                        lbl飞行距离.Text = "N/A";
-                        //经度
-                        lbl经度.Text = "N/A";
-                        //纬度
-                        lbl纬度.Text = "N/A";
-                        //动力电压
-                        lbl动力电压.Text = "N/A";
-                        //电压
-                        lbl电压.Text = "N/A";
-                        //飞控电压
-                        lbl飞控电压.Text = "N/A";
-                        //飞控温度 
-                        lbl飞控温度.Text = "N/A";
-                        //航线偏差值
-                        lbl航线偏差值.Text = "N/A";
-                        //消耗电量cell1
-                        lbl消耗电量值.Text = "N/A";
-                        //当前航点
-                        lbl当前航点.Text = "N/A";
-                        //飞控型号
-                        lbl飞控型号Text.Text = "N/A";
-                        //飞控ID
-                        lbl飞控IDText.Text = "N/A";
-                        //固件版本
-                        lbl飞控版本Text.Text = "N/A";
-                        //起降次数
-                        lbl起降次数Text.Text = "N/A";
-                        //总飞行里程
-                        lbl飞行里程Text.Text = "N/A";
-                        //总飞行时间
-                        lbl飞行时间连接Text.Text = "N/A";
-                        lbl飞控固件.Text = "N/A";
-                        //预计航程
-                        lbl预计航程.Text = "N/A";
-                        //预计航时
-                        _lbl预计航时.Text = "N/A";
-                        //油门值
-                        lbl油门.Text = "N/A";
-                        //电流值
-                        _lbl电流.Text = "N/A";
+                        // The labels are set on the window's thread.
+                        this.BeginInvoke(new MethodInvoker(delegate ()
+                        {
+                            kipDialPlate表盘.SetValue(0);
+                            kipDivdingRule刻度尺.SetValue(0, 0, 0, 0, Global.CurrentLanguage.ID);
+                            // Arm state and flight mode are passed through unchanged, while the two
+                            // numeric readings are reset to 0.
+                            kip背景.SetValue(fyLinkData.isArm, 0, 0, _FlightMode, Global.CurrentLanguage.ID);
+                            //飞行模式
+                            lbl飞行模式.Text = "N/A";
+                            //信号强度
+                            lbl信号强度.Text = "N/A";
+                            //GPS高度
+                            lblGPS高度.Text = "N/A";
+                            //消耗电量
+                            lbl消耗电量1.Text = "N/A";
+                            //电量
+                            lbl电量.Text = "N/A";
+                            //卫星
+                            lbl卫星.Text = "N/A";
+                            //定位精度
+                            lbl定位精度.Text = "N/A";
+                            pic卫星.BackgroundImage = Resources._1卫星1;
+                            //海拔高度
+                            lbl海拔高度.Text = "N/A";
+                            //GPS速度
+                            lblGPS速度.Text = "N/A";
+                            //气压高度
+                            lbl气压高度.Text = "N/A";
+                            //空速
+                            lbl空速.Text = "N/A";
+                            //目标高度
+                            lbl目标高度.Text = "N/A";
+                            //目标速度
+                            lbl目标速度.Text = "N/A";
+                            //目标距离
+                            lbl目标距离.Text = "N/A";
+                            //回家距离
+                            lbl回家距离.Text = "N/A";
+                            //飞行时间
+                            lbl飞行时间.Text = "N/A";
+                            //飞行距离
+                            lbl飞行距离.Text = "N/A";
+                            //经度
+                            lbl经度.Text = "N/A";
+                            //纬度
+                            lbl纬度.Text = "N/A";
+                            //动力电压
+                            lbl动力电压.Text = "N/A";
+                            //电压
+                            lbl电压.Text = "N/A";
+                            //飞控电压
+                            lbl飞控电压.Text = "N/A";
+                            //飞控温度 
+                            lbl飞控温度.Text = "N/A";
+                            //航线偏差值
+                            lbl航线偏差值.Text = "N/A";
+                            //消耗电量cell1
+                            lbl消耗电量值.Text = "N/A";
+                            //当前航点
+                            lbl当前航点.Text = "N/A";
+                            //飞控型号
+                            lbl飞控型号Text.Text = "N/A";
+                            //飞控ID
+                            lbl飞控IDText.Text = "N/A";
+                            //固件版本
+                            lbl飞控版本Text.Text = "N/A";
+                            //起降次数
+                            lbl起降次数Text.Text = "N/A";
+                            //总飞行里程
+                            lbl飞行里程Text.Text = "N/A";
+                            //总飞行时间
+                            lbl飞行时间连接Text.Text = "N/A";
+                            lbl飞控固件.Text = "N/A";
+                            //预计航程
+                            lbl预计航程.Text = "N/A";
+                            //预计航时
+                            _lbl预计航时.Text = "N/A";
+                            //油门值
+                            lbl油门.Text = "N/A";
+                            //电流值
+                            _lbl电流.Text = "N/A";
+                        }));
                     });
                     startThread.Start();
                 }
