@@ -29,7 +29,7 @@ namespace AircraftSim
 
         double lat, lon, alt, hdg, speed, climb, roll, pitch, yawRate, amps;
         double homeLat, homeLon, homeAlt, holdLat, holdLon, holdAlt, takeoffAlt, speedCmd;
-        double bootAt, armedAt, flown, flownAtArm, consumedMah, trigDist, trigInterval, sinceShot, lastShotAt;
+        double bootAt, armedAt, flown, flownAtArm, consumedMah, trigDist, trigInterval, sinceShot, lastShotAt, radioCalAt;
         bool armed, onGround = true, chute, hover, takeoffDone, rebooting, radioCal, gcsSeen;
         uint mode;
         int shots, calGen, accelStep = -1;
@@ -258,7 +258,7 @@ namespace AircraftSim
             radioCal = false; accelStep = -1;
             if (p1 == 0 && p2 == 0 && p4 == 0 && p5 == 0 && p6 == 0) return 0;
             if (armed) return 1;
-            if (p4 == 1) { radioCal = true; return 0; }
+            if (p4 == 1) { radioCal = true; radioCalAt = T; return 0; }
             string what = p1 == 1 ? "gyro" : p2 == 1 ? "mag" : p5 == 1 ? "accel" : p5 == 2 ? "level" : p6 == 1 ? "airspeed" : null;
             if (what == null) return 3;
             then = () => CalibrationScript(g, what);
@@ -524,8 +524,10 @@ namespace AircraftSim
         {
             var rc = new int[18];
             for (int i = 0; i < 18; i++) rc[i] = i == 2 ? 1000 : i < 4 ? 1500 : i == 4 ? 1100 : 1000;
-            if (radioCal)
-                for (int i = 0; i < 8; i++) rc[i] = (int)(1500 + 480 * Math.Sin(2 * Math.PI * T / 4 + i));
+            // In a radio calibration the pilot's sticks rest (throttle low, the others centred) 3 s, then sweep 5 s, over and over.
+            double t = (T - radioCalAt) % 8;
+            if (radioCal && t >= 3)
+                for (int i = 0; i < 8; i++) rc[i] = (int)(1500 + 480 * Math.Sin(2 * Math.PI * (t - 3) / 4 + i));
             return rc;
         }
 
