@@ -55,7 +55,7 @@ namespace GARTEMEX
 
         /// <summary>
         /// Announces an upload of total items (MISSION_COUNT); sent again once the last item is out (isDone), it closes
-        /// the upload (FY_M announces one item more than it sends).
+        /// the upload.
         /// </summary>
         public bool sendWPTotal(ushort total, bool isDone)
         {
