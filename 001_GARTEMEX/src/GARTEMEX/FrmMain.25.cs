@@ -880,7 +880,7 @@ namespace GARTEMEX
 
 
 
-                // FY_M expects one more item than was built, so the count is raised by 1.
+                // FY_M counts its home item (seq 0) too, so the count is raised by 1.
                 if (FYMode.Equals("FY_M"))
                 {
                     _uploadWayPointCount = (UInt16)(inMa + 1);
