@@ -253,6 +253,8 @@ namespace GARTEMEX
                                 SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_REQUEST_READ, fyLinkData.PARAM_REQUEST_READ("", (short)id)));
                                 System.Threading.Thread.Sleep(20);
                             }
+                            // The PARAM_VALUE handler takes the replies under this lock.
+                            System.Threading.Monitor.Wait(_downloadParamLock, 200);
                         }
                         if (_dicDownloadParam.Count < paramValue.param_count)
                         {
