@@ -7,9 +7,14 @@
 set -eo pipefail
 cd "$(dirname "$0")"
 dotnet build GARTEMEX.slnx -c Debug -v q --nologo
+# The link tests open a pseudo-terminal as the serial port: Mono's SerialPort needs the aircraft stand-in's ioctl library for that.
+lib=$PWD/bin/Debug/libptyioctl.so
+[ -f "$lib" ] && [ ! stubs/aircraft/ptyioctl.c -nt "$lib" ] || gcc -shared -fPIC -O2 -o "$lib" stubs/aircraft/ptyioctl.c -ldl
 runner=$(mktemp -d)
 trap 'rm -rf "$runner"' EXIT
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/*.{exe,dll,config} "$runner"/
+# Mono's file dialogs start in HOME's Desktop and stop on a message box where it is missing.
+mkdir -p "$runner/Desktop"
 export MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then run=(); else run=(xvfb-run -a -s "-screen 0 1600x900x24"); fi
-HOME="$runner" timeout 900 "${run[@]}" mono "$runner/xunit.console.exe" bin/Debug/GARTEMEX.Tests.dll -noshadow -parallel none "$@"
+HOME="$runner" timeout 900 "${run[@]}" env LD_PRELOAD="$lib" mono "$runner/xunit.console.exe" bin/Debug/GARTEMEX.Tests.dll -noshadow -parallel none "$@"
