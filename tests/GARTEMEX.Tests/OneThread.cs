@@ -38,8 +38,16 @@ namespace GARTEMEX.Tests
                     SynchronizationContext.SetSynchronizationContext(queue);
                     var runner = new XunitTestAssemblyRunner(TestAssembly, testCases, DiagnosticMessageSink, sink, options);
                     runner.RunAsync().ContinueWith(t => { runner.Dispose(); queue.Work.CompleteAdding(); }, TaskScheduler.Default);
-                    foreach (var work in queue.Work.GetConsumingEnumerable())
-                        work.Key(work.Value);
+                    // A window made on this thread installs Windows Forms' own context, whose posts only its
+                    // message loop runs: between the queue's work the thread pumps the window messages too.
+                    while (!queue.Work.IsCompleted)
+                    {
+                        KeyValuePair<SendOrPostCallback, object> work;
+                        if (queue.Work.TryTake(out work, 50))
+                            work.Key(work.Value);
+                        else
+                            System.Windows.Forms.Application.DoEvents();
+                    }
                 });
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
