@@ -197,7 +197,6 @@ namespace GARTEMEX {
 			menuStrip标题栏菜单.Size = new Size(159, 33);
 			menuStrip标题栏菜单.TabIndex = 2;
 			menuStrip标题栏菜单.Text = "menuStrip1";
-			menuStrip标题栏菜单.Visible = false;
 			tsmiMenu.DropDownItems.AddRange(new ToolStripItem[] {
 			this.tsmiConn,
              this.tsmiAdSetup,
@@ -367,7 +366,6 @@ namespace GARTEMEX {
 			tsmiCheckMap.Name = "tsmiCheckMap";
 			tsmiCheckMap.Size = new Size(49, 29);
 			tsmiCheckMap.Text = "检图";
-			tsmiCheckMap.Visible = false;
 			tsmiCheckMap.DropDownClosed += new EventHandler(this.文件ToolStripMenuItem_DropDownClosed);
 			tsmiCheckMap.DropDownOpened += new EventHandler(this.文件ToolStripMenuItem_DropDownOpened);
             tsmiCreateKML.Name = "tsmiCreateKML";
