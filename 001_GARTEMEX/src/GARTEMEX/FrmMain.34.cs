@@ -184,7 +184,7 @@ namespace GARTEMEX {
             ((System.ComponentModel.ISupportInitialize)(this.btn返航点下载)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btn返航点定位)).BeginInit();
             this.SuspendLayout();
-			menuStrip标题栏菜单.AutoSize = false;
+			menuStrip标题栏菜单.AutoSize = true;
 			menuStrip标题栏菜单.BackColor = Color.Transparent;
 			menuStrip标题栏菜单.Dock = DockStyle.None;              
 			menuStrip标题栏菜单.Font = new Font("微软雅黑", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
