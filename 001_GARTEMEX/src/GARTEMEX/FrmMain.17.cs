@@ -385,8 +385,8 @@ namespace GARTEMEX
         {
             try
             {
-                // The tracked level is applied so the map zoom always follows _curGmapZoom.
-                gMapControl.Zoom = _curGmapZoom;
+                // The tracked level follows the map, so a zoom set elsewhere (fit, KML, offline map) is kept.
+                _curGmapZoom = gMapControl.Zoom;
                 if (_rectModel != null)
                 {
                     // Circles of the rectangle model are cleared on zoom and are redrawn through
