@@ -180,7 +180,7 @@ namespace GARTEMEX
                     天地图卫星地图ToolStripMenuItem.Checked = true;
                     kRadio天地图卫星地图.Checked = true;
                 }
-                _curMapProvider = MyMapType;
+                _curMapProvider = DataCache.MyMapType = MyMapType;
                 // Tianditu layers are capped at zoom 18; the other providers allow 19, matching
                 // the limit set earlier.
                 if (_curMapProvider.Equals("TdtSatelliteMap") || _curMapProvider.Equals("TdtMap"))
