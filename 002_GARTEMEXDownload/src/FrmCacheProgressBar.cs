@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using GMap.NET;
 using GARTEMEX.UI.KControls;
 
 namespace GARTEMEX
@@ -9,12 +10,15 @@ namespace GARTEMEX
     /// <summary>
     /// Progress of the tile cache while a map download waits to start (FrmDownloadMap, and the download
     /// on FrmMain's map page). The owner reports the tiles left; the bar shows how many of the largest
-    /// count seen are done. Cancel asks the owner to stop the download (its CancelDownload).
+    /// count seen are done. Cancel asks the owner to stop the download (its CancelDownload). The window
+    /// ends itself once the tile cache has nothing left to load, after the owner's own handler (added
+    /// before it) has seen it open, and on Cancel when nothing is loading.
     /// </summary>
     public class FrmCacheProgressBar : GARTEMEX.UI.KForms.KFrmBase
     {
         private readonly Form _owner;
         private int _maxValue = 1;
+        private bool _cacheLoading;
 
         private Label lblStatus;
         private KProgressBar progressBar;
@@ -24,6 +28,33 @@ namespace GARTEMEX
         {
             _owner = owner;
             InitializeComponent();
+            GMaps.Instance.OnTileCacheProgress += Cache_Progress;
+            GMaps.Instance.OnTileCacheComplete += Cache_Complete;
+            FormClosed += (s, e) =>
+            {
+                GMaps.Instance.OnTileCacheProgress -= Cache_Progress;
+                GMaps.Instance.OnTileCacheComplete -= Cache_Complete;
+            };
+        }
+
+        private void Cache_Progress(int tilesLeft)
+        {
+            _cacheLoading = true;
+        }
+
+        /// <summary>Raised on the cache's thread: the window is closed on its own.</summary>
+        private void Cache_Complete()
+        {
+            _cacheLoading = false;
+            try
+            {
+                if (!IsDisposed && IsHandleCreated)
+                    BeginInvoke((MethodInvoker)Close);
+            }
+            catch (InvalidOperationException)
+            {
+                // closed meanwhile
+            }
         }
 
         /// <summary>Largest count of tiles left seen so far: the bar's full length.</summary>
@@ -63,6 +94,8 @@ namespace GARTEMEX
             CancelOwnerDownload(_owner);
             btnCancel.Enabled = false;
             lblStatus.Text = "取消中......";
+            if (!_cacheLoading)
+                Close();
         }
 
         private void InitializeComponent()
