@@ -1,8 +1,9 @@
-using System.Collections.Concurrent;
+using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit.Abstractions;
 using Xunit.Sdk;
 
@@ -30,43 +31,31 @@ namespace GARTEMEX.Tests
         {
             public Executor(AssemblyName assemblyName, ISourceInformationProvider info, IMessageSink sink) : base(assemblyName, info, sink) { }
 
+            /// <summary>
+            /// The thread is a window thread from the start, its loop Windows Forms' own (Application.Run), which
+            /// also takes the run's posts. Mono's Control constructor puts Windows Forms' context on any thread that
+            /// makes a control, so after the first fixture's FrmMain the run's awaits continued through window
+            /// messages; and a BackgroundWorker the program starts on this thread during a test counts as the
+            /// test's async work, which xunit waits for at the test's end, its completion posted as a window
+            /// message too. A loop that only waited for its own queue stopped idle there.
+            /// </summary>
             protected override void RunTestCases(IEnumerable<IXunitTestCase> testCases, IMessageSink sink, ITestFrameworkExecutionOptions options)
             {
                 var thread = new Thread(() =>
                 {
-                    var queue = new Queue();
-                    SynchronizationContext.SetSynchronizationContext(queue);
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    // As Program.Main: an exception in a window's message is logged, not shown in a modal window.
+                    Application.ThreadException += (s, e) => Console.WriteLine(e.Exception);
                     var runner = new XunitTestAssemblyRunner(TestAssembly, testCases, DiagnosticMessageSink, sink, options);
-                    runner.RunAsync().ContinueWith(t => { runner.Dispose(); queue.Work.CompleteAdding(); }, TaskScheduler.Default);
-                    // A window made on this thread installs Windows Forms' own context, whose posts only its
-                    // message loop runs: between the queue's work the thread pumps the window messages too.
-                    while (!queue.Work.IsCompleted)
+                    runner.RunAsync().ContinueWith(t =>
                     {
-                        KeyValuePair<SendOrPostCallback, object> work;
-                        if (queue.Work.TryTake(out work, 50))
-                            work.Key(work.Value);
-                        else
-                            System.Windows.Forms.Application.DoEvents();
-                    }
+                        runner.Dispose();
+                        Application.ExitThread();
+                    }, TaskScheduler.FromCurrentSynchronizationContext());
+                    Application.Run();
                 });
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
-            }
-        }
-
-        /// <summary>What the run's awaits hand on, done in turn on the run's thread.</summary>
-        private class Queue : SynchronizationContext
-        {
-            public readonly BlockingCollection<KeyValuePair<SendOrPostCallback, object>> Work = new BlockingCollection<KeyValuePair<SendOrPostCallback, object>>();
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                Work.Add(new KeyValuePair<SendOrPostCallback, object>(d, state));
-            }
-
-            public override SynchronizationContext CreateCopy()
-            {
-                return this;
             }
         }
     }
