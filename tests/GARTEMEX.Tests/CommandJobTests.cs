@@ -176,7 +176,7 @@ namespace GARTEMEX.Tests
             run.Answer = DialogResult.OK;
             line.Answer = null;
             line.Header = run.Get<byte>("_headerByte1");
-            line.Telemetry = () => Frame(MAVLINK_MSG_ID.ATTITUDE, new mavlink_attitude_t());
+            line.Telemetry = () => run.Frame(MAVLINK_MSG_ID.ATTITUDE, new mavlink_attitude_t());
             logFolder = DataCache.KDCASFilePath.KPathLog;
             posFolder = DataCache.KDCASFilePath.kPathFylgPos;
             DataCache.KDCASFilePath.KPathLog = Path.Combine(line.Folder, "glog");
@@ -193,23 +193,6 @@ namespace GARTEMEX.Tests
         private FrmMain Main { get { return run.Main; } }
         private FYLinkData Link { get { return run.Get<FYLinkData>("fyLinkData"); } }
         private SerialPortManage Port { get { return run.Get<SerialPortManage>("SPManage"); } }
-
-        /// <summary>A frame as the aircraft sends it: the payload struct in wire order behind the model's first start byte.</summary>
-        private byte[] Frame<T>(MAVLINK_MSG_ID id, T message) where T : struct
-        {
-            byte[] data = new byte[Marshal.SizeOf(typeof(T))];
-            GCHandle handle = GCHandle.Alloc(data, GCHandleType.Pinned);
-            Marshal.StructureToPtr(message, handle.AddrOfPinnedObject(), false);
-            handle.Free();
-            return Link.generatePacket(id, data);
-        }
-
-        private static byte[] Text(string text, int length)
-        {
-            byte[] bytes = new byte[length];
-            Encoding.ASCII.GetBytes(text, 0, text.Length, bytes, 0);
-            return bytes;
-        }
 
         /// <summary>Sends the aircraft's frames and waits until the program's receive path has taken them.</summary>
         private void Receive(Func<bool> taken, params byte[][] frames)
@@ -230,58 +213,6 @@ namespace GARTEMEX.Tests
             // The heartbeat-timeout beep needs a sound device; the tests run without one.
             SoundHelper.IsCanPlay = false;
             Assert.True(Port.IsOpenSPSuccess, string.Join(" / ", run.Hints));
-        }
-
-        /// <summary>Answers each dialog that opens while the action runs, until it is gone; fails if one is still open after 10 s.</summary>
-        private static void WithDialog(Func<Form, bool> isIt, Action<Form> answer, Action action)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            bool late = false, busy = false;
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    if (busy) return;
-                    busy = true;
-                    try
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && isIt(f)).ToArray())
-                        {
-                            if (DateTime.Now < end) answer(f);
-                            else { late = true; f.DialogResult = DialogResult.Cancel; f.Close(); }
-                        }
-                    }
-                    finally
-                    {
-                        busy = false;
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            Assert.False(late, "a dialog was not answered");
-        }
-
-        private static void WithDialog<T>(Action<T> answer, Action action) where T : Form
-        {
-            WithDialog(f => f is T, f => answer((T)f), action);
-        }
-
-        /// <summary>Chooses the file in the open or save dialog that the action shows (Mono's file dialog form), as a user types it and confirms.</summary>
-        private static void WithFileDialog(string path, Action action)
-        {
-            WithDialog(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm", f =>
-            {
-                object dialog = MainWindowRun.Get<object>(f, "owner");
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = path;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
-            }, action);
-        }
-
-        private static void ClickControl(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-            MainWindowRun.Pump(() => false, 0.2);
         }
 
         /// <summary>Clicks a button drawn on the map (its rectangle field), the parachute's after a double click on it.</summary>
@@ -310,7 +241,7 @@ namespace GARTEMEX.Tests
 
         private byte[] ParamValue(string name, float value, byte type, ushort index = ushort.MaxValue, ushort count = 0)
         {
-            return Frame(MAVLINK_MSG_ID.PARAM_VALUE, new mavlink_param_value_t { param_id = Text(name, 16), param_value = value, param_type = type, param_index = index, param_count = count });
+            return run.Frame(MAVLINK_MSG_ID.PARAM_VALUE, new mavlink_param_value_t { param_id = MainWindowRun.Text(name, 16), param_value = value, param_type = type, param_index = index, param_count = count });
         }
 
         private static string Name(byte[] id)
@@ -320,12 +251,12 @@ namespace GARTEMEX.Tests
 
         private byte[] Status(string text)
         {
-            return Frame(MAVLINK_MSG_ID.STATUSTEXT, new mavlink_statustext_t { text = Text(text, 50) });
+            return run.Frame(MAVLINK_MSG_ID.STATUSTEXT, new mavlink_statustext_t { text = MainWindowRun.Text(text, 50) });
         }
 
         private byte[] Ack(MAV_CMD command)
         {
-            return Frame(MAVLINK_MSG_ID.COMMAND_ACK, new mavlink_command_ack_t { command = (ushort)command });
+            return run.Frame(MAVLINK_MSG_ID.COMMAND_ACK, new mavlink_command_ack_t { command = (ushort)command });
         }
 
         [Fact]
@@ -338,7 +269,7 @@ namespace GARTEMEX.Tests
             Assert.False(run.Get<Control>("btn连接飞控").Visible);
             // The station's heartbeat reaches the aircraft, the aircraft's reaches the station and goes to the track log.
             Assert.NotEmpty(line.Wait<mavlink_heartbeat_t>(mark, MAVLINK_MSG_ID.HEARTBEAT));
-            Receive(() => Link.HBcustom_mode == Link.HOLD_MODE, Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE }));
+            Receive(() => Link.HBcustom_mode == Link.HOLD_MODE, run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE }));
             Assert.NotEmpty(Directory.GetFiles(DataCache.KDCASFilePath.KPathLog));
 
             // Disconnect is confirmed, the port closed and the readouts reset.
@@ -359,10 +290,10 @@ namespace GARTEMEX.Tests
         {
             Connect();
             Receive(() => run.Get<Label>("lbl飞控IDText").Text == "1234567890123",
-                Frame(MAVLINK_MSG_ID.AUTOPILOT_VERSION, new mavlink_autopilot_version_t { uid = 1234567890123, uid2 = Text("3.2.1", 18),
+                run.Frame(MAVLINK_MSG_ID.AUTOPILOT_VERSION, new mavlink_autopilot_version_t { uid = 1234567890123, uid2 = MainWindowRun.Text("3.2.1", 18),
                     flight_custom_version = new byte[8], middleware_custom_version = new byte[8], os_custom_version = new byte[8] }));
             Clipboard.Clear();
-            ClickControl(run.Get<Control>("label飞控信息"));
+            MainWindowRun.Click(run.Get<Control>("label飞控信息"));
             Assert.Equal("1234567890123", Clipboard.GetText());
             Assert.Equal(UI.LanguageHelper.GetText("T085", Global.CurrentLanguage.Logogram, ""), Assert.Single(run.Hints));
         }
@@ -378,12 +309,14 @@ namespace GARTEMEX.Tests
             Assert.Equal(UI.LanguageHelper.GetText("T1404", Global.CurrentLanguage.Logogram, ""), Assert.Single(run.Hints));
 
             var home = new mavlink_home_position_t { latitude = 305000000, longitude = 1142500000, q = new float[4] };
-            Receive(() => Link.HomePoint.Lat == 30.5, Frame(MAVLINK_MSG_ID.HOME_POSITION, home));
+            Receive(() => Link.HomePoint.Lat == 30.5, run.Frame(MAVLINK_MSG_ID.HOME_POSITION, home));
             ClickMap("bt_AutoFly");
             var guide = Application.OpenForms.OfType<ChildForms.FrmGuideTakeoff>().Single(f => f.Visible);
-            // The guide confirmed: the takeoff is asked once more, then hold, takeoff and arm go out.
-            ClickControl(MainWindowRun.Get<Control>(guide, "guideTakeoffBtnAffirm"));
+            // The guide confirmed (its checklist is WindowJobTests'): the takeoff is asked once more, then hold,
+            // takeoff and arm go out.
+            MainWindowRun.Click(MainWindowRun.Get<Control>(guide, "guideTakeoffBtnAffirm"));
             Assert.Equal(2, run.Hints.Count);
+            line.Wait<mavlink_command_long_t>(mark, MAVLINK_MSG_ID.COMMAND_LONG, c => c.command == (ushort)MAV_CMD.COMPONENT_ARM_DISARM);
             var sent = line.Since(mark).Where(m => m.msgid == (uint)MAVLINK_MSG_ID.SET_MODE || m.msgid == (uint)MAVLINK_MSG_ID.COMMAND_LONG).ToList();
             Assert.Equal(3, sent.Count);
             Assert.Equal(Link.HOLD_MODE, sent[0].ToStructure<mavlink_set_mode_t>().custom_mode);
@@ -400,7 +333,7 @@ namespace GARTEMEX.Tests
             MainWindowRun.Pump(() => false, 0.5);
             // The aircraft takes the mode it is set to and reports it in its heartbeat.
             line.Answer = m => m.msgid == (uint)MAVLINK_MSG_ID.SET_MODE
-                ? new[] { Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = m.ToStructure<mavlink_set_mode_t>().custom_mode }) }
+                ? new[] { run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = m.ToStructure<mavlink_set_mode_t>().custom_mode }) }
                 : new byte[0][];
             int mark = line.Count;
             ClickMap("bt_EmergencyUmbrella");
@@ -443,12 +376,12 @@ namespace GARTEMEX.Tests
             var map = run.Get<GMapControl>("gMapControl");
             int mark = line.Count;
             GMap.NET.PointLatLng target = GMap.NET.PointLatLng.Empty;
-            WithDialog<ChildFormsNew.FormDirection>(f =>
+            MainWindowRun.AnswerDialog<ChildFormsNew.FormDirection>(() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Right, 1, map.Width / 2 - 40, map.Height / 2 + 30, 0) }), f =>
             {
                 target = MainWindowRun.Get<GMap.NET.PointLatLng>(f, "_target");
-                ClickControl(MainWindowRun.Get<Control>(f, "btn飞往"));
-            }, () => typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Right, 1, map.Width / 2 - 40, map.Height / 2 + 30, 0) }));
+                MainWindowRun.Click(MainWindowRun.Get<Control>(f, "btn飞往"));
+            });
             var go = line.Wait<mavlink_command_long_t>(mark, MAVLINK_MSG_ID.COMMAND_LONG, c => c.command == (ushort)MAV_CMD.DO_REPOSITION);
             var command = go.First(c => c.command == (ushort)MAV_CMD.DO_REPOSITION);
             Assert.Equal((float)target.Lat, command.param5);
@@ -461,8 +394,8 @@ namespace GARTEMEX.Tests
         public void LoiterRadiusSpeedAndHeightAreSent()
         {
             Connect();
-            Receive(() => Link.GPSHeight == 150f, Frame(MAVLINK_MSG_ID.GPS_RAW_INT, new mavlink_gps_raw_int_t { alt = 150000 }),
-                Frame(MAVLINK_MSG_ID.GLOBAL_POSITION_INT, new mavlink_global_position_int_t { relative_alt = 100000 }));
+            Receive(() => Link.GPSHeight == 150f, run.Frame(MAVLINK_MSG_ID.GPS_RAW_INT, new mavlink_gps_raw_int_t { alt = 150000 }),
+                run.Frame(MAVLINK_MSG_ID.GLOBAL_POSITION_INT, new mavlink_global_position_int_t { relative_alt = 100000 }));
             int mark = line.Count;
             run.Get<GARTEMEX.UI.KControls.KTextBoxWithAddSubtract>("txt设置盘旋半径").K_Value = -200;
             run.Click("btn确定盘旋半径");
@@ -529,18 +462,18 @@ namespace GARTEMEX.Tests
             var bar = run.Get<ChildFormsNew.FormProcessBarNew>("paramFormProcessBarNew");
             MainWindowRun.Pump(() => bar.kButtonOK.Enabled, 5);
             Assert.True(bar.kButtonOK.Enabled);
-            ClickControl(bar.kButtonOK);
+            MainWindowRun.Click(bar.kButtonOK);
             byte[] written = File.ReadAllBytes(file.Replace('\\', '/'));
             Assert.Equal("1\t1\tSYS_AUTOSTART\t2100\t6\t\n1\t1\tFW_AIRSPD_TRIM\t18.5\t9\t\n", Encoding.ASCII.GetString(written.Select(b => (byte)(b ^ 0xA5)).ToArray()));
 
             string saved = Path.Combine(line.Folder, "saved.fycnfg");
-            WithFileDialog(saved, () => run.Click("btn保存配置"));
+            MainWindowRun.AnswerFileDialog(() => run.Click("btn保存配置"), saved);
             Assert.Equal(written, File.ReadAllBytes(saved));
 
-            WithFileDialog(saved, () => run.Click("btn上传配置"));
+            MainWindowRun.AnswerFileDialog(() => run.Click("btn上传配置"), saved);
             bar = run.Get<ChildFormsNew.FormProcessBarNew>("paramFormProcessBarNew");
             MainWindowRun.Pump(() => bar.kButtonOK.Enabled, 5);
-            ClickControl(bar.kButtonOK);
+            MainWindowRun.Click(bar.kButtonOK);
             // Each is set in the file's order, the integer as its bits.
             lock (set)
             {
@@ -564,18 +497,18 @@ namespace GARTEMEX.Tests
                 return new byte[0][];
             };
             string shown = null;
-            WithDialog<ChildForms.FrmDevSet>(dev =>
+            MainWindowRun.AnswerDialog<ChildForms.FrmDevSet>(() => MainWindowRun.Click(run.Get<Control>("label22")), dev =>
             {
                 MainWindowRun.Get<Control>(dev, "txtParamID").Text = "FW_THR_MAX";
-                ClickControl(MainWindowRun.Get<Control>(dev, "btnIDRead"));
+                MainWindowRun.Click(MainWindowRun.Get<Control>(dev, "btnIDRead"));
                 var value = MainWindowRun.Get<Control>(dev, "kTextBox1");
                 MainWindowRun.Pump(() => value.Text == "0.75", 3);
                 shown = value.Text;
                 value.Text = "0.5";
-                ClickControl(MainWindowRun.Get<Control>(dev, "btnSet"));
+                MainWindowRun.Click(MainWindowRun.Get<Control>(dev, "btnSet"));
                 MainWindowRun.Pump(() => !run.Get<bool>("isSendSetParamCommond"), 3);
-                ClickControl(MainWindowRun.Get<Control>(dev, "btnClose"));
-            }, () => ClickControl(run.Get<Control>("label22")));
+                MainWindowRun.Click(MainWindowRun.Get<Control>(dev, "btnClose"));
+            });
             Assert.Equal("0.75", shown);
             Assert.Equal(0.5f, stored);
             MainWindowRun.Pump(() => Main.MyHint == CommandHint(true, "FW_THR_MAX"), 2);
@@ -590,7 +523,7 @@ namespace GARTEMEX.Tests
             int mark = line.Count;
             run.Click("btn平飞姿态校准");
             var level = Application.OpenForms.OfType<FormLevelCalibration>().Single(f => f.Visible);
-            ClickControl(MainWindowRun.Get<Control>(level, "btnOKLevel"));
+            MainWindowRun.Click(MainWindowRun.Get<Control>(level, "btnOKLevel"));
             var command = line.Wait<mavlink_command_long_t>(mark, MAVLINK_MSG_ID.COMMAND_LONG, c => c.command == (ushort)MAV_CMD.PREFLIGHT_CALIBRATION);
             Assert.Equal(2f, command.First(c => c.command == (ushort)MAV_CMD.PREFLIGHT_CALIBRATION).param5);
             var progress = MainWindowRun.Get<Control>(level, "lblValueLevel");
@@ -598,7 +531,7 @@ namespace GARTEMEX.Tests
             Assert.Equal("40%", progress.Text);
             line.Send(Status("[cal] calibration done:"));
             MainWindowRun.Pump(() => MainWindowRun.Get<int>(level, "_step") == 3, 3);
-            ClickControl(MainWindowRun.Get<Control>(level, "btnOKLevel"));
+            MainWindowRun.Click(MainWindowRun.Get<Control>(level, "btnOKLevel"));
             Assert.True(level.IsDisposed);
             Assert.False(FormLevelCalibration.IsStartLevelCalibration);
         }
@@ -632,9 +565,9 @@ namespace GARTEMEX.Tests
             line.Answer = m =>
             {
                 if (m.msgid == (uint)MAVLINK_MSG_ID.LOG_REQUEST_LIST)
-                    return new[] { Frame(MAVLINK_MSG_ID.LOG_ENTRY, new mavlink_log_entry_t { id = 1, num_logs = 1, last_log_num = 1, size = (uint)log.Length, time_utc = 1700000000 }) };
+                    return new[] { run.Frame(MAVLINK_MSG_ID.LOG_ENTRY, new mavlink_log_entry_t { id = 1, num_logs = 1, last_log_num = 1, size = (uint)log.Length, time_utc = 1700000000 }) };
                 if (m.msgid != (uint)MAVLINK_MSG_ID.LOG_REQUEST_DATA) return new byte[0][];
-                return Enumerable.Range(0, (log.Length + 89) / 90).Select(i => Frame(MAVLINK_MSG_ID.LOG_DATA, new mavlink_log_data_t
+                return Enumerable.Range(0, (log.Length + 89) / 90).Select(i => run.Frame(MAVLINK_MSG_ID.LOG_DATA, new mavlink_log_data_t
                 {
                     id = 1, ofs = (uint)(i * 90), count = (byte)Math.Min(90, log.Length - i * 90), data = log.Skip(i * 90).Take(90).Concat(new byte[90]).Take(90).ToArray(),
                 }));
@@ -651,7 +584,7 @@ namespace GARTEMEX.Tests
             var finish = MainWindowRun.Get<Control>(bar, "kButtonPicture2");
             MainWindowRun.Pump(() => finish.Enabled, 5);
             run.Answer = DialogResult.Cancel;
-            ClickControl(finish);
+            MainWindowRun.Click(finish);
             string folder = DataCache.KDCASFilePath.kPathFylgPos;
             string fylg = Directory.GetFiles(folder, "*.fylg").Single();
             Assert.Equal(log, TrackLogHelper.Decryption(File.ReadAllBytes(fylg)));

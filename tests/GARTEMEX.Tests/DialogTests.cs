@@ -33,11 +33,6 @@ namespace GARTEMEX.Tests
                 .Invoke(target, args);
         }
 
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
-
         private static FrmMain MainWithoutWindow()
         {
             var main = (FrmMain)FormatterServices.GetUninitializedObject(typeof(FrmMain));
@@ -65,17 +60,17 @@ namespace GARTEMEX.Tests
             try
             {
                 frm.Show();
-                var list = Field<ListBox>(frm, "listBox列表");
+                var list = MainWindowRun.Get<ListBox>(frm, "listBox列表");
                 Call(frm, "Load相机列表");
 
                 Call(frm, "btn添加_Click", null, EventArgs.Empty);
-                Field<TextBox>(frm, "txt相机型号").Text = "C";
-                Field<TextBox>(frm, "txt相机镜头").Text = "24";
+                MainWindowRun.Get<TextBox>(frm, "txt相机型号").Text = "C";
+                MainWindowRun.Get<TextBox>(frm, "txt相机镜头").Text = "24";
                 Call(frm, "btn保存_Click", null, EventArgs.Empty);
 
                 list.SelectedIndex = 0;
                 Call(frm, "btn修改_Click", null, EventArgs.Empty);
-                Field<TextBox>(frm, "txt相机型号").Text = "A2";
+                MainWindowRun.Get<TextBox>(frm, "txt相机型号").Text = "A2";
                 Call(frm, "btn保存_Click", null, EventArgs.Empty);
 
                 list.SelectedIndex = 1;
@@ -117,10 +112,10 @@ namespace GARTEMEX.Tests
         {
             FrmMain main = MainWithoutWindow();
             main.VoltageFactor = 160f;
-            Field<FYLinkData>(main, "fyLinkData").CurVoltagePower = 23.5f;
+            MainWindowRun.Get<FYLinkData>(main, "fyLinkData").CurVoltagePower = 23.5f;
             using (var frm = new FormCellVoltageCalibration { ParentFormEx = main })
             {
-                var entry = Field<TextBox>(frm, "txtCaliValue");
+                var entry = MainWindowRun.Get<TextBox>(frm, "txtCaliValue");
                 entry.Text = "24";
                 var args = new object[] { 0f };
                 Assert.True((bool)Call(frm, "GetNewCalculateVoltageFactor", args));
@@ -139,15 +134,15 @@ namespace GARTEMEX.Tests
             using (var frm = new FormRemoteCalibration { ParentFormEx = main })
             {
                 Assert.False((bool)Call(frm, "RC_GetRcMidValue"));
-                Assert.Equal(new ushort[] { 1510, 1490, 1000, 1505, 1500 }, Field<ushort[]>(frm, "rctrim").Take(5));
+                Assert.Equal(new ushort[] { 1510, 1490, 1000, 1505, 1500 }, MainWindowRun.Get<ushort[]>(frm, "rctrim").Take(5));
 
                 object channel1 = Enum.Parse(typeof(FormRemoteCalibration).GetNestedType("RC_Channel", BindingFlags.NonPublic), "Channel_1");
-                Field<ushort[]>(frm, "rcmin")[0] = 1510;
+                MainWindowRun.Get<ushort[]>(frm, "rcmin")[0] = 1510;
                 main._channel_1 = 1050;
                 Assert.True((bool)Call(frm, "RC_CompleteDataCollection", channel1, true));
-                Assert.Equal(1050, Field<ushort[]>(frm, "rcmin")[0]);
+                Assert.Equal(1050, MainWindowRun.Get<ushort[]>(frm, "rcmin")[0]);
 
-                Field<ushort[]>(frm, "rcmax")[0] = 1510;
+                MainWindowRun.Get<ushort[]>(frm, "rcmax")[0] = 1510;
                 main._channel_1 = 2350;
                 Assert.False((bool)Call(frm, "RC_CompleteDataCollection", channel1, false));
             }

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Reflection;
-using System.Runtime.InteropServices;
 using FYLink;
 using GARTEMEX.Command;
 using GMap.Utilities;
@@ -21,25 +19,10 @@ namespace GARTEMEX.Tests
 
         private FrmMain Main { get { return run.Main; } }
 
-        private void Set(string field, object value)
-        {
-            typeof(FrmMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(Main, value);
-        }
-
         /// <summary>Hands a MISSION_REQUEST to the receive worker, as SerialPortReceivedMsg does, and runs it once.</summary>
         private void Request(ushort seq)
         {
-            var request = new mavlink_mission_request_t { seq = seq };
-            byte[] payload = new byte[Marshal.SizeOf(typeof(mavlink_mission_request_t))];
-            GCHandle handle = GCHandle.Alloc(payload, GCHandleType.Pinned);
-            Marshal.StructureToPtr(request, handle.AddrOfPinnedObject(), false);
-            handle.Free();
-            byte[] frame = run.Get<FYLinkData>("fyLinkData").generatePacket(MAVLINK_MSG_ID.MISSION_REQUEST, payload);
-            TelemetryDataBase buffer = run.Get<TelemetryDataBase>("_AnalysisSPData");
-            buffer.Write(frame, frame.Length);
-            buffer.Write(new byte[16], 16);
-            typeof(FrmMain).GetMethod("bgw分析接收数据缓存_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main, new object[] { null, null });
-            MainWindowRun.Pump(() => false, 0.2);
+            run.Receive(run.Frame(MAVLINK_MSG_ID.MISSION_REQUEST, new mavlink_mission_request_t { seq = seq }));
         }
 
         [Fact]
@@ -51,9 +34,9 @@ namespace GARTEMEX.Tests
             {
                 // The state btn上传航点_Click leaves for FY_M: two waypoints announced as three items, home first.
                 var items = new List<PointLatLngAlt> { new PointLatLngAlt(30.1, 114.1, 100, ""), new PointLatLngAlt(30.2, 114.2, 110, "") };
-                Set("_list上传航点", items);
-                Set("_uploadWayPointCount", 3);
-                Set("_isUpLoading", true);
+                run.Set("_list上传航点", items);
+                run.Set("_uploadWayPointCount", 3);
+                run.Set("_isUpLoading", true);
 
                 Request(0);
                 Request(1);

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using FYLink;
 using GARTEMEX.Command;
@@ -26,16 +24,6 @@ namespace GARTEMEX.Tests
 
         private FrmMain Main { get { return run.Main; } }
 
-        private void Set(string field, object value)
-        {
-            typeof(FrmMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(Main, value);
-        }
-
-        private void Call(string method, params object[] args)
-        {
-            typeof(FrmMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main, args);
-        }
-
         [Fact]
         public void AcknowledgedSetNamesItsSettingInEitherLanguage()
         {
@@ -46,11 +34,11 @@ namespace GARTEMEX.Tests
                 {
                     if (set[0] == "T927")
                         run.Get<ToolStripMenuItem>("tsmiEnglish").PerformClick();
-                    Set("hitNumber", set[0]);
-                    Set("isSendSetParamCommond", true);
-                    Set("SetParamCommondTimer", new System.Timers.Timer());
-                    Set("isSetParamCommondACK", true);
-                    Call("SetParamCommondTimer_Elapsed", null, null);
+                    run.Set("hitNumber", set[0]);
+                    run.Set("isSendSetParamCommond", true);
+                    run.Set("SetParamCommondTimer", new System.Timers.Timer());
+                    run.Set("isSetParamCommondACK", true);
+                    run.Call("SetParamCommondTimer_Elapsed", null, null);
                     Assert.Equal(set[1], run.Get<string>("MyHint"));
                 }
             }
@@ -64,13 +52,7 @@ namespace GARTEMEX.Tests
         [Fact]
         public void LinkStaysUsbWhileTheLogListIsRead()
         {
-            FYLinkData link = run.Get<FYLinkData>("fyLinkData");
-            var attitude = new mavlink_attitude_t { roll = 0.1f };
-            byte[] payload = new byte[Marshal.SizeOf(typeof(mavlink_attitude_t))];
-            GCHandle handle = GCHandle.Alloc(payload, GCHandleType.Pinned);
-            Marshal.StructureToPtr(attitude, handle.AddrOfPinnedObject(), false);
-            handle.Free();
-            byte[] frame = link.generatePacket(MAVLINK_MSG_ID.ATTITUDE, payload);
+            byte[] frame = run.Frame(MAVLINK_MSG_ID.ATTITUDE, new mavlink_attitude_t { roll = 0.1f });
 
             run.Get<SerialPortManage>("SPManage").IsCorrectConnect = true;
             run.Get<Timer>("timer信号强度检测").Enabled = false;
@@ -79,14 +61,10 @@ namespace GARTEMEX.Tests
             {
                 // 刷新列表 has set readlogmode; the aircraft keeps sending ATTITUDE at 15 Hz over USB.
                 FYLinkData.readlogmode = true;
-                TelemetryDataBase buffer = run.Get<TelemetryDataBase>("_AnalysisSPData");
                 for (int second = 0; second < 5; second++)
                 {
-                    for (int i = 0; i < 15; i++)
-                        buffer.Write(frame, frame.Length);
-                    buffer.Write(new byte[16], 16);
-                    Call("bgw分析接收数据缓存_DoWork", null, null);
-                    Call("timer信号强度检测_Tick", null, EventArgs.Empty);
+                    run.Receive(Enumerable.Repeat(frame, 15).ToArray());
+                    run.Call("timer信号强度检测_Tick", null, EventArgs.Empty);
                 }
                 // The check of a second 刷新列表 (FrmMain.27.cs) refuses 1..249 as a non-USB link.
                 Assert.True(Main.isUSBConnectedNum >= 250, "isUSBConnectedNum " + Main.isUSBConnectedNum);

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Runtime.InteropServices;
-using System.Text;
 using System.Threading;
 using FYLink;
 using GARTEMEX.Command;
@@ -32,26 +30,6 @@ namespace GARTEMEX.Tests
         private FrmMain Main { get { return run.Main; } }
         private FYLinkData Link { get { return run.Get<FYLinkData>("fyLinkData"); } }
 
-        private void Set(string field, object value)
-        {
-            typeof(FrmMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(Main, value);
-        }
-
-        /// <summary>A payload struct in wire order, as the aircraft sends it.</summary>
-        private static byte[] Payload<T>(T message) where T : struct
-        {
-            byte[] data = new byte[Marshal.SizeOf(typeof(T))];
-            GCHandle handle = GCHandle.Alloc(data, GCHandleType.Pinned);
-            Marshal.StructureToPtr(message, handle.AddrOfPinnedObject(), false);
-            handle.Free();
-            return data;
-        }
-
-        private byte[] Frame<T>(MAVLINK_MSG_ID id, T message) where T : struct
-        {
-            return Link.generatePacket(id, Payload(message));
-        }
-
         /// <summary>A v1 frame behind the model's second start byte.</summary>
         private byte[] V1Frame(MAVLINK_MSG_ID id, byte[] payload)
         {
@@ -69,32 +47,14 @@ namespace GARTEMEX.Tests
             return frame;
         }
 
-        private static byte[] Id(string name)
-        {
-            byte[] id = new byte[16];
-            Encoding.ASCII.GetBytes(name, 0, name.Length, id, 0);
-            return id;
-        }
-
-        /// <summary>Hands the bytes to the receive worker and runs it once; the worker takes a frame once 14 bytes more than its payload have come.</summary>
-        private void Receive(params byte[][] frames)
-        {
-            TelemetryDataBase buffer = run.Get<TelemetryDataBase>("_AnalysisSPData");
-            foreach (byte[] frame in frames)
-                buffer.Write(frame, frame.Length);
-            buffer.Write(new byte[16], 16);
-            typeof(FrmMain).GetMethod("bgw分析接收数据缓存_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main, new object[] { null, null });
-            MainWindowRun.Pump(() => false, 0.2);
-        }
-
         [Fact]
         public void FrameOfEachLayoutIsSplitCheckedAndParsedBack()
         {
             var attitude = new mavlink_attitude_t { roll = (float)(Math.PI / 6), pitch = -(float)(Math.PI / 18) };
             var position = new mavlink_global_position_int_t { lat = 305000000, lon = 1142500000, alt = 170000, relative_alt = 120000, hdg = 9000 };
             var heartbeat = new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE, base_mode = (byte)MAV_MODE_FLAG.DECODE_POSITION_SAFETY };
-            Receive(new byte[] { 0x00, 0x55 }, Frame(MAVLINK_MSG_ID.ATTITUDE, attitude), V1Frame(MAVLINK_MSG_ID.GLOBAL_POSITION_INT, Payload(position)),
-                Frame(MAVLINK_MSG_ID.HEARTBEAT, heartbeat));
+            run.Receive(new byte[] { 0x00, 0x55 }, run.Frame(MAVLINK_MSG_ID.ATTITUDE, attitude), V1Frame(MAVLINK_MSG_ID.GLOBAL_POSITION_INT, MainWindowRun.Payload(position)),
+                run.Frame(MAVLINK_MSG_ID.HEARTBEAT, heartbeat));
 
             Assert.Equal(30f, Link.RollValue, 3);
             Assert.Equal(-10f, Link.PitchValue, 3);
@@ -110,7 +70,7 @@ namespace GARTEMEX.Tests
         [Fact]
         public void FrameWithBadCrcOrLengthIsRefused()
         {
-            byte[] frame = Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.RTL_MODE });
+            byte[] frame = run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.RTL_MODE });
             Assert.True(Main.CRC(new FYLinkMessage(frame)));
             byte[] badCrc = (byte[])frame.Clone();
             badCrc[badCrc.Length - 1] ^= 0x01;
@@ -126,8 +86,8 @@ namespace GARTEMEX.Tests
             Assert.False(Main.CRC(new FYLinkMessage(shortV1)));
 
             // A refused frame changes nothing.
-            Receive(Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.MISSION_MODE }));
-            Receive(badCrc);
+            run.Receive(run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.MISSION_MODE }));
+            run.Receive(badCrc);
             Assert.Equal(Link.MISSION_MODE, Link.HBcustom_mode);
         }
 
@@ -135,24 +95,24 @@ namespace GARTEMEX.Tests
         public void ParamValueShowsTheAircraftsValueAndAcknowledgesItsSet()
         {
             // A REAL32 value shown converted, an INT32 value read from the bits of the float field.
-            Receive(Frame(MAVLINK_MSG_ID.PARAM_VALUE, new mavlink_param_value_t { param_id = Id("FW_AIRSPD_TRIM"), param_value = 20f, param_type = 9 }),
-                Frame(MAVLINK_MSG_ID.PARAM_VALUE, new mavlink_param_value_t
+            run.Receive(run.Frame(MAVLINK_MSG_ID.PARAM_VALUE, new mavlink_param_value_t { param_id = MainWindowRun.Text("FW_AIRSPD_TRIM", 16), param_value = 20f, param_type = 9 }),
+                run.Frame(MAVLINK_MSG_ID.PARAM_VALUE, new mavlink_param_value_t
                 {
-                    param_id = Id("SYS_AUTOSTART"), param_value = BitConverter.ToSingle(BitConverter.GetBytes(2100), 0), param_type = 6,
+                    param_id = MainWindowRun.Text("SYS_AUTOSTART", 16), param_value = BitConverter.ToSingle(BitConverter.GetBytes(2100), 0), param_type = 6,
                 }));
             Assert.Equal(72, run.Get<GARTEMEX.UI.KControls.KTextBoxWithAddSubtract>("txt设置目标速度").K_Value, 3);
             Assert.Equal(2100f, Main.SYS_AUTOSTART_VALUE);
 
             // A PARAM_SET waiting (as SetParamValue leaves it) is acknowledged by the echo of its name and value only.
-            Set("isSendSetParamCommond", true);
-            Set("comondparam_id", "NAV_LOITER_RAD");
-            Set("sendParamValue", 110f);
-            Set("isSetParamCommondACK", false);
-            Receive(Frame(MAVLINK_MSG_ID.PARAM_VALUE, new mavlink_param_value_t { param_id = Id("NAV_LOITER_RAD"), param_value = 80f, param_type = 9 }));
+            run.Set("isSendSetParamCommond", true);
+            run.Set("comondparam_id", "NAV_LOITER_RAD");
+            run.Set("sendParamValue", 110f);
+            run.Set("isSetParamCommondACK", false);
+            run.Receive(run.Frame(MAVLINK_MSG_ID.PARAM_VALUE, new mavlink_param_value_t { param_id = MainWindowRun.Text("NAV_LOITER_RAD", 16), param_value = 80f, param_type = 9 }));
             Assert.False(run.Get<bool>("isSetParamCommondACK"));
-            Receive(Frame(MAVLINK_MSG_ID.PARAM_VALUE, new mavlink_param_value_t { param_id = Id("NAV_LOITER_RAD"), param_value = 110f, param_type = 9 }));
+            run.Receive(run.Frame(MAVLINK_MSG_ID.PARAM_VALUE, new mavlink_param_value_t { param_id = MainWindowRun.Text("NAV_LOITER_RAD", 16), param_value = 110f, param_type = 9 }));
             Assert.True(run.Get<bool>("isSetParamCommondACK"));
-            Set("isSendSetParamCommond", false);
+            run.Set("isSendSetParamCommond", false);
         }
 
         [Fact]
@@ -160,16 +120,16 @@ namespace GARTEMEX.Tests
         {
             // The state btn上传航点_Click leaves once MISSION_COUNT is out.
             var items = new List<PointLatLngAlt> { new PointLatLngAlt(30.1, 114.1, 100, ""), new PointLatLngAlt(30.2, 114.2, 110, ""), new PointLatLngAlt(30.3, 114.3, 120, "") };
-            Set("_list上传航点", items);
-            Set("_uploadWayPointCount", 3);
-            Set("_isUpLoading", true);
+            run.Set("_list上传航点", items);
+            run.Set("_uploadWayPointCount", 3);
+            run.Set("_isUpLoading", true);
 
-            Receive(Frame(MAVLINK_MSG_ID.MISSION_REQUEST_INT, new mavlink_mission_request_int_t { seq = 1 }));
+            run.Receive(run.Frame(MAVLINK_MSG_ID.MISSION_REQUEST_INT, new mavlink_mission_request_int_t { seq = 1 }));
             Assert.Equal(1, run.Get<int>("getWpNo"));
-            Receive(Frame(MAVLINK_MSG_ID.MISSION_REQUEST_INT, new mavlink_mission_request_int_t { seq = 7 }));
+            run.Receive(run.Frame(MAVLINK_MSG_ID.MISSION_REQUEST_INT, new mavlink_mission_request_int_t { seq = 7 }));
             Assert.Equal(1, run.Get<int>("getWpNo"));
             Assert.True(run.Get<bool>("_isUpLoading"));
-            Receive(Frame(MAVLINK_MSG_ID.MISSION_REQUEST_INT, new mavlink_mission_request_int_t { seq = 2 }));
+            run.Receive(run.Frame(MAVLINK_MSG_ID.MISSION_REQUEST_INT, new mavlink_mission_request_int_t { seq = 2 }));
             Assert.Equal(2, run.Get<int>("getWpNo"));
             Assert.False(run.Get<bool>("_isUpLoading"));
             Assert.Equal(0, run.Get<int>("_uploadWayPointCount"));
@@ -181,14 +141,14 @@ namespace GARTEMEX.Tests
         {
             var route = run.Get<List<PointLatLngAlt>>("_list轨迹");
             route.Clear();
-            Receive(Frame(MAVLINK_MSG_ID.MISSION_COUNT, new mavlink_mission_count_t { count = 2 }));
+            run.Receive(run.Frame(MAVLINK_MSG_ID.MISSION_COUNT, new mavlink_mission_count_t { count = 2 }));
             Assert.Equal((ushort)2, run.Get<ushort>("_getTotalWp"));
             var first = new mavlink_mission_item_int_t { seq = 0, command = 16, frame = (byte)MAV_FRAME.GLOBAL_RELATIVE_ALT_INT, x = 301000000, y = 1141000000, z = 100 };
             var second = new mavlink_mission_item_int_t { seq = 1, command = 16, frame = (byte)MAV_FRAME.GLOBAL_RELATIVE_ALT_INT, x = 302000000, y = 1142000000, z = 120 };
             // An item out of turn is asked for again and not taken.
-            Receive(Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, second));
+            run.Receive(run.Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, second));
             Assert.Empty(route);
-            Receive(Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, first), Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, second));
+            run.Receive(run.Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, first), run.Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, second));
             Assert.Equal(new[] { 100.0, 120.0 }, route.ConvertAll(p => p.Alt));
             Assert.True(route[0].IsATO);
             Assert.Equal((ushort)0, run.Get<ushort>("_getTotalWp"));
@@ -202,7 +162,7 @@ namespace GARTEMEX.Tests
             wait.Start();
             Thread.Sleep(300);
             Assert.True(wait.IsAlive);
-            Receive(Frame(MAVLINK_MSG_ID.COMMAND_ACK, new mavlink_command_ack_t { command = (ushort)MAV_CMD.PREFLIGHT_CALIBRATION }));
+            run.Receive(run.Frame(MAVLINK_MSG_ID.COMMAND_ACK, new mavlink_command_ack_t { command = (ushort)MAV_CMD.PREFLIGHT_CALIBRATION }));
             Assert.True(wait.Join(2000));
             Assert.True(acknowledged);
         }
@@ -215,7 +175,7 @@ namespace GARTEMEX.Tests
             FYLinkData.readlogmode = true;
             try
             {
-                Receive(Frame(MAVLINK_MSG_ID.LOG_ENTRY, new mavlink_log_entry_t { id = 1, num_logs = 1, last_log_num = 1, size = 980, time_utc = 1700000000 }));
+                run.Receive(run.Frame(MAVLINK_MSG_ID.LOG_ENTRY, new mavlink_log_entry_t { id = 1, num_logs = 1, last_log_num = 1, size = 980, time_utc = 1700000000 }));
             }
             finally
             {
@@ -234,8 +194,8 @@ namespace GARTEMEX.Tests
             {
                 string path = TrackLogHelper.getInstance().CreateNewFYLinkLog(dir);
                 DateTime received = new DateTime(2024, 5, 6, 7, 8, 9, 500);
-                var first = new FYLinkMessage(Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE }), received);
-                var second = new FYLinkMessage(Frame(MAVLINK_MSG_ID.ATTITUDE, new mavlink_attitude_t { roll = 0.5f }), received.AddSeconds(1));
+                var first = new FYLinkMessage(run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE }), received);
+                var second = new FYLinkMessage(run.Frame(MAVLINK_MSG_ID.ATTITUDE, new mavlink_attitude_t { roll = 0.5f }), received.AddSeconds(1));
                 Link.ParseData(first);
                 Link.ParseData(second);
                 TrackLogHelper.getInstance().closeCurLog();

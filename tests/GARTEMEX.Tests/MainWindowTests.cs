@@ -4,7 +4,11 @@ using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
+using FYLink;
+using GARTEMEX.Command;
 using GARTEMEX.Command.DataCache;
 using GARTEMEX.Common;
 using GARTEMEX.Common.Helper;
@@ -86,6 +90,56 @@ namespace GARTEMEX.Tests
             return Get<T>(Main, field);
         }
 
+        public void Set(string field, object value)
+        {
+            typeof(FrmMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(Main, value);
+        }
+
+        /// <summary>Calls a method of the main window, the overload of as many parameters as given.</summary>
+        public object Call(string method, params object[] args)
+        {
+            return typeof(FrmMain).GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .Single(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(Main, args);
+        }
+
+        /// <summary>A payload struct in wire order, as the aircraft sends it.</summary>
+        public static byte[] Payload<T>(T message) where T : struct
+        {
+            byte[] data = new byte[Marshal.SizeOf(typeof(T))];
+            GCHandle handle = GCHandle.Alloc(data, GCHandleType.Pinned);
+            Marshal.StructureToPtr(message, handle.AddrOfPinnedObject(), false);
+            handle.Free();
+            return data;
+        }
+
+        /// <summary>A frame as the aircraft sends it: the payload behind the model's first start byte.</summary>
+        public byte[] Frame<T>(MAVLINK_MSG_ID id, T message) where T : struct
+        {
+            return Get<FYLinkData>("fyLinkData").generatePacket(id, Payload(message));
+        }
+
+        /// <summary>A text in a fixed-size field of a message, as the aircraft sends it.</summary>
+        public static byte[] Text(string text, int length)
+        {
+            byte[] bytes = new byte[length];
+            Encoding.ASCII.GetBytes(text, 0, text.Length, bytes, 0);
+            return bytes;
+        }
+
+        /// <summary>
+        /// Hands the bytes to the receive worker (bgw分析接收数据缓存_DoWork) as SerialPortReceivedMsg hands them on,
+        /// and runs it once; the worker takes a frame once 14 bytes more than its payload have come.
+        /// </summary>
+        public void Receive(params byte[][] frames)
+        {
+            TelemetryDataBase buffer = Get<TelemetryDataBase>("_AnalysisSPData");
+            foreach (byte[] frame in frames)
+                buffer.Write(frame, frame.Length);
+            buffer.Write(new byte[16], 16);
+            Call("bgw分析接收数据缓存_DoWork", null, null);
+            Pump(() => false, 0.2);
+        }
+
         /// <summary>Checks the side-menu button of a page, as a user's click does.</summary>
         public void Page(int page)
         {
@@ -93,11 +147,16 @@ namespace GARTEMEX.Tests
             button.GetType().GetProperty("Checked").SetValue(button, true);
         }
 
-        /// <summary>Raises a control's Click as a user's click does.</summary>
+        /// <summary>Raises a control's Click as a user's click does, and lets the windows take what follows.</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            Pump(() => false, 0.3);
+        }
+
         public void Click(string control)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(control), new object[] { EventArgs.Empty });
-            Pump(() => false, 0.3);
+            Click(Get<Control>(control));
         }
 
         /// <summary>
@@ -179,7 +238,7 @@ namespace GARTEMEX.Tests
         {
             closer.Stop();
             // Closing asks before it exits the process; the fixture closes without the question.
-            typeof(FrmMain).GetField("_isExitHint", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Main, false);
+            Set("_isExitHint", false);
             Main.Close();
             foreach (var p in paths) p.Key.SetValue(null, p.Value);
             try { Directory.Delete(Folder, true); } catch (IOException) { }
@@ -360,8 +419,7 @@ namespace GARTEMEX.Tests
             var mode = run.Get<Wcombox>("wcbo高程应用");
             mode.K_SelectedItem = mode.K_Items.First(i => i.Value.ToInt() == 1);
             // The elevation dialog is confirmed as it opens.
-            MainWindowRun.AnswerDialog<ElevationApplication>(() => run.Click("btn高程应用设置"),
-                f => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MainWindowRun.Get<Control>(f, "btn确定"), new object[] { EventArgs.Empty }));
+            MainWindowRun.AnswerDialog<ElevationApplication>(() => run.Click("btn高程应用设置"), f => MainWindowRun.Click(MainWindowRun.Get<Control>(f, "btn确定")));
             Assert.Equal(FrmMain.DrawType.DrawRefPoint, run.Get<FrmMain.DrawType>("_curDrawType"));
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0) });
             Assert.NotNull(run.Get<object>("_refPointLatLngAlt"));
@@ -405,7 +463,7 @@ namespace GARTEMEX.Tests
             run.Get<WProgress>("wProgress平均海拔").K_Progress = 100;
             // The survey block is named in FrmBlock once it is shown, after its Load has put the default name in.
             MainWindowRun.AnswerDialog<ChildForms.FrmBlock>(
-                () => typeof(FrmMain).GetMethod("wcbo选择测区_KClickAdd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run.Main, new object[] { null, EventArgs.Empty }),
+                () => run.Call("wcbo选择测区_KClickAdd", null, EventArgs.Empty),
                 f =>
                 {
                     MainWindowRun.Get<Control>(f, "txt测区名称").Text = "A1";

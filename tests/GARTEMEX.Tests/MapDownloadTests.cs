@@ -32,8 +32,8 @@ namespace GARTEMEX.Tests
             {
                 frm.PathMap = Path.Combine(Folder, "maps");
                 frm.Show();
-                var map = Get<GMapControl>(frm, "MainMap");
-                var download = Get<Control>(frm, "btnMapDownload");
+                var map = MainWindowRun.Get<GMapControl>(frm, "MainMap");
+                var download = MainWindowRun.Get<Control>(frm, "btnMapDownload");
                 PumpUntil(() => download.Enabled);
 
                 Call(map, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 300, 250, 0));
@@ -53,11 +53,6 @@ namespace GARTEMEX.Tests
             }
             // Emptying the cache tells how many tiles it held.
             Stored = GMaps.Instance.PrimaryCache.DeleteOlderThan(DateTime.Now.AddDays(1), null);
-        }
-
-        internal static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         internal static void Call(object o, string method, EventArgs e)
@@ -138,7 +133,7 @@ namespace GARTEMEX.Tests
                 MapDownloadRun.Call(map, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 300 + i, 250 + i, 0));
             }
             MapDownloadRun.Call(main.Get<Control>("btn下载离线地图"), "OnClick", EventArgs.Empty);
-            MapDownloadRun.Call(MapDownloadRun.Get<Control>(main.Get<Form>("frmCache"), "btnCancel"), "OnClick", EventArgs.Empty);
+            MapDownloadRun.Call(MainWindowRun.Get<Control>(main.Get<Form>("frmCache"), "btnCancel"), "OnClick", EventArgs.Empty);
             MapDownloadRun.PumpUntil(() => map.Enabled);
             // Only zoom 0 was fetched, and nothing was exported.
             Assert.Empty(main.Hints);

@@ -3,7 +3,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using FYLink;
 using GARTEMEX.Command;
@@ -33,35 +32,11 @@ namespace GARTEMEX.Tests
 
         private FYLinkData Link { get { return run.Get<FYLinkData>("fyLinkData"); } }
 
-        private object Call(string method, params object[] args)
-        {
-            return typeof(FrmMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run.Main, args);
-        }
-
-        private byte[] Frame<T>(MAVLINK_MSG_ID id, T message) where T : struct
-        {
-            byte[] data = new byte[Marshal.SizeOf(typeof(T))];
-            GCHandle handle = GCHandle.Alloc(data, GCHandleType.Pinned);
-            Marshal.StructureToPtr(message, handle.AddrOfPinnedObject(), false);
-            handle.Free();
-            return Link.generatePacket(id, data);
-        }
-
-        private void Receive(params byte[][] frames)
-        {
-            TelemetryDataBase buffer = run.Get<TelemetryDataBase>("_AnalysisSPData");
-            foreach (byte[] frame in frames)
-                buffer.Write(frame, frame.Length);
-            buffer.Write(new byte[16], 16);
-            Call("bgw分析接收数据缓存_DoWork", null, null);
-            MainWindowRun.Pump(() => false, 0.2);
-        }
-
         /// <summary>The aircraft at item seq in mission mode.</summary>
         private void InMission(ushort seq)
         {
-            Receive(Frame(MAVLINK_MSG_ID.MISSION_CURRENT, new mavlink_mission_current_t { seq = seq }),
-                Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.MISSION_MODE }));
+            run.Receive(run.Frame(MAVLINK_MSG_ID.MISSION_CURRENT, new mavlink_mission_current_t { seq = seq }),
+                run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.MISSION_MODE }));
         }
 
         [Fact]
@@ -71,9 +46,9 @@ namespace GARTEMEX.Tests
             run.Get<System.Collections.Generic.List<PointLatLngAlt>>("_list轨迹").Clear();
             var button = run.Get<Control>("btn下载航点");
             button.Enabled = false;
-            Receive(Frame(MAVLINK_MSG_ID.MISSION_COUNT, new mavlink_mission_count_t { count = 2 }),
-                Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, new mavlink_mission_item_int_t { seq = 0, command = 16, frame = 3, x = 226000000, y = 1139000000, z = 100 }),
-                Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, new mavlink_mission_item_int_t { seq = 1, command = 16, frame = 3, x = 226040000, y = 1139000000, z = 110 }));
+            run.Receive(run.Frame(MAVLINK_MSG_ID.MISSION_COUNT, new mavlink_mission_count_t { count = 2 }),
+                run.Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, new mavlink_mission_item_int_t { seq = 0, command = 16, frame = 3, x = 226000000, y = 1139000000, z = 100 }),
+                run.Frame(MAVLINK_MSG_ID.MISSION_ITEM_INT, new mavlink_mission_item_int_t { seq = 1, command = 16, frame = 3, x = 226040000, y = 1139000000, z = 110 }));
             MainWindowRun.Pump(() => button.Enabled, 4);
             Assert.True(button.Enabled);
         }
@@ -91,12 +66,12 @@ namespace GARTEMEX.Tests
                 // A landing pattern placed on the map, the aircraft holding.
                 run.Main.FallPosCurrent = new PointLatLng(22.599, 113.896);
                 run.Main.ShowFallPosCurrent();
-                Receive(Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE }));
+                run.Receive(run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE }));
                 run.Main.landStartNum = -1;
                 run.Click("btn上传降落点");
                 Assert.Equal(0, run.Main.landStartNum);
 
-                Call("AutoLand", null, EventArgs.Empty);
+                run.Call("AutoLand", null, EventArgs.Empty);
                 InMission(0);
                 MainWindowRun.Pump(() => !Link.isAutoLand, 10);
                 // Confirmed by the aircraft before the five retries ran out.
@@ -114,7 +89,7 @@ namespace GARTEMEX.Tests
         public void MissionStartFromAWaypointIsConfirmed()
         {
             // What ▶ on the third waypoint row sends.
-            Call("sendAirLineFly", false, 2);
+            run.Call("sendAirLineFly", false, 2);
             InMission(2);
             MainWindowRun.Pump(() => !run.Get<bool>("isClickAirLineFly"), 10);
             Assert.False(run.Get<bool>("isClickAirLineFly"));
@@ -139,15 +114,7 @@ namespace GARTEMEX.Tests
 
                 run.Main.FallPosCurrent = new PointLatLng(22.61, 113.91);
                 run.Main.ShowFallPosCurrent();
-                Timer answer = AnswerFileDialog(file);
-                try
-                {
-                    run.Click("btn载入降落点");
-                }
-                finally
-                {
-                    answer.Dispose();
-                }
+                MainWindowRun.AnswerFileDialog(() => run.Click("btn载入降落点"), file);
                 model = run.Get<FallPointModel>("fallPointModel");
                 // Back where it was saved, to within the pattern's own rebuild (under a metre).
                 Assert.InRange(new PointLatLngAlt(fall).GetDistance(new PointLatLngAlt(model.FallPoint)), 0, 1);
@@ -158,30 +125,6 @@ namespace GARTEMEX.Tests
                 DataCache.KDCASFilePath = paths;
                 Directory.Delete(folder, true);
             }
-        }
-
-        /// <summary>
-        /// Answers the (Mono) file dialog with a file name and Open while it is shown; one still shown after 5 s is cancelled.
-        /// </summary>
-        private static Timer AnswerFileDialog(string file)
-        {
-            DateTime giveUp = DateTime.Now.AddSeconds(5);
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                if (dialog == null)
-                    return;
-                if (DateTime.Now > giveUp)
-                {
-                    dialog.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
-                    return;
-                }
-                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            };
-            timer.Start();
-            return timer;
         }
     }
 }

@@ -37,14 +37,13 @@ namespace GARTEMEX.Tests
             Control top = null, x = null;
             bool atRight = false;
             // While the camera library (modal) is open, its X is looked at and clicked.
-            using (Timer answer = Answer(f => f is ChildForms.FrmASCamera, f =>
+            MainWindowRun.AnswerDialog<ChildForms.FrmASCamera>(() => run.Call("wcbo相机型号_KClickAdd", null, EventArgs.Empty), f =>
             {
                 x = MainWindowRun.Get<Control>(f, "pic关闭");
                 top = f.GetChildAtPoint(new Point(x.Left + x.Width / 2, x.Top + x.Height / 2));
                 atRight = x.Right > f.ClientSize.Width - 10;
                 typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-            }))
-                typeof(FrmMain).GetMethod("wcbo相机型号_KClickAdd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run.Main, new object[] { null, EventArgs.Empty });
+            });
             Assert.NotNull(x);
             Assert.Same(x, top);
             Assert.True(atRight);
@@ -67,9 +66,8 @@ namespace GARTEMEX.Tests
             DataCache.KDCASFilePath = new DCASFilePath { KPathAirLine = folder };
             try
             {
-                Assert.True((bool)typeof(FrmMain).GetMethod("SavePlanFileEx", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run.Main, new object[] { plan, "p.pla" }));
-                using (AnswerFileDialog(Path.Combine(folder, "p.pla")))
-                    run.Click("btn载入规划");
+                Assert.True((bool)run.Call("SavePlanFileEx", plan, "p.pla"));
+                MainWindowRun.AnswerFileDialog(() => run.Click("btn载入规划"), Path.Combine(folder, "p.pla"));
             }
             finally
             {
@@ -94,48 +92,9 @@ namespace GARTEMEX.Tests
             string kml = Path.Combine(folder, "area.kml");
             File.WriteAllText(kml, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document><Placemark><Polygon><outerBoundaryIs><LinearRing><coordinates>"
                 + "110.2948,25.2712,0 110.2986,25.2700,0 110.2997,25.2728,0 110.2959,25.2740,0 110.2948,25.2712,0</coordinates></LinearRing></outerBoundaryIs></Polygon></Placemark></Document></kml>");
-            using (AnswerFileDialog(kml))
-                run.Click("btn载入KML");
+            MainWindowRun.AnswerFileDialog(() => run.Click("btn载入KML"), kml);
             Assert.Equal("ILCE-5100 20mm", camera.K_SelectedItem?.Text);
             Assert.Equal("ILCE-5100", run.Get<DCASCamera>("_curSeletedCamera").KCameraModel);
-        }
-
-        /// <summary>
-        /// Does act to each open form that match picks, as long as one is open; a form that act fails
-        /// on, or that is still open after five seconds, is closed, so the test fails instead of hanging.
-        /// </summary>
-        private static Timer Answer(Func<Form, bool> match, Action<Form> act)
-        {
-            DateTime end = DateTime.Now.AddSeconds(5);
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && match(f)).ToArray())
-                {
-                    try
-                    {
-                        if (DateTime.Now > end)
-                            throw new TimeoutException();
-                        act(f);
-                    }
-                    catch (Exception)
-                    {
-                        f.Close();
-                    }
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        /// <summary>Answers the (Mono) file dialog with a file name, as a user typing it and pressing Open.</summary>
-        private static Timer AnswerFileDialog(string file)
-        {
-            return Answer(f => f.GetType().Name == "DialogForm", f =>
-            {
-                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            });
         }
     }
 }

@@ -61,7 +61,7 @@ namespace GARTEMEX.Tests
             try
             {
                 // Answered 是; AutoUpdate.exe is not beside the test runner, so starting it fails and the program stays.
-                typeof(FrmMain).GetMethod("UpdateGCS", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run.Main, new object[] { true });
+                run.Call("UpdateGCS", true);
             }
             finally
             {
@@ -77,34 +77,12 @@ namespace GARTEMEX.Tests
         {
             string file = Path.Combine(run.Folder, "kml", "points.kml");
             Directory.CreateDirectory(Path.GetDirectoryName(file));
-            bool saved = false;
-            DateTime giveUp = DateTime.Now.AddSeconds(10);
-            using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+            // FrmKML gets the points and is saved; the file dialog it opens gets the file name.
+            MainWindowRun.AnswerDialog<ChildForms.FrmKML>(() => run.Get<ToolStripMenuItem>("tsmiCreateKML").PerformClick(), f =>
             {
-                // FrmKML gets the points and is saved; the file dialog it opens gets the file name.
-                answer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ChildForms.FrmKML || f.GetType().Name == "DialogForm").ToArray())
-                    {
-                        if (DateTime.Now > giveUp)
-                            f.Close();
-                        else if (f is ChildForms.FrmKML && f.Visible && !saved)
-                        {
-                            saved = true;
-                            MainWindowRun.Get<Control>(f, "txt坐标").Text = "25.27,110.29,100\r\n25.28 110.3";
-                            var save = MainWindowRun.Get<Control>(f, "btn保存");
-                            f.BeginInvoke(new MethodInvoker(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(save, new object[] { EventArgs.Empty })));
-                        }
-                        else if (!(f is ChildForms.FrmKML))
-                        {
-                            f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                            ((Button)f.AcceptButton).PerformClick();
-                        }
-                    }
-                };
-                answer.Start();
-                run.Get<ToolStripMenuItem>("tsmiCreateKML").PerformClick();
-            }
+                MainWindowRun.Get<Control>(f, "txt坐标").Text = "25.27,110.29,100\r\n25.28 110.3";
+                MainWindowRun.AnswerFileDialog(() => MainWindowRun.Click(MainWindowRun.Get<Control>(f, "btn保存")), file);
+            });
             Assert.Equal(new[] { "110.29,25.27,100", "110.3,25.28,0" },
                 XDocument.Load(file).Descendants().Where(x => x.Name.LocalName == "coordinates").Select(x => x.Value));
         }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
-using FYLink;
 using GARTEMEX.Command;
 using GARTEMEX.Command.DataCache;
 using GARTEMEX.Common;
@@ -41,18 +40,6 @@ namespace GARTEMEX.Tests
         }
 
         private FrmMain Main { get { return run.Main; } }
-
-        /// <summary>Raises a control's Click as a user's click does.</summary>
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        /// <summary>Calls a FrmMain method of no parameters (overloads have some).</summary>
-        private void Call(string method)
-        {
-            typeof(FrmMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(Main, null);
-        }
 
         /// <summary>
         /// The serial line as the program writes to it: SPManage's port, open on a file of the test's own
@@ -110,10 +97,9 @@ namespace GARTEMEX.Tests
         [Fact]
         public void TakeoffGuideChecklistEnablesConfirmWhichTakesOff()
         {
-            using (var line = new Line(run.Get<SerialPortManage>("SPManage"), Path.Combine(folder, "line")))
             try
             {
-                Click(run.Get<Control>("btn1TakeoffGuide"));
+                MainWindowRun.Click(run.Get<Control>("btn1TakeoffGuide"));
                 var guide = run.Get<ChildForms.FrmGuideTakeoff>("_FrmGuideTakeoff");
                 Assert.True(guide.Visible);
                 var confirm = MainWindowRun.Get<Control>(guide, "guideTakeoffBtnAffirm");
@@ -124,21 +110,13 @@ namespace GARTEMEX.Tests
                 }
                 Assert.True(confirm.Enabled);
 
-                // Confirm closes the guide and asks before the takeoff (answered OK).
-                Click(confirm);
+                // Confirm closes the guide, done, and goes on to the takeoff's own question (the takeoff itself,
+                // as the map's auto takeoff button gives it, is CommandJobTests' to test: cancelled here).
+                run.Answer = DialogResult.Cancel;
+                MainWindowRun.Click(confirm);
                 Assert.True(guide.IsDisposed || !guide.Visible);
-                Assert.Single(run.Hints);
-                // HOLD mode, the takeoff command, then arming, as FYLink frames.
-                var frames = new List<FYLinkMessage>();
-                byte[] sent = line.Sent();
-                for (int at = 0; at < sent.Length; at += sent[at + 1] + 12)
-                    frames.Add(new FYLinkMessage(sent.Skip(at).Take(sent[at + 1] + 12).ToArray()));
-                var link = run.Get<FYLinkData>("fyLinkData");
-                Assert.Equal(new uint[] { (uint)MAVLINK_MSG_ID.SET_MODE, (uint)MAVLINK_MSG_ID.COMMAND_LONG, (uint)MAVLINK_MSG_ID.COMMAND_LONG }, frames.Select(f => f.msgid));
-                Assert.Equal(link.HOLD_MODE, frames[0].ToStructure<mavlink_set_mode_t>().custom_mode);
-                Assert.Equal(link.AUTOTAKEOFF, frames[1].ToStructure<mavlink_command_long_t>().command);
-                var arm = frames[2].ToStructure<mavlink_command_long_t>();
-                Assert.Equal(new object[] { link.ARM_DISARM, 1f }, new object[] { (int)arm.command, arm.param1 });
+                Assert.True(Global.IsTakeoffGuideDone);
+                Assert.StartsWith(UI.LanguageHelper.GetText("T1332", Global.CurrentLanguage.Logogram, ""), Assert.Single(run.Hints));
             }
             finally
             {
@@ -159,7 +137,7 @@ namespace GARTEMEX.Tests
                     if (sent == null)
                     {
                         // Read: the aircraft answers aileron and throttle reversed (bits 0 and 2), as the receive path hands it on.
-                        Click(MainWindowRun.Get<Control>(set, "btn读取增稳方向"));
+                        MainWindowRun.Click(MainWindowRun.Get<Control>(set, "btn读取增稳方向"));
                         panda2.parsePacket(Reply(Panda2MsgID.ResponseRudderDirections, 0x05), 7);
                         var box = MainWindowRun.Get<UI.KControls.KButtonPicture>(set, "btn副翼增稳方向");
                         MainWindowRun.Pump(() => box.K_Checked, 5);
@@ -168,8 +146,8 @@ namespace GARTEMEX.Tests
                         throttle = MainWindowRun.Get<UI.KControls.KButtonPicture>(set, "btn油门增稳方向").K_Checked;
 
                         // Write: the rudder direction turned too, then set; the aircraft acknowledges it.
-                        Click(MainWindowRun.Get<Control>(set, "btn方向增稳方向"));
-                        Click(MainWindowRun.Get<Control>(set, "btn设置增稳方向"));
+                        MainWindowRun.Click(MainWindowRun.Get<Control>(set, "btn方向增稳方向"));
+                        MainWindowRun.Click(MainWindowRun.Get<Control>(set, "btn设置增稳方向"));
                         panda2.parsePacket(Reply(Panda2MsgID.SettingResult, 0xD0), 7);
                         MainWindowRun.Pump(() => false, 0.3);
                         sent = line.Sent();
@@ -201,13 +179,13 @@ namespace GARTEMEX.Tests
                 MainWindowRun.Get<Control>(find, "txt纬度").Text = "";
                 MainWindowRun.Get<Control>(find, "txt经度").Text = "110.2962";
                 PointLatLng before = map.Position;
-                Click(MainWindowRun.Get<Control>(find, "btn搜索经纬度"));
+                MainWindowRun.Click(MainWindowRun.Get<Control>(find, "btn搜索经纬度"));
                 MainWindowRun.Pump(() => run.Hints.Count > 0, 5);
                 Assert.Equal(new[] { UI.LanguageHelper.GetText("T036", Global.CurrentLanguage.Logogram, "请输入纬度！") }, run.Hints);
                 Assert.Equal(before, map.Position);
 
                 MainWindowRun.Get<Control>(find, "txt纬度").Text = "25.2720";
-                Click(MainWindowRun.Get<Control>(find, "btn搜索经纬度"));
+                MainWindowRun.Click(MainWindowRun.Get<Control>(find, "btn搜索经纬度"));
                 // Within the map source's datum shift of the point.
                 Assert.InRange(map.Position.Lat, 25.2720 - 0.01, 25.2720 + 0.01);
                 Assert.InRange(map.Position.Lng, 110.2962 - 0.01, 110.2962 + 0.01);
@@ -283,8 +261,8 @@ namespace GARTEMEX.Tests
                 route.Clear();
                 route.AddRange(points);
                 // Shown as a loaded route is: drawn on the map and listed in the waypoint grid.
-                Call("DrawAirLineAndMarker");
-                Call("LoadWaypoint");
+                run.Call("DrawAirLineAndMarker");
+                run.Call("LoadWaypoint");
 
                 run.Click("btn保存航点");
                 string wpt = Assert.Single(Directory.GetFiles(folder, "*.wpt"));
