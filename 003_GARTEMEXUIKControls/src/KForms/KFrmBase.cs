@@ -266,7 +266,7 @@ namespace GARTEMEX.UI.KForms
             pic.Tag = tag;
             pic.BackColor = Color.Transparent;
             pic.Size = new Size(ButtonWidth, 20);
-            pic.Location = new Point(ClientSize.Width - 4 - (4 - tag) * (ButtonWidth + 1), 5);
+            PlaceTitleButton(pic);
             pic.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             pic.Cursor = Cursors.Hand;
             pic.Paint += TitleButton_Paint;
@@ -274,6 +274,12 @@ namespace GARTEMEX.UI.KForms
             pic.MouseLeave += (s, e) => ((Control)s).BackColor = Color.Transparent;
             pic.MouseClick += TitleButton_MouseClick;
             return pic;
+        }
+
+        /// <summary>标题栏按钮按其序号（Tag）靠右上角摆放</summary>
+        private void PlaceTitleButton(PictureBox pic)
+        {
+            pic.Location = new Point(ClientSize.Width - 4 - (4 - (int)pic.Tag) * (ButtonWidth + 1), 5);
         }
 
         private void TitleButton_Paint(object sender, PaintEventArgs e)
@@ -333,7 +339,7 @@ namespace GARTEMEX.UI.KForms
         {
             foreach (PictureBox pic in new[] { pic关闭, pic最大化, pic最小化 })
             {
-                pic.Location = new Point(ClientSize.Width - 4 - (4 - (int)pic.Tag) * (ButtonWidth + 1), 5);
+                PlaceTitleButton(pic);
                 pic.BringToFront();
             }
             base.OnLoad(e);
