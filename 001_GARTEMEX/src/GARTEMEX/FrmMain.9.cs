@@ -950,14 +950,13 @@ namespace GARTEMEX
                     frmVideo2.Icon = Icon;
                     frmVideo2.Show();
                     string msg = LanguageHelper.GetText("T112", Global.CurrentLanguage.Logogram, "关闭视频");
-                    // Both video windows update the same button text.
-                    btn打开视频.K_Text = msg;
+                    btn打开视频2.K_Text = msg;
                 }
                 else
                 {
                     frmVideo2.Close();
                     string msg = LanguageHelper.GetText("T111", Global.CurrentLanguage.Logogram, "打开视频");
-                    btn打开视频.K_Text = msg;
+                    btn打开视频2.K_Text = msg;
                 }
             }
             catch (Exception ex)
