@@ -85,6 +85,27 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void BlockDeleteIconRemovesTheRowClicked()
+        {
+            var blocks = run.Get<Wcombox>("wcbo选择测区");
+            foreach (string name in new[] { "B1", "B2" })
+                MainWindowRun.AnswerDialog<ChildForms.FrmBlock>(() => run.Call("wcbo选择测区_KClickAdd", null, EventArgs.Empty), f =>
+                {
+                    MainWindowRun.Get<Control>(f, "txt测区名称").Text = name;
+                    f.DialogResult = DialogResult.OK;
+                });
+            // B2, the block made last, is selected; the delete icon is clicked on B1's row.
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(blocks, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            var list = MainWindowRun.Get<DropdownItemControl>(blocks, "dropdownList");
+            var row = blocks.K_Items.First(i => i.Text == "B1");
+            MainWindowRun.Pump(() => !row.BoundsDel.IsEmpty, 5);
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, row.BoundsDel.X + 7, row.BoundsDel.Y + 7, 0) });
+            Assert.DoesNotContain("B1", blocks.K_Items.Select(i => i.Text));
+            Assert.Contains("B2", blocks.K_Items.Select(i => i.Text));
+            Assert.DoesNotContain("B1", run.Get<List<BlockModel>>("_blockModelList").Select(b => b.BlockName));
+        }
+
+        [Fact]
         public void KmlSurveyAreaTakesItsCamera()
         {
             var camera = run.Get<Wcombox>("wcbo相机型号");

@@ -194,9 +194,7 @@ namespace GARTEMEX
             try
             {
 
-                // Assumes a block is selected; with no selection the cast or member access throws
-                // and the catch only logs it.
-                WTabControl.ItemCollection item = this.wcbo选择测区.K_SelectedItem;
+                WTabControl.ItemCollection item = (WTabControl.ItemCollection)sender;
                 BlockModel model = (BlockModel)item.Value;
                 // Map objects are removed before the model is dropped from the list and combo,
                 // because DeleteOneBlock needs the model's drawing references to find them.
