@@ -30,6 +30,8 @@ namespace GARTEMEX.UI.KControls.WTabControl
         private double progress = 0;
         private bool enabled = true;
         private bool showOKButton;
+        private bool showAdd = true;
+        private bool showSubtract = true;
 
         public WProgress()
         {
@@ -135,15 +137,15 @@ namespace GARTEMEX.UI.KControls.WTabControl
         [Category("KT"), Description("是否显示加号按钮")]
         public bool K_ShowAdd
         {
-            get { return btnAdd.Visible; }
-            set { btnAdd.Visible = value; LayoutParts(); }
+            get { return showAdd; }
+            set { showAdd = value; btnAdd.Visible = value; LayoutParts(); }
         }
 
         [Category("KT"), Description("是否显示减号按钮")]
         public bool K_ShowSubtract
         {
-            get { return btnSubtract.Visible; }
-            set { btnSubtract.Visible = value; LayoutParts(); }
+            get { return showSubtract; }
+            set { showSubtract = value; btnSubtract.Visible = value; LayoutParts(); }
         }
 
         [Category("KT"), Description("是否显示确定按钮")]
@@ -221,7 +223,7 @@ namespace GARTEMEX.UI.KControls.WTabControl
             if (progressBar == null)
                 return;
             int right = Width - 4;
-            if (btnOK.Visible)
+            if (showOKButton)
             {
                 btnOK.Size = new Size(36, 24);
                 btnOK.Location = new Point(right - btnOK.Width, 4);
@@ -231,13 +233,13 @@ namespace GARTEMEX.UI.KControls.WTabControl
             txtValue.Location = new Point(lblUnit.Left - txtValue.Width - 2, 4);
             int y = Height - 28;
             int left = 4;
-            if (btnSubtract.Visible)
+            if (showSubtract)
             {
                 btnSubtract.Location = new Point(left, y);
                 left = btnSubtract.Right + 2;
             }
             int barRight = Width - 4;
-            if (btnAdd.Visible)
+            if (showAdd)
             {
                 btnAdd.Location = new Point(Width - 4 - btnAdd.Width, y);
                 barRight = btnAdd.Left - 2;
@@ -245,9 +247,9 @@ namespace GARTEMEX.UI.KControls.WTabControl
             progressBar.Bounds = new Rectangle(left, y + 2, Math.Max(10, barRight - left), 20);
         }
 
-        protected override void OnResize(EventArgs e)
+        protected override void OnLayout(LayoutEventArgs e)
         {
-            base.OnResize(e);
+            base.OnLayout(e);
             LayoutParts();
         }
 

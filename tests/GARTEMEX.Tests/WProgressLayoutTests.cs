@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+using GARTEMEX.UI.KControls.WTabControl;
+using Xunit;
+
+namespace GARTEMEX.Tests
+{
+    public class WProgressLayoutTests : IClassFixture<MainWindowRun>
+    {
+        private readonly MainWindowRun run;
+
+        public WProgressLayoutTests(MainWindowRun run)
+        {
+            this.run = run;
+        }
+
+        [Fact]
+        public void RowMadeOnAHiddenPageShowsItsOKRightOfItsValueOnceShown()
+        {
+            var row = run.Get<WProgress>("wProgress横滚比例");
+            Assert.False(row.Visible);
+            run.Page(6);
+            MainWindowRun.Pump(() => false, 0.5);
+            Assert.True(row.Visible);
+            var value = MainWindowRun.Get<TextBox>(row, "txtValue");
+            var ok = MainWindowRun.Get<Button>(row, "btnOK");
+            Assert.InRange(ok.Left, value.Right, row.Width - ok.Width);
+        }
+    }
+}
