@@ -1,12 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FYLink;
 using GARTEMEX.Command;
 using GARTEMEX.Command.DataCache;
 using GARTEMEX.Controller.Model;
+using GARTEMEX.UI.KControls;
 using GMap.NET;
 using GMap.Utilities;
 using Xunit;
@@ -93,6 +96,24 @@ namespace GARTEMEX.Tests
             MainWindowRun.Pump(() => !run.Get<bool>("isClickAirLineFly"), 10);
             Assert.False(run.Get<bool>("isClickAirLineFly"));
             Assert.InRange(run.Get<int>("airLineFlyTimes"), 0, 4);
+        }
+
+        [Fact]
+        public void HeightAlarmShowsOnlyOffTheTargetHeight()
+        {
+            // Armed in mission over a home 50 m above sea level, its target 110 m above home: held at it, then 50 m below it.
+            var panel = run.Get<KPanelHint>("pnl操作提示");
+            Func<bool> alarmed = () => panel._QueueHint.Concat(MainWindowRun.Get<List<KOperateHint>>(panel, "dicHint")).Any(h => h.KHintText.EndsWith("高度偏离目标高度"));
+            foreach (int height in new[] { 110, 60 })
+            {
+                run.Receive(run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.MISSION_MODE, base_mode = (byte)MAV_MODE_FLAG.DECODE_POSITION_SAFETY }),
+                    run.Frame(MAVLINK_MSG_ID.GLOBAL_POSITION_INT, new mavlink_global_position_int_t { alt = (50 + height) * 1000, relative_alt = height * 1000 }),
+                    run.Frame(MAVLINK_MSG_ID.NAV_CONTROLLER_OUTPUT, new mavlink_nav_controller_output_t { alt_error = 110 - height }));
+                run.Receive(run.Frame(MAVLINK_MSG_ID.GPS_RAW_INT, new mavlink_gps_raw_int_t { alt = (50 + height) * 1000 }));
+                MainWindowRun.Pump(() => run.Get<Control>("lblGPS高度").Text == (50 + height) + " m", 5);
+                MainWindowRun.Pump(alarmed, 0.5);
+                Assert.Equal(height != 110, alarmed());
+            }
         }
 
         [Fact]

@@ -337,7 +337,7 @@ namespace GARTEMEX
             {
                 return;
             }
-            bool isOff = fyLinkData.CurHeight != 0 && Math.Abs(fyLinkData.GPSHeight - fyLinkData.CurHeight) > 20;
+            bool isOff = fyLinkData.CurHeight != 0 && Math.Abs(fyLinkData.AirPressureHeight - fyLinkData.CurHeight) > 20;
             if (isSetHeigth)
             {
                 if (!isOff) isSetHeigth = false;
@@ -345,7 +345,7 @@ namespace GARTEMEX
             else if (isOff)
             {
                 SoundPlay(2);
-                LogInfo(string.Format("【警告音】：高度（{0}）偏离目标高度（{1}）20以上", fyLinkData.GPSHeight, fyLinkData.CurHeight));
+                LogInfo(string.Format("【警告音】：高度（{0}）偏离目标高度（{1}）20以上", fyLinkData.AirPressureHeight, fyLinkData.CurHeight));
                 ShowOperateHint(LanguageHelper.GetText("T1215", Global.CurrentLanguage.Logogram, "高度偏离目标高度"), Color.Yellow, false);
             }
         }
