@@ -28,7 +28,7 @@ namespace AircraftSim
         readonly Dictionary<uint, Beh> behOf = new Dictionary<uint, Beh>();
 
         double lat, lon, alt, hdg, speed, climb, roll, pitch, yawRate, amps;
-        double homeLat, homeLon, homeAlt, holdLat, holdLon, holdAlt, takeoffAlt, speedCmd;
+        double homeLat, homeLon, homeAlt, holdLat, holdLon, holdAlt, takeoffAlt, speedCmd, navAlt;   // navAlt: the altitude flown to, NAV_CONTROLLER_OUTPUT's alt_error
         double bootAt, armedAt, flown, flownAtArm, consumedMah, trigDist, trigInterval, sinceShot, lastShotAt, radioCalAt;
         bool armed, onGround = true, chute, hover, takeoffDone, rebooting, radioCal, gcsSeen;
         uint mode;
@@ -328,6 +328,7 @@ namespace AircraftSim
             consumedMah += amps * dt / 3.6;
             double prev = hdg;
             hover = copter;
+            navAlt = alt;
             if (!armed || rebooting) { speed = climb = 0; Attitude(prev, dt); return; }
             if (chute) { speed = Math.Max(0, speed - 4 * dt); climb = -5; }
             else
@@ -380,6 +381,7 @@ namespace AircraftSim
         void ClimbOut(double targetAlt)
         {
             if (hover) speed = 0; else speed = Cruise;
+            navAlt = targetAlt;
             climb = Clamp(targetAlt - alt, 0.2, hover ? 2.5 : 3);
         }
 
@@ -416,6 +418,7 @@ namespace AircraftSim
             if (hover) { if (d > 0.5) hdg = brg; speed = Math.Min(Cruise, d / 2); }
             else { hdg = Turn(hdg, brg, 25 * dt); speed = Cruise; }
             climb = Clamp((tAlt - alt) / 2, -3, 3);
+            navAlt = tAlt;
             return d;
         }
 
@@ -427,6 +430,7 @@ namespace AircraftSim
             hdg = Turn(hdg, outward + 90 + Clamp((d - r) / r * 90, -60, 60), 30 * dt);   // clockwise circle
             speed = Cruise;
             climb = Clamp((cAlt - alt) / 2, -3, 3);
+            navAlt = cAlt;
         }
 
         double Dist(double tLat, double tLon)
@@ -500,7 +504,7 @@ namespace AircraftSim
                 {
                     wd = Dist(mission[cur].X / 1e7, mission[cur].Y / 1e7); tb = Bearing(mission[cur].X / 1e7, mission[cur].Y / 1e7);
                 }
-                Send(62, new Pb().F(roll).F(pitch).F(0).F(0).F(0).I16((int)hdg).I16((int)tb).U16((int)Math.Min(65535, wd)));
+                Send(62, new Pb().F(roll).F(pitch).F(navAlt - alt).F(0).F(0).I16((int)hdg).I16((int)tb).U16((int)Math.Min(65535, wd)));
             }
             if (tick % 100 == 0) SendVersion();   // unprompted every 5 s: nothing in the program asks for it
             if (tick % 20 == 0)
