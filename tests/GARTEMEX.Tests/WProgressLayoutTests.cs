@@ -25,5 +25,13 @@ namespace GARTEMEX.Tests
             var ok = MainWindowRun.Get<Button>(row, "btnOK");
             Assert.InRange(ok.Left, value.Right, row.Width - ok.Width);
         }
+
+        [Fact]
+        public void SettingsPanelsAreLaidOutAtTheFormsScale()
+        {
+            var row = run.Get<WProgress>("wProgress起飞攻角");
+            Assert.True(run.Get<Control>("wPanel传感器校准").Top >= run.Get<Control>("wPanelPID调节").Bottom);
+            Assert.True(row.Right <= row.Parent.Width);
+        }
     }
 }

@@ -167,14 +167,14 @@ namespace GARTEMEX
             wPanel输出方向.Controls.Remove(wPanel输出通道7);
             wPanel输出方向.Controls.Remove(wPanel输出通道8);
 
-            wPanel机型选择.Location = new System.Drawing.Point(12, 8);
-            wPanel安装方向.Location = new System.Drawing.Point(12, 57);
-            wPanelPID调节.Location = new System.Drawing.Point(12, 110);
-            wPanel传感器校准.Location = new System.Drawing.Point(12, 438);
-            wPanel输出方向.Location = new System.Drawing.Point(12, 577);
-            wPanel输出方向.Size = new System.Drawing.Size(304, 345);
+            wPanel机型选择.Location = Scaled(12, 8);
+            wPanel安装方向.Location = Scaled(12, 57);
+            wPanelPID调节.Location = Scaled(12, 110);
+            wPanel传感器校准.Location = Scaled(12, 438);
+            wPanel输出方向.Location = Scaled(12, 577);
+            wPanel输出方向.Size = new System.Drawing.Size(Scaled(304, 345));
             // The Y positions stack the panels without gaps, for example 577 + 345 = 922.
-            wPanel安全保护.Location = new System.Drawing.Point(12, 922);
+            wPanel安全保护.Location = Scaled(12, 922);
             #endregion
             
 
@@ -242,6 +242,12 @@ namespace GARTEMEX
             wcbo高程应用.K_SelectedItem = wcbo高程应用.K_Items[0];
         }
         #endregion
+
+        /// <summary>Turns designer pixels (6×12 AutoScaleDimensions) into the form's scale, as AutoScale scaled the designer's controls.</summary>
+        private Point Scaled(int x, int y)
+        {
+            return Point.Round(new PointF(x * CurrentAutoScaleDimensions.Width / 6, y * CurrentAutoScaleDimensions.Height / 12));
+        }
 
         #region panda3 窗体初始化
         /// <summary>
@@ -413,17 +419,17 @@ namespace GARTEMEX
             wPanel飞行控制.Controls.Add(wPanel安全保护);
 
             #region 遥控页面飞机相关控件
-            wPanel机型选择.Location = new System.Drawing.Point(12, 8);
-            wPanel安装方向.Location = new System.Drawing.Point(12, 57);
-            wPanelPID调节.Location = new System.Drawing.Point(12, 110);
-            wPanel传感器校准.Location = new System.Drawing.Point(12, 438);
-            wPanel起降设置.Location = new System.Drawing.Point(12, 577);
+            wPanel机型选择.Location = Scaled(12, 8);
+            wPanel安装方向.Location = Scaled(12, 57);
+            wPanelPID调节.Location = Scaled(12, 110);
+            wPanel传感器校准.Location = Scaled(12, 438);
+            wPanel起降设置.Location = Scaled(12, 577);
             // Height 431 includes channels 7 and 8. Safety is placed at 874 + 431 = 1305.
-            wPanel输出方向.Size = new System.Drawing.Size(304, 431);
+            wPanel输出方向.Size = new System.Drawing.Size(Scaled(304, 431));
             wPanel输出方向.Controls.Add(wPanel输出通道7);
             wPanel输出方向.Controls.Add(wPanel输出通道8);
-            wPanel输出方向.Location = new System.Drawing.Point(12, 874);
-            wPanel安全保护.Location = new System.Drawing.Point(12, 1305);
+            wPanel输出方向.Location = Scaled(12, 874);
+            wPanel安全保护.Location = Scaled(12, 1305);
             // This assumes every flight-control child is a WPanel.
             foreach (var item in wPanel飞行控制.Controls)
             {
@@ -481,10 +487,10 @@ namespace GARTEMEX
             wPanel起降设置.Controls.Add(wProgress起飞攻角);          
 
             // This repeats the position already set above, at the same value.
-            wPanel起降设置.Location = new System.Drawing.Point(12, 577);
-            wPanel起降设置.Size = new System.Drawing.Size(304, 297);
+            wPanel起降设置.Location = Scaled(12, 577);
+            wPanel起降设置.Size = new System.Drawing.Size(Scaled(304, 297));
 
-            wProgress起飞高度.Location = new System.Drawing.Point(0, 217);
+            wProgress起飞高度.Location = Scaled(0, 217);
             #endregion
 
             #region panda3遥控器界面处理

@@ -180,18 +180,18 @@ namespace GARTEMEX
 			wPanel飞行控制.Controls.Add(wPanelVTOL);
 			wPanel飞行控制.Controls.Add(wPanel安全保护);
 
-			wPanel机型选择.Location = new Point(12, 8);
-			wPanel安装方向.Location = new Point(12, 57);
-			wPanelPID调节.Location = new Point(12, 110);
-			wPanel传感器校准.Location = new Point(12, 438);
-			wPanel起降设置.Location = new Point(12, 577);
+			wPanel机型选择.Location = Scaled(12, 8);
+			wPanel安装方向.Location = Scaled(12, 57);
+			wPanelPID调节.Location = Scaled(12, 110);
+			wPanel传感器校准.Location = Scaled(12, 438);
+			wPanel起降设置.Location = Scaled(12, 577);
 			// The height 431 leaves room for output channels 7 and 8, which are added next.
-			wPanel输出方向.Size = new Size(304, 431);
+			wPanel输出方向.Size = new Size(Scaled(304, 431));
 			wPanel输出方向.Controls.Add(wPanel输出通道7);
 			wPanel输出方向.Controls.Add(wPanel输出通道8);
-			wPanel输出方向.Location = new Point(12, 874);
-			wPanelVTOL.Location = new Point(12, 1305);
-			wPanel安全保护.Location = new Point(12, 1600);
+			wPanel输出方向.Location = Scaled(12, 874);
+			wPanelVTOL.Location = Scaled(12, 1305);
+			wPanel安全保护.Location = Scaled(12, 1600);
 
 			// The cast assumes every child is a WPanel. Any other control type here would make
 			// wPanel null and throw on Visible.
@@ -251,14 +251,14 @@ namespace GARTEMEX
 			// With takeoff mode, landing mode and takeoff attack angle removed, the panel shrinks
 			// to 120. The following panels are then moved up: 874 becomes 700, 1305 becomes 1155
 			// and 1600 becomes 1455, overriding the positions set above.
-			wPanel起降设置.Size = new Size(304, 120);
-			wProgress起飞高度.Location = new Point(0, 30);
+			wPanel起降设置.Size = new Size(Scaled(304, 120));
+			wProgress起飞高度.Location = Scaled(0, 30);
 			//输出方向菜单栏
-			wPanel输出方向.Location = new Point(12, 700);
+			wPanel输出方向.Location = Scaled(12, 700);
 			//VTOL菜单栏
-			wPanelVTOL.Location = new Point(12, 1155);
+			wPanelVTOL.Location = Scaled(12, 1155);
 			//安全保护菜单栏
-			wPanel安全保护.Location = new Point(12, 1455);
+			wPanel安全保护.Location = Scaled(12, 1455);
 
 			//遥控设置菜单栏
 			wPanel遥控设置.Controls.Clear();
