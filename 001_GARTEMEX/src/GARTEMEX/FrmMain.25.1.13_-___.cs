@@ -502,13 +502,13 @@ namespace GARTEMEX
             wPanel输出方向.Controls.Remove(wPanel输出通道7);
             wPanel输出方向.Controls.Remove(wPanel输出通道8);
 
-            wPanel机型选择.Location = new Point(12, 8);
-            wPanel安装方向.Location = new Point(12, 57);
-            wPanelPID调节.Location = new Point(12, 110);
-            wPanel传感器校准.Location = new Point(12, 438);
-            wPanel输出方向.Location = new Point(12, 577);
-            wPanel输出方向.Size = new Size(304, 345);
-            wPanel安全保护.Location = new Point(12, 922);
+            wPanel机型选择.Location = Scaled(12, 8);
+            wPanel安装方向.Location = Scaled(12, 57);
+            wPanelPID调节.Location = Scaled(12, 110);
+            wPanel传感器校准.Location = Scaled(12, 438);
+            wPanel输出方向.Location = Scaled(12, 577);
+            wPanel输出方向.Size = new Size(Scaled(304, 345));
+            wPanel安全保护.Location = Scaled(12, 922);
             //航线设置
             wPanel航线设置.Controls.Remove(wPanel拍照模式);
             wPanel航线设置.Controls.Remove(wPanel拍照电平);
