@@ -32,6 +32,9 @@ namespace GARTEMEX.Tests
             var row = run.Get<WProgress>("wProgress起飞攻角");
             Assert.True(run.Get<Control>("wPanel传感器校准").Top >= run.Get<Control>("wPanelPID调节").Bottom);
             Assert.True(row.Right <= row.Parent.Width);
+            var channel = run.Get<WProgress>("wProgress遥控通道1");
+            Assert.True(channel.Right <= channel.Parent.Width);
+            Assert.True(run.Get<Control>("wPanel遥控器校准").Top >= run.Get<Control>("wPanel遥控PWM显示").Top + run.Get<Control>("wProgress遥控通道6").Bottom);
         }
     }
 }

@@ -204,9 +204,9 @@ namespace GARTEMEX
             wPanel遥控设置.Controls.Add(wPanel遥控PWM显示);
             wPanel遥控设置.Controls.Add(wPanel遥控器校准);
 
-            wPanel功能通道.Location = new System.Drawing.Point(12, 67);
-            wPanel遥控PWM显示.Location = new System.Drawing.Point(12, 117);
-            wPanel遥控器校准.Location = new System.Drawing.Point(0, 572);
+            wPanel功能通道.Location = Scaled(12, 67);
+            wPanel遥控PWM显示.Location = Scaled(12, 117);
+            wPanel遥控器校准.Location = Scaled(0, 572);
             // The cast assumes every child is a WPanel. Any other control type would make wP null
             // and throw here.
             foreach (var item in wPanel遥控设置.Controls)
@@ -501,10 +501,10 @@ namespace GARTEMEX
             wPanel遥控设置.Controls.Add(wPanel遥控PWM显示);
             wPanel遥控设置.Controls.Add(wPanel遥控器校准);
 
-            wPanel功能通道.Location = new System.Drawing.Point(12, 67);
-            wPanel开伞通道.Location = new System.Drawing.Point(12, 116);
-            wPanel遥控PWM显示.Location = new System.Drawing.Point(12, 166);
-            wPanel遥控器校准.Location = new System.Drawing.Point(0, 571);
+            wPanel功能通道.Location = Scaled(12, 67);
+            wPanel开伞通道.Location = Scaled(12, 116);
+            wPanel遥控PWM显示.Location = Scaled(12, 166);
+            wPanel遥控器校准.Location = Scaled(0, 571);
             foreach (var item in wPanel遥控设置.Controls)
             {
                 WPanel wP = item as WPanel;

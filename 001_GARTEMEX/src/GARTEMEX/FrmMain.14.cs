@@ -267,10 +267,10 @@ namespace GARTEMEX
 			wPanel遥控设置.Controls.Add(wPanel倾转通道);
 			wPanel遥控设置.Controls.Add(wPanel遥控PWM显示);
 			wPanel遥控设置.Controls.Add(wPanel遥控器校准);
-			wPanel功能通道.Location = new Point(12, 67);
-			wPanel倾转通道.Location = new Point(12, 116);
-			wPanel遥控PWM显示.Location = new Point(12, 166);
-			wPanel遥控器校准.Location = new Point(0, 571);
+			wPanel功能通道.Location = Scaled(12, 67);
+			wPanel倾转通道.Location = Scaled(12, 116);
+			wPanel遥控PWM显示.Location = Scaled(12, 166);
+			wPanel遥控器校准.Location = Scaled(0, 571);
 			foreach (object wpanel in wPanel遥控设置.Controls)
 			{
 				WPanel wPanel = wpanel as WPanel;

@@ -64,6 +64,8 @@ namespace GARTEMEX
             wProgress倾转空速阈值.label1.Name = "wlbl倾转空速阈值";
             wProgress固定翼倾转舵机角度.label1.Name = "wlbl固定翼倾转舵机角度";
             wProgress多旋翼倾转舵机角度.label1.Name = "wlbl多旋翼倾转舵机角度";
+            // The channel rows are anchored Top alone: Mono centres them on the panel's size from before the designer set it
+            foreach (Control row in wPanel遥控PWM显示.Controls) row.Left = 0;
         }
 
         public static FrmMain getInstance()
@@ -530,9 +532,9 @@ namespace GARTEMEX
             wPanel遥控设置.Controls.Add(wPanel功能通道);
             wPanel遥控设置.Controls.Add(wPanel遥控PWM显示);
             wPanel遥控设置.Controls.Add(wPanel遥控器校准);
-            wPanel功能通道.Location = new Point(12, 67);
-            wPanel遥控PWM显示.Location = new Point(12, 117);
-            wPanel遥控器校准.Location = new Point(0, 572);
+            wPanel功能通道.Location = Scaled(12, 67);
+            wPanel遥控PWM显示.Location = Scaled(12, 117);
+            wPanel遥控器校准.Location = Scaled(0, 572);
             // The cast assumes every child here is a WPanel; the four just added are, but any
             // other control type would leave item1 null and throw.
             foreach (var item in wPanel遥控设置.Controls)
