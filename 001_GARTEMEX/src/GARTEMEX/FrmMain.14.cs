@@ -151,8 +151,8 @@ namespace GARTEMEX
 			pnl降落点.Controls.Add(wProgress倾转高度);
 
 			pnl降落点.Controls.Remove(wProgress开伞高度);
-			btn拍摄测试.Location = new Point(21, 523);
-			btn拍摄测试.Size = new Size(309, 36);
+			btn拍摄测试.Location = Scaled(21, 523);
+			btn拍摄测试.Size = new Size(Scaled(309, 36));
 
 			// Only the control's Name changes to the emergency-stop name. The field name and its
 			// click handler stay the same.
