@@ -28,7 +28,7 @@ namespace AircraftSim
         readonly Dictionary<uint, Beh> behOf = new Dictionary<uint, Beh>();
 
         double lat, lon, alt, hdg, speed, climb, roll, pitch, yawRate, amps;
-        double homeLat, homeLon, homeAlt, holdLat, holdLon, holdAlt, takeoffAlt, speedCmd, navAlt;   // navAlt: the altitude flown to, NAV_CONTROLLER_OUTPUT's alt_error
+        double homeLat, homeLon, homeAlt, holdLat, holdLon, holdAlt, takeoffAlt, speedCmd, navAlt, navSpeed, accel, airspeed;   // navAlt, navSpeed: the altitude and airspeed flown to, NAV_CONTROLLER_OUTPUT's alt_error and aspd_error; airspeed: the last one sent
         double bootAt, armedAt, flown, flownAtArm, consumedMah, trigDist, trigInterval, sinceShot, lastShotAt, radioCalAt;
         bool armed, onGround = true, chute, hover, takeoffDone, rebooting, radioCal, gcsSeen;
         uint mode;
@@ -329,6 +329,7 @@ namespace AircraftSim
             double prev = hdg;
             hover = copter;
             navAlt = alt;
+            double was = navSpeed = speed;
             if (!armed || rebooting) { speed = climb = 0; Attitude(prev, dt); return; }
             if (chute) { speed = Math.Max(0, speed - 4 * dt); climb = -5; }
             else
@@ -367,6 +368,9 @@ namespace AircraftSim
                         else { speed = Cruise; climb = Clamp((holdAlt - alt) / 2, -3, 3); }
                         break;
                 }
+                navSpeed = speed;   // the behaviour set the commanded airspeed; in the air a wing speeds up or slows down at up to 1 m/s², reached within a second
+                accel = !hover && was > 0 ? accel + Clamp(Clamp(navSpeed - was, -1, 1) - accel, -dt, dt) : 0;
+                if (!hover && was > 0) speed = was + accel * dt;
             }
             Move(dt);
             if (alt <= homeAlt && climb < 0) Touchdown();
@@ -483,7 +487,7 @@ namespace AircraftSim
                 Send(33, new Pb().U32(BootMs).I32(E7(lat)).I32(E7(lon)).I32((int)(alt * 1000)).I32((int)(Rel * 1000))
                     .I16((int)(vn * 100)).I16((int)(ve * 100)).I16((int)(-climb * 100)).U16((int)((hdg + 360) % 360 * 100)));
                 double thr = !armed ? 0 : onGround ? 5 : hover ? 55 : 45 + climb * 8;
-                Send(74, new Pb().F(speed + (onGround ? 0 : rnd.NextDouble() * 0.4)).F(speed).F(alt).F(climb)
+                Send(74, new Pb().F(airspeed = speed + (onGround ? 0 : rnd.NextDouble() - 0.5)).F(speed).F(alt).F(climb)
                     .I16((int)((hdg + 360) % 360)).U16((int)Clamp(thr, 0, 100)));
                 var rc = Rc();
                 Send(69, new Pb().I16((rc[1] - 1500) * 2).I16((rc[0] - 1500) * 2).I16(rc[2] - 1000).I16((rc[3] - 1500) * 2).U16(0).U8(Codec.SysId));
@@ -504,7 +508,7 @@ namespace AircraftSim
                 {
                     wd = Dist(mission[cur].X / 1e7, mission[cur].Y / 1e7); tb = Bearing(mission[cur].X / 1e7, mission[cur].Y / 1e7);
                 }
-                Send(62, new Pb().F(roll).F(pitch).F(navAlt - alt).F(0).F(0).I16((int)hdg).I16((int)tb).U16((int)Math.Min(65535, wd)));
+                Send(62, new Pb().F(roll).F(pitch).F(navAlt - alt).F(navSpeed - airspeed).F(0).I16((int)hdg).I16((int)tb).U16((int)Math.Min(65535, wd)));
             }
             if (tick % 100 == 0) SendVersion();   // unprompted every 5 s: nothing in the program asks for it
             if (tick % 20 == 0)

@@ -117,6 +117,28 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void SpeedAlarmShowsOnlyOffTheTargetSpeed()
+        {
+            // Armed in mission 100 m up at 20 m/s (72 km/h): at its target, then with a target 11 m/s (~40 km/h) above it.
+            var panel = run.Get<KPanelHint>("pnl操作提示");
+            Func<bool> alarmed = () => panel._QueueHint.Concat(MainWindowRun.Get<List<KOperateHint>>(panel, "dicHint")).Any(h => h.KHintText.EndsWith("速度偏离目标速度"));
+            foreach (int error in new[] { 0, 11 })
+            {
+                for (int i = 0; i < 2; i++)   // twice: the alarm reads the target that the frames before showed
+                {
+                    MainWindowRun.Pump(() => false, 0.15);   // the display takes a frame at most every 100 ms
+                    run.Receive(run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.MISSION_MODE, base_mode = (byte)MAV_MODE_FLAG.DECODE_POSITION_SAFETY }),
+                        run.Frame(MAVLINK_MSG_ID.GLOBAL_POSITION_INT, new mavlink_global_position_int_t { alt = 150000, relative_alt = 100000 }),
+                        run.Frame(MAVLINK_MSG_ID.VFR_HUD, new mavlink_vfr_hud_t { airspeed = 20 }),
+                        run.Frame(MAVLINK_MSG_ID.NAV_CONTROLLER_OUTPUT, new mavlink_nav_controller_output_t { aspd_error = error }));
+                    MainWindowRun.Pump(() => run.Get<Control>("lbl目标速度").Text == ((20 + error) * 3.6).ToString("F1") + " km/h", 5);
+                }
+                MainWindowRun.Pump(alarmed, 0.5);
+                Assert.Equal(error != 0, alarmed());
+            }
+        }
+
+        [Fact]
         public void SavedLandingPatternLoadsBack()
         {
             string folder = Path.Combine(Path.GetTempPath(), "lpt-" + Guid.NewGuid().ToString("N"));

@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using GARTEMEX.UI.KControls.WTabControl;
 using Xunit;
@@ -24,6 +25,21 @@ namespace GARTEMEX.Tests
             var value = MainWindowRun.Get<TextBox>(row, "txtValue");
             var ok = MainWindowRun.Get<Button>(row, "btnOK");
             Assert.InRange(ok.Left, value.Right, row.Width - ok.Width);
+        }
+
+        [Fact]
+        public void RowShowsTheValueItHoldsOnceAnOutOfRangeEntryIsCommitted()
+        {
+            run.Page(2);
+            var row = run.Get<WProgress>("wProgress航向重叠率");
+            var value = MainWindowRun.Get<TextBox>(row, "txtValue");
+            value.Focus();
+            MainWindowRun.Pump(() => value.Focused, 2);
+            Assert.True(value.Focused);
+            value.Text = (row.K_MaxProgress + 4).ToString();
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(value, new object[] { new KeyEventArgs(Keys.Enter) });
+            Assert.Equal(row.K_MaxProgress, row.K_Progress);
+            Assert.Equal(row.K_Progress.ToString("F" + row.K_DecimalValue), value.Text);
         }
 
         [Fact]

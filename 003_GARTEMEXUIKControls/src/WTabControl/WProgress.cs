@@ -209,7 +209,7 @@ namespace GARTEMEX.UI.KControls.WTabControl
                 K_Progress = value;
                 OnExitEdit();
             }
-            ShowValue();
+            txtValue.Text = progress.ToString("F" + Math.Max(0, K_DecimalValue));
         }
 
         private void ShowValue()

@@ -39,7 +39,10 @@ namespace GARTEMEX.Common
                 return d;
             try
             {
-                return obj is string ? 0 : Convert.ToDouble(obj);
+                if (!(obj is string))
+                    return Convert.ToDouble(obj);
+                Match m = Regex.Match((string)obj, @"^\s*[-+]?(\d+\.?\d*|\.\d+)");
+                return m.Success ? double.Parse(m.Value) : 0;
             }
             catch (Exception)
             {
