@@ -369,8 +369,8 @@ namespace AircraftSim
                         break;
                 }
                 navSpeed = speed;   // the behaviour set the commanded airspeed; in the air a wing speeds up or slows down at up to 1 m/s², reached within a second
-                accel = !hover && was > 0 ? accel + Clamp(Clamp(navSpeed - was, -1, 1) - accel, -dt, dt) : 0;
-                if (!hover && was > 0) speed = was + accel * dt;
+                if (hover || was <= 0) accel = 0;
+                else { accel += Clamp(Clamp(navSpeed - was, -1, 1) - accel, -dt, dt); speed = was + accel * dt; }
             }
             Move(dt);
             if (alt <= homeAlt && climb < 0) Touchdown();

@@ -209,13 +209,18 @@ namespace GARTEMEX.UI.KControls.WTabControl
                 K_Progress = value;
                 OnExitEdit();
             }
-            txtValue.Text = progress.ToString("F" + Math.Max(0, K_DecimalValue));
+            txtValue.Text = ValueText;
         }
 
         private void ShowValue()
         {
             if (txtValue != null && !txtValue.Focused)
-                txtValue.Text = progress.ToString("F" + Math.Max(0, K_DecimalValue));
+                txtValue.Text = ValueText;
+        }
+
+        private string ValueText
+        {
+            get { return progress.ToString("F" + Math.Max(0, K_DecimalValue)); }
         }
 
         private void LayoutParts()
