@@ -911,6 +911,8 @@ namespace GARTEMEX.ChildForms
                 }
 
                 UpdateEditState(EditState.None);
+                DCASCamera param = listBox列表.SelectedItem as DCASCamera;
+                if (param != null) LoadParams(param);
             }
             catch (Exception ex)
             {
