@@ -613,7 +613,7 @@ namespace GARTEMEX.ChildForms
             this.kLabel1.Name = "kLabel1";
             this.kLabel1.Size = new System.Drawing.Size(77, 19);
             this.kLabel1.TabIndex = 8;
-            this.kLabel1.Text = "经度：";
+            this.kLabel1.Text = "纬度：";
             this.kLabel1.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // kLabel2
@@ -624,7 +624,7 @@ namespace GARTEMEX.ChildForms
             this.kLabel2.Name = "kLabel2";
             this.kLabel2.Size = new System.Drawing.Size(77, 19);
             this.kLabel2.TabIndex = 9;
-            this.kLabel2.Text = "纬度：";
+            this.kLabel2.Text = "经度：";
             this.kLabel2.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txt经度
