@@ -169,7 +169,7 @@ namespace GARTEMEX.Command
                 mCurFrame = progress;
             }
 
-            while (!getDateTime(mCurFrame + 1, ref mCurFrameTime) && ++mCurFrame < logCommondList.Count()) ;
+            while (!getDateTime(Math.Min(mCurFrame + 1, logCommondList.Count() - 1), ref mCurFrameTime) && ++mCurFrame < logCommondList.Count()) ;
 
             // Seeking while paused or stepping resumes playback; seeking during play keeps playing
             // from the new frame.
@@ -636,9 +636,9 @@ namespace GARTEMEX.Command
             }
             if (isPauseState())
             {
-                // From pause the skip is two, so the step moves one frame past the frame already
-                // shown.
-                forwardSkipFrames(1 * 2);
+                // From pause there is no skip, since showFrame has already advanced mCurFrame one
+                // frame past the frame already shown.
+                forwardSkipFrames(0);
             }
             else
             {
