@@ -209,7 +209,7 @@ namespace GARTEMEX.Command
                 return;
             }
             mListTrack = null;
-            FileStream fileStream = new FileStream(fileName, FileMode.Open);
+            FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             StreamReader streamReader = new StreamReader(fileStream);
             mListTrack = streamReader.ReadToEnd().Split('\r');
             streamReader.Close();
@@ -432,8 +432,8 @@ namespace GARTEMEX.Command
                     break;
                 }
                 if (i > 0 &&
-                    mCurFrame >= 1 &&
-                    getCmdID(mListTrack[mCurFrame]) <= getCmdID(mListTrack[mCurFrame - 1]))
+                    mCurFrame + 1 < mListTrack.Count() &&
+                    getCmdID(mListTrack[mCurFrame]) >= getCmdID(mListTrack[mCurFrame + 1]))
                 {
                     break;
                 }
@@ -587,8 +587,8 @@ namespace GARTEMEX.Command
                         break;
                     }
                     if (i > 0 &&
-                        mCurFrame >= 1 &&
-                        getCmdID(mListTrack[mCurFrame]) <= getCmdID(mListTrack[mCurFrame - 1]))
+                        mCurFrame + 1 < mListTrack.Count() &&
+                        getCmdID(mListTrack[mCurFrame]) >= getCmdID(mListTrack[mCurFrame + 1]))
                     {
                         break;
                     }
