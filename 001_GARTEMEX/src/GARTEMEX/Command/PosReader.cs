@@ -88,7 +88,7 @@ namespace GARTEMEX.Command
         public byte[] PopByteArray(long Length)
         {
             byte[] result = new byte[Length];      //结果数组的长度不变//
-            // No bounds check: a size beyond the buffer throws ArgumentException.
+            // No bounds check here: getTagsFromLog stops before a message that runs past the buffer.
             System.Buffer.BlockCopy(buffer, (int)buffertPossition, result, 0, (int)Length);//将0到length的数据复制到result数组中
             buffertPossition += Length;//输入数据的指针后移
             return result;
@@ -246,7 +246,7 @@ namespace GARTEMEX.Command
             bool logCaptureDataFormatRead = false;
 
             ReadFileHeader();
-            while (buffer.Length - buffertPossition > 0)
+            while (buffer.Length - buffertPossition >= hdr_size)
             {
                 //从传入的数据开头数起（前16个字节为文件头），依次取出数据
                 int sizeLow = (int)PopByte();
@@ -254,6 +254,10 @@ namespace GARTEMEX.Command
                 // Size is little-endian, e.g. low 0x10, high 0x01 gives 272; it excludes the
                 // 3-byte header.
                 int msgSize = sizeLow + sizeHigh * 256;//一个包数据包的长度
+                if (msgSize > buffer.Length - buffertPossition - 1)
+                {
+                    break;
+                }
                 switch (PopByte() & 0xff)
                 {
                     // Only the camera_capture format is kept; all other format messages are
