@@ -258,8 +258,8 @@ namespace GARTEMEX.Common.Comms
 
 		public virtual bool sendData(int msgID, object sender)
 		{
-			// Passes a null buffer, which the three-argument overload rejects with an exception.
-			return sendData(msgID, null, 0, sender);
+			// Sends a packet without payload through the single-argument overload.
+			return sendData(msgID);
 		}
 
         #region process protocol message
