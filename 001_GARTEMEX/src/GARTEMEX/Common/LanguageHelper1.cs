@@ -150,14 +150,15 @@ namespace GARTEMEX.Common
                         KComboBox comB = childControl as KComboBox;
                         if (comB!=null)
                         {
-                            // Every item is stored under the combo box's name. ExtractTextToFile
-                            // skips a name already present, so only the first item that passes the
-                            // Chinese check is recorded. RecuriseUpdateControls expects the full
-                            // list in the file, separated by '|'.
+                            // All items are joined with '|' and stored under the combo box's name.
+                            // RecuriseUpdateControls expects the full list in the file, separated
+                            // by '|'.
+                            List<string> comBTexts = new List<string>();
                             foreach (var item in comB.K_Items)
                             {
-                                ExtractTextToFile(item.ToString(), comB.Name, root);
+                                comBTexts.Add(item.ToString());
                             }
+                            ExtractTextToFile(string.Join("|", comBTexts), comB.Name, root);
                         }
                     }
                     else if (childControl is MenuStrip)
