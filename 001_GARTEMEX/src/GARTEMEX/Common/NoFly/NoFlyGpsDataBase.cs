@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using GMap.NET;
 
 namespace GARTEMEX.Common.NoFly
@@ -294,12 +295,12 @@ namespace GARTEMEX.Common.NoFly
                 String tempStr2 = str.Substring(str.IndexOf("′E") + 2, 9);
 
                 // Degrees plus minutes over 60: 39°59.8′ gives 39 + 59.8 / 60 = 39.99667.
-                // double.Parse follows the current culture, so the minutes are read as written
-                // only where '.' is the decimal separator.
-                lat = int.Parse(tempStr1.Substring(0, tempStr1.IndexOf("°")))
-                        + double.Parse(tempStr1.Substring(tempStr1.IndexOf("°") + 1, 4)) / 60;
-                lng = int.Parse(tempStr2.Substring(0, tempStr2.IndexOf("°")))
-                        + double.Parse(tempStr2.Substring(tempStr2.IndexOf("°") + 1, 4)) / 60;
+                // double.Parse uses the invariant culture, so the minutes are read as written
+                // whatever the current decimal separator is.
+                lat = int.Parse(tempStr1.Substring(0, tempStr1.IndexOf("°")), CultureInfo.InvariantCulture)
+                        + double.Parse(tempStr1.Substring(tempStr1.IndexOf("°") + 1, 4), CultureInfo.InvariantCulture) / 60;
+                lng = int.Parse(tempStr2.Substring(0, tempStr2.IndexOf("°")), CultureInfo.InvariantCulture)
+                        + double.Parse(tempStr2.Substring(tempStr2.IndexOf("°") + 1, 4), CultureInfo.InvariantCulture) / 60;
 
             }
             catch (Exception)
