@@ -260,7 +260,7 @@ namespace GARTEMEX.Common.Protocol
 
             int temp = value << (7 - offset2);
             temp = (byte)temp >> (7 - offset2);
-            temp = (byte)temp >> (8 - offset1);
+            temp = (byte)temp >> offset1;
 
             return temp;
         }
@@ -272,7 +272,7 @@ namespace GARTEMEX.Common.Protocol
                 throw new Exception("偏移已经超过8位");
             }
 
-            byte val = (byte)(value << (7 - offset2));
+            byte val = (byte)(value << offset1);
             // Builds a mask of bits offset1 to offset2. Example: offset1 2, offset2 4: 0xFF << 3
             // as a byte is 0xF8, >> 3 gives 0x1F, and >> 2 then << 2 gives 0x1C.
             byte temp1 = (byte)(0xff << (7 - offset2));
@@ -282,7 +282,7 @@ namespace GARTEMEX.Common.Protocol
 
             // Clears the masked bits before the OR.
             result = (byte)(~temp1 & result);
-            result = (byte)(result | val);
+            result = (byte)(result | (val & temp1));
 
             return true;
         }
