@@ -33,12 +33,12 @@ namespace GARTEMEX.Controller.CustomMarkers
         /// <param name="g">画图板</param>
         public override void OnRender(Graphics g)
         {
-            // The centring and offset are applied to LocalPosition on the first render only. If
-            // the map later rewrites LocalPosition, that adjustment is lost.
+            // The centring and offset are stored as the marker Offset on the first render, so the
+            // map reapplies them whenever it rewrites LocalPosition.
             if (!hasRender)
             {
                 //左边的flightMap中会先执绘制再旋转，这种情况下，就需要先平移再绘制再旋转
-                LocalPosition = new Point(LocalPosition.X - Size.Width / 2 + _offsetHorizontal, LocalPosition.Y - Size.Height / 2 - _offsetVertical);
+                Offset = new Point(-Size.Width / 2 + _offsetHorizontal, -Size.Height / 2 - _offsetVertical);
                 hasRender = true;
             }
             //右边的HeightMap有先执行的旋转，在旋转的过程中进行了平移和绘制
