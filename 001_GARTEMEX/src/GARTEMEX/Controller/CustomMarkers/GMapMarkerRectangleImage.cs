@@ -27,11 +27,11 @@ namespace GARTEMEX.Controller.CustomMarkers
         //绘制图形
         public override void OnRender(Graphics g)
         {
-            // The first render after any projection change only re-centres the marker and draws
-            // nothing. The image appears on the next paint.
+            // The first render after any projection change re-centres the marker before drawing.
             if (locationPoint!=LocalPosition)
             {
                 changeLocalPosition();
+                g.DrawImage(image, LocalPosition.X, LocalPosition.Y, Size.Width, Size.Height);
                 return;
             }
 

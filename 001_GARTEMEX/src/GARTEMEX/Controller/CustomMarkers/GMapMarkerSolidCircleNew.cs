@@ -30,12 +30,11 @@ namespace GARTEMEX.Controller.CustomMarkers
         //绘制图形
         public override void OnRender(Graphics g)
         {
-            // As in GMapMarkerRectangleImage, a moved projection first re-centres the dot and
-            // skips drawing for that frame.
+            // As in GMapMarkerRectangleImage, a moved projection first re-centres the dot before
+            // drawing.
             if (!locationPoint.Equals(LocalPosition))
             {
                 changeLocalPosition();
-                return;
             }
             g.FillEllipse(Brushes.White, LocalPosition.X, LocalPosition.Y, pen.Width, pen.Width);
             g.DrawEllipse(new Pen(Color.Red, 2), LocalPosition.X, LocalPosition.Y, pen.Width, pen.Width);
