@@ -39,6 +39,7 @@ namespace GARTEMEX.Controller.CustomMarkers
         protected GmapMarkerWithLabel(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            font = new Font("宋体", 14);
         }
     }
 }
