@@ -394,7 +394,10 @@ namespace GARTEMEX.Controller.Model
                 _drawOverlay.Markers.Add(hoverCircle);
                 _drawOverlay.Markers.Add(hoverDot);
                 _drawOverlay.Markers.Add(fallCircle);
-                _drawOverlay.Markers.Add(vtCircle);
+                if (vtCircle != null)
+                {
+                    _drawOverlay.Markers.Add(vtCircle);
+                }
                 _drawOverlay.Markers.Add(hoverTangent);
             }
         }
@@ -417,7 +420,7 @@ namespace GARTEMEX.Controller.Model
         /// </summary>
         private void initVt()
         {
-            if (_drawOverlay.Markers.Contains(hoverCircle))
+            if (_drawOverlay.Markers.Contains(tangentLine))
             {
                 _drawOverlay.Markers.Remove(hoverCircle);
                 _drawOverlay.Markers.Remove(hoverDot);
@@ -461,11 +464,12 @@ namespace GARTEMEX.Controller.Model
         /// </summary>
         private void init()
         {
-            if (_drawOverlay.Markers.Contains(hoverCircle))
+            if (_drawOverlay.Markers.Contains(tangentLine))
             {
                 _drawOverlay.Markers.Remove(hoverCircle);
                 _drawOverlay.Markers.Remove(hoverDot);
                 _drawOverlay.Markers.Remove(fallCircle);
+                _drawOverlay.Markers.Remove(vtCircle);
                 _drawOverlay.Markers.Remove(tangentLine);
                 _drawOverlay.Markers.Remove(hoverTangent);
             }
