@@ -349,7 +349,7 @@ namespace GARTEMEX.Controller.Model
 
         /// <summary>
         /// Adds a corner. When there are four or more points, the new point is inserted after the
-        /// first edge whose pixel bounding box, widened by 5 px, contains the click. If no edge
+        /// nearest edge among those whose pixel bounding box, widened by 5 px, contains the click. If no edge
         /// matches, the point is dropped, but the markers are still rebuilt. When there are fewer
         /// than four points, it is appended. Either way, an insert that makes the outline cross
         /// itself is undone.
@@ -393,6 +393,9 @@ namespace GARTEMEX.Controller.Model
             // edge position.
             if (ltPolygonPoints.Count >= 4)
             {
+                GMap.NET.GPoint click = mapControl.FromLatLngToLocal(newpos);
+                int best = -1;
+                double bestDist = double.MaxValue;
                 for (int i = 0; i < datas.Count; i++)
                 {
                     int j = 0;
@@ -400,17 +403,24 @@ namespace GARTEMEX.Controller.Model
                         j = 0;
                     else
                         j = i + 1;
-                    // This is a bounding-box test, not a distance to the line. On a diagonal edge
-                    // the box is large, so a click far from the line can still match, and the
-                    // first matching edge in list order wins.
-                    if (onsegment2(datas[i], datas[j], mapControl.FromLatLngToLocal(newpos)))
+                    // The bounding-box test filters candidate edges, and among those the edge with
+                    // the smallest pixel distance to the click wins.
+                    if (onsegment2(datas[i], datas[j], click))
                     {
-                        ltPolygonPoints.Insert(i + 1, plla);//直接添加到某个位置       
-                        if (JudgeIntersect())
+                        double d = segmentDistance(datas[i], datas[j], click);
+                        if (d < bestDist)
                         {
-                            ltPolygonPoints.RemoveAt(i + 1);
+                            bestDist = d;
+                            best = i;
                         }
-                        break;
+                    }
+                }
+                if (best >= 0)
+                {
+                    ltPolygonPoints.Insert(best + 1, plla);//直接添加到某个位置       
+                    if (JudgeIntersect())
+                    {
+                        ltPolygonPoints.RemoveAt(best + 1);
                     }
                 }
             }
@@ -809,6 +819,18 @@ namespace GARTEMEX.Controller.Model
                 ltPolygonPoints.Add(plla);
             }
             writeKML();
+        }
+
+        private double segmentDistance(GMap.NET.GPoint a, GMap.NET.GPoint b, GMap.NET.GPoint p)
+        {
+            double dx = b.X - a.X;
+            double dy = b.Y - a.Y;
+            double len = dx * dx + dy * dy;
+            double t = len == 0 ? 0 : ((p.X - a.X) * dx + (p.Y - a.Y) * dy) / len;
+            t = Math.Max(0, Math.Min(1, t));
+            double ex = a.X + t * dx - p.X;
+            double ey = a.Y + t * dy - p.Y;
+            return Math.Sqrt(ex * ex + ey * ey);
         }
 
         private void LogError(Exception ex)
