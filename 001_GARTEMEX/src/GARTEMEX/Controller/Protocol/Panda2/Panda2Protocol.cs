@@ -255,10 +255,12 @@ namespace GARTEMEX.Common.Protocol
 
             // Loops until no complete packet is left, so a single read that holds several frames
             // dispatches all of them.
-            while (parseOnePacket(null, 0))
+            Int32 lastLength;
+            do
             {
-                    
+                lastLength = mCacheStream.Length;
             }
+            while (parseOnePacket(null, 0) || mCacheStream.Length != lastLength);
 
             return true;
         }
