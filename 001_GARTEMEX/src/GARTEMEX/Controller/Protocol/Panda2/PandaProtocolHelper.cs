@@ -172,9 +172,9 @@ namespace GARTEMEX.Controller.Protocol.Panda2
             {
                 throw new Exception("偏移已经超过8位");
             }
-            // value is placed by aligning its top bit with offset2, and it is not masked. Bits in
-            // value at or beyond the field width spill below offset1 into the result.
-            Byte plusdata = (Byte)(value << 7 - offset2);
+            // value is shifted so its lowest bit sits at offset1, and it is masked to the field
+            // below, so bits in value at or beyond the field width are dropped.
+            Byte plusdata = (Byte)(value << offset1);
             Byte cleardata = (Byte)(255 << 7 - offset2);
             // These shifts build a mask that is 1 only from offset1 to offset2. For example,
             // offsets 2..4 give 0b00011100.
@@ -182,7 +182,7 @@ namespace GARTEMEX.Controller.Protocol.Panda2
             cleardata = (Byte)(cleardata >> offset1); // >>计算后补0
             cleardata = (Byte)(cleardata << offset1); // <<计算后补0
             result = (Byte)(~cleardata & result);
-            result = (Byte)(result | plusdata);
+            result = (Byte)(result | (plusdata & cleardata));
             return true;
             
         }
