@@ -75,7 +75,8 @@ namespace GARTEMEX
 
         private void kButtonCancel_Click(object sender, EventArgs e)
         {
-            ((FrmMain)ParentFormEx).CancelCalibration();//飞控取消校准
+            if (ParentFormEx != null)
+                ((FrmMain)ParentFormEx).CancelCalibration();//飞控取消校准
             IsStartAccelCalibration = false;
             if (ParentFormEx != null)
             {
@@ -97,16 +98,17 @@ namespace GARTEMEX
                         // reset here each time calibration restarts from step 1.
                         _value = 0;
                         btnOKAccel.Enabled = false;
-                        // Accel() can be called twice: when it returns false on the first test,
-                        // the else-if calls it again before Fail runs. In non-FY_M mode the button
+                        // Accel() is called once and its result is tested by both branches
+                        // before Fail runs. In non-FY_M mode the button
                         // stays disabled after PictureDown is queued, but the queued delegate
                         // re-enables it when it runs.
-                        if (((FrmMain)ParentFormEx).Accel() && !FrmMain.FYMode.Equals("FY_M"))
+                        bool accelStarted = ((FrmMain)ParentFormEx).Accel();
+                        if (accelStarted && !FrmMain.FYMode.Equals("FY_M"))
                         {
                             PictureDown();
                             btnOKAccel.Enabled = false;
                         }
-                        else if (((FrmMain)ParentFormEx).Accel() && FrmMain.FYMode.Equals("FY_M"))
+                        else if (accelStarted && FrmMain.FYMode.Equals("FY_M"))
                         {
                             btnOKAccel.Enabled = true;
                             PictureDown();
