@@ -70,7 +70,8 @@ namespace GARTEMEX
         // 当点击取消按钮时触发..
         private void kButtonCancel_Click(object sender, EventArgs e)
         {
-            ((FrmMain)ParentFormEx).CancelCalibration();
+            if (ParentFormEx != null)
+                ((FrmMain)ParentFormEx).CancelCalibration();
             IsStartAirSpeedCalibration = false;
             if (ParentFormEx != null)//隐藏父窗体上的透明层
                 ((FrmMain)ParentFormEx).MaskVisible(false);
@@ -229,7 +230,8 @@ namespace GARTEMEX
                 // the flag reads false as soon as Finish returns.
                 System.Diagnostics.Debug.WriteLine("进入Finish，当前step=" + _step + "，当前value:" + _value);
                 IsStartAirSpeedCalibration = false;
-                kpbAirSpeed.Visible = false;
+                if (!this.InvokeRequired)
+                    kpbAirSpeed.Visible = false;
                 this.BeginInvoke(new MethodInvoker(() =>
                 {
                     IsStartAirSpeedCalibration = false;
