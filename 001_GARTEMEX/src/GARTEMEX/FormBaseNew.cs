@@ -255,6 +255,7 @@ namespace GARTEMEX
             this.BackColor = Color.Black;
             this.ClientSize = new Size(495, 257);
             this.ControlBox = false;
+            this.Controls.Add(this.pnl关闭);
             this.Controls.Add(this.panelBottomControl);
             this.K_ColorStateBar = Color.FromArgb(28, 28, 28);
             this.K_ColorTitleBar = Color.FromArgb(28, 28, 28);
@@ -270,6 +271,7 @@ namespace GARTEMEX
             this.TopMost = true;
             this.Resize += new EventHandler(this.FrmBaseChild_Resize);
             this.Controls.SetChildIndex(this.panelBottomControl, 0);
+            this.Controls.SetChildIndex(this.pnl关闭, 0);
             this.panelBottomControl.ResumeLayout(false);
             this.ResumeLayout(false);
         }
