@@ -305,7 +305,7 @@ namespace GARTEMEX
 						}
 						new_A /= 10f;
 						Debug.WriteLine(string.Concat("\r\n【新的电流因子】:", new_A.ToString()));
-						flag = true;
+						flag = !float.IsInfinity(new_A) && !float.IsNaN(new_A);
 					}
 					else
 					{
