@@ -70,7 +70,8 @@ namespace GARTEMEX
         private void kButtonCancel_Click(object sender, EventArgs e)
         {
             //取消陀螺仪校准
-            ((FrmMain)ParentFormEx).CancelCalibration();
+            if (ParentFormEx != null)
+                ((FrmMain)ParentFormEx).CancelCalibration();
             // Cleared only after CancelCalibration has been sent, so the flag still reads true
             // while the cancel is going out.
             IsStartGyroCalibration = false;
@@ -193,10 +194,13 @@ namespace GARTEMEX
         {
             try
             {
-                // These two lines touch the controls directly on the calling thread; the queued
-                // block below sets the same values again on the UI thread.
-                kpbGyro.Visible = false;                //进度条
-                lblValueGyro.Visible = false;           //进度值显示
+                // On the UI thread these two lines hide the controls at once; the queued block
+                // below sets the same values again on the UI thread.
+                if (!this.InvokeRequired)
+                {
+                    kpbGyro.Visible = false;                //进度条
+                    lblValueGyro.Visible = false;           //进度值显示
+                }
                 this.BeginInvoke(new MethodInvoker(() =>
                 {
                     IsStartGyroCalibration = false;     //标记已校准完成
