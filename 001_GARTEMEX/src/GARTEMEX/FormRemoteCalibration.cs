@@ -19,6 +19,7 @@ namespace GARTEMEX
             // Attach the worker once here. Attaching it again on each retry would run DoWork
             // several times per start.
             bgw.DoWork += new System.ComponentModel.DoWorkEventHandler(bgw_DoWork);
+            bgw.WorkerSupportsCancellation = true;
             // US mode, left throttle, is the default and matches isLeftThrottle's initial value.
             krbtn美国手.Checked = true;
         }
@@ -208,6 +209,7 @@ namespace GARTEMEX
             // Cleared before Close so other screens no longer treat calibration as running.
             // RadioCancel also tells the flight controller to leave calibration mode.
             IsStartRemoteCalibration = false;
+            bgw.CancelAsync();
             if (ParentFormEx != null)
             {
                 ((FrmMain)ParentFormEx).RadioCancel();
@@ -283,6 +285,7 @@ namespace GARTEMEX
                 else
                 {
                     Fail("");
+                    return;
                 }
 
                 #region  遥控器，开始校准
@@ -298,7 +301,7 @@ namespace GARTEMEX
                 Thread.Sleep(50);
                 // RC_GetRcMidValue returns true on error. The throttle must be low and the other
                 // sticks centred within about 20 s.
-                if (RC_GetRcMidValue())
+                if (RC_GetRcMidValue() || bgw.CancellationPending)
                 {
                     Fail("");
                     Debug.WriteLine("校准失败，请重新开始");
@@ -309,7 +312,7 @@ namespace GARTEMEX
                 // Collects the ranges in the order throttle (3), yaw (4), roll (1), pitch (2),
                 // then channels 5/6. The UI step advances inside RC_GetMaxAndMinValue to match
                 // this order.
-                if (RC_PrepareCalibration())
+                if (RC_PrepareCalibration() || bgw.CancellationPending)
                 {
                     Fail("");
                     Debug.WriteLine("校准失败，请重新开始");
@@ -431,7 +434,7 @@ namespace GARTEMEX
                 bool isMinAndArmed = false;
                 // Busy-wait up to 10 s for the throttle to sit low (800 < ch3 < 1300) before any
                 // range is sampled.
-                while (dt.AddSeconds(10) > DateTime.Now)
+                while (dt.AddSeconds(10) > DateTime.Now && !bgw.CancellationPending)
                 {
                     if (((FrmMain)ParentFormEx)._channel_3 > _rcCalPWMDefaultMinValue && ((FrmMain)ParentFormEx)._channel_3 < _rcCalPWMValidMinValue)
                     {
@@ -501,7 +504,7 @@ namespace GARTEMEX
                 // Each channel gets 20 s in total. The minimum must be captured first, and the
                 // maximum is only tried after that. Every failed 3 s collection retries through
                 // continue.
-                while (dt.AddSeconds(20) > DateTime.Now)
+                while (dt.AddSeconds(20) > DateTime.Now && !bgw.CancellationPending)
                 {
                     if (isMin)
                     {
@@ -655,7 +658,7 @@ namespace GARTEMEX
 
                 // Track running min and max of channels 5 and 6 for up to 15 s. The loop has no
                 // sleep.
-                while (dt.AddSeconds(15) > DateTime.Now)
+                while (dt.AddSeconds(15) > DateTime.Now && !bgw.CancellationPending)
                 {
                     rcmin[4] = Math.Min(rcmin[4], ((FrmMain)ParentFormEx)._channel_5);
                     rcmax[4] = Math.Max(rcmax[4], ((FrmMain)ParentFormEx)._channel_5);
@@ -1442,7 +1445,7 @@ namespace GARTEMEX
                 bool isMinAndArmed = false;
                 // Busy-wait up to 10 s for the throttle to be low. Without this, the centre check
                 // below would fail at once.
-                while (dt_confirm.AddSeconds(10) > DateTime.Now)
+                while (dt_confirm.AddSeconds(10) > DateTime.Now && !bgw.CancellationPending)
                 {
                     if (((FrmMain)ParentFormEx)._channel_3 > _rcCalPWMDefaultMinValue && ((FrmMain)ParentFormEx)._channel_3 < _rcCalPWMValidMinValue)
                     {
@@ -1458,7 +1461,7 @@ namespace GARTEMEX
                 // isGetingRCDate is always true in the code shown, so this loop is bounded only by
                 // the 10 s deadline. The deadline counts from method entry, so time spent waiting
                 // for the throttle is subtracted.
-                while (isGetingRCDate && dt.AddSeconds(10) > DateTime.Now)
+                while (isGetingRCDate && dt.AddSeconds(10) > DateTime.Now && !bgw.CancellationPending)
                 {
                     int count = 0;
                     //采集50个值
@@ -1644,6 +1647,11 @@ namespace GARTEMEX
         {
             try
             {
+                if (bgw.CancellationPending)
+                {
+                    sendCommondSucess = false;
+                    return;
+                }
                 bool radioParam_result = false;
                 // The mapping and channel-count parameters go through the integer setter. The cast
                 // truncates the float, so 3f is sent as 3.
@@ -1662,8 +1670,7 @@ namespace GARTEMEX
                 }
 
                 // If the first send returns false, nothing is retried or confirmed and
-                // sendCommondSucess is left unchanged. In that case the parameter is silently
-                // skipped.
+                // sendCommondSucess is cleared, so the calibration is reported as failed.
                 if (radioParam_result)
                 {
                     DateTime r1 = DateTime.Now;
@@ -1671,41 +1678,12 @@ namespace GARTEMEX
 
                     // Poll every 20 ms for up to 10 s. Each poll that does not confirm resends the
                     // parameter, so one name can be sent about 500 times.
-                    while (r1.AddSeconds(10) > DateTime.Now)
+                    while (r1.AddSeconds(10) > DateTime.Now && !bgw.CancellationPending)
                     {
                         Thread.Sleep(20);
-                        // The write counts as confirmed when the value matches any of the
-                        // read-back fields, not only the field named by name. For example, sending
-                        // RC2_MIN = 1100 is accepted if any RC*_VALUE already holds 1100.
-                        if (((FrmMain)ParentFormEx).RC1_TRIM_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC1_MIN_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC1_MAX_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC2_TRIM_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC2_MIN_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC2_MAX_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC3_TRIM_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC3_MIN_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC3_MAX_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC4_TRIM_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC4_MIN_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC4_MAX_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC5_TRIM_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC5_MIN_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC5_MAX_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC6_TRIM_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC6_MIN_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC6_MAX_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC1_REV_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC2_REV_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC3_REV_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC4_REV_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC5_REV_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC6_REV_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC_MAP_ROLL_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC_MAP_PITCH_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC_MAP_YAW_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC_MAP_THROTTLE_VALUE == value ||
-                            ((FrmMain)ParentFormEx).RC_CHAN_CNT_VALUE == value)
+                        // The write counts as confirmed when the read-back field named by name
+                        // holds the value.
+                        if (IsParamConfirmed(name, value))
                         {
                             isSucess = true;
                             Debug.WriteLine("【" + name + "-设置成功】" + value);
@@ -1726,9 +1704,9 @@ namespace GARTEMEX
                                 break;
                         }
                     }
-                    // On timeout, sendCommondSucess is cleared so DoWork skips Finish. Fail runs
-                    // here on the worker thread. The remaining RC_SetParam calls in RC_SendParam
-                    // still run after a failure.
+                    // On timeout, sendCommondSucess is cleared so DoWork skips Finish. Fail is
+                    // called here from the worker thread. The remaining RC_SetParam calls in
+                    // RC_SendParam still run after a failure.
                     if (!isSucess)
                     {
                         sendCommondSucess = false;
@@ -1736,10 +1714,54 @@ namespace GARTEMEX
                         Debug.WriteLine("【" + name + "-设置失败】" + value);
                     }
                 }
+                else
+                {
+                    sendCommondSucess = false;
+                    Fail(string.Empty);
+                    Debug.WriteLine("【" + name + "-设置失败】" + value);
+                }
             }
             catch (Exception error)
             {
                 Debug.WriteLine("###RC_SetParam异常" + error);
+            }
+        }
+
+        private bool IsParamConfirmed(string name, float value)
+        {
+            FrmMain main = (FrmMain)ParentFormEx;
+            switch (name)
+            {
+                case "RC1_TRIM": return main.RC1_TRIM_VALUE == value;
+                case "RC1_MIN": return main.RC1_MIN_VALUE == value;
+                case "RC1_MAX": return main.RC1_MAX_VALUE == value;
+                case "RC2_TRIM": return main.RC2_TRIM_VALUE == value;
+                case "RC2_MIN": return main.RC2_MIN_VALUE == value;
+                case "RC2_MAX": return main.RC2_MAX_VALUE == value;
+                case "RC3_TRIM": return main.RC3_TRIM_VALUE == value;
+                case "RC3_MIN": return main.RC3_MIN_VALUE == value;
+                case "RC3_MAX": return main.RC3_MAX_VALUE == value;
+                case "RC4_TRIM": return main.RC4_TRIM_VALUE == value;
+                case "RC4_MIN": return main.RC4_MIN_VALUE == value;
+                case "RC4_MAX": return main.RC4_MAX_VALUE == value;
+                case "RC5_TRIM": return main.RC5_TRIM_VALUE == value;
+                case "RC5_MIN": return main.RC5_MIN_VALUE == value;
+                case "RC5_MAX": return main.RC5_MAX_VALUE == value;
+                case "RC6_TRIM": return main.RC6_TRIM_VALUE == value;
+                case "RC6_MIN": return main.RC6_MIN_VALUE == value;
+                case "RC6_MAX": return main.RC6_MAX_VALUE == value;
+                case "RC1_REV": return main.RC1_REV_VALUE == value;
+                case "RC2_REV": return main.RC2_REV_VALUE == value;
+                case "RC3_REV": return main.RC3_REV_VALUE == value;
+                case "RC4_REV": return main.RC4_REV_VALUE == value;
+                case "RC5_REV": return main.RC5_REV_VALUE == value;
+                case "RC6_REV": return main.RC6_REV_VALUE == value;
+                case "RC_MAP_ROLL": return main.RC_MAP_ROLL_VALUE == value;
+                case "RC_MAP_PITCH": return main.RC_MAP_PITCH_VALUE == value;
+                case "RC_MAP_YAW": return main.RC_MAP_YAW_VALUE == value;
+                case "RC_MAP_THROTTLE": return main.RC_MAP_THROTTLE_VALUE == value;
+                case "RC_CHAN_CNT": return main.RC_CHAN_CNT_VALUE == value;
+                default: return false;
             }
         }
 
@@ -2380,6 +2402,11 @@ namespace GARTEMEX
         {
             try
             {
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new MethodInvoker(Finish));
+                    return;
+                }
                 //先关掉逐步提示的控件
                 krbtn日本手.Visible = false;
                 krbtn美国手.Visible = false;
@@ -2432,11 +2459,19 @@ namespace GARTEMEX
         {
             try
             {
+                // After Cancel the form is closed, so the stopped worker shows no failure.
+                if (bgw.CancellationPending)
+                    return;
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new MethodInvoker(() => Fail(str)));
+                    return;
+                }
                 // Set to 1 first to leave the collection steps, then set to 0 at the end so the
                 // next OK press starts a new run.
                 _step = 1;
-                // Unlike the Step methods, this changes controls directly on the calling thread
-                // without BeginInvoke, and it is called from the worker.
+                // When called from the worker, this re-posts itself to the UI thread first and
+                // then changes the controls there.
                 Size = new Size(467, 234);
                 ChangeLocation();
                 lblMsgRemote.Location = new Point(69, 50);
