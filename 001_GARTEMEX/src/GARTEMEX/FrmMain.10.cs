@@ -430,6 +430,8 @@ namespace GARTEMEX
                 catch (Exception ex)
                 {
                     Debug.WriteLine(ex);
+                    LogError(ex);
+                    return;
                 }
                 finally
                 {
@@ -467,7 +469,7 @@ namespace GARTEMEX
                 {
                     projectFile = kFolderBrowserDialog.SelectedPath;
                     txt工程目录.Text = "..\\" + System.IO.Path.GetFileName(kFolderBrowserDialog.SelectedPath);
-                    XMLHelper.UpdateElementValue(Common.ConfigHelper.ConfigPathFile, "GCS", Common.ConfigHelper.StrPathMap, txt工程目录.Text.Trim());
+                    XMLHelper.UpdateElementValue(Common.ConfigHelper.ConfigPathFile, "GCS", Common.ConfigHelper.StrPathMap, projectFile + "\\Download\\");
                     changed工程目录(projectFile);
                     INIHelper.WriteString(Common.Globals.ConfigPath, "LastData", "ProjectName", projectFile);
                 }
@@ -704,7 +706,7 @@ namespace GARTEMEX
                             {
                                 uint length = 90;
                                 int j = i + 1;
-                                while (!set.ContainsKey(j.ToString()))
+                                while (j < currentLogTotalLen / 90 + 1 && !set.ContainsKey(j.ToString()))
                                 {
                                     length += 90;
                                     j += 1;
