@@ -623,6 +623,8 @@ namespace GARTEMEX
                 {
                     _CurrentSelected.model.DrawPolygon.darwline(airway, _CurrentSelected.AirLineDistance, _CurrentSelected.RouteHeight, _CurrentSelected.TurnaroundDistance);
                     //Label提示航线数量
+                    cbo起飞航线.K_SelectidIndex = -1;
+                    cbo起飞航线.K_Items.Clear();
                     lbl起飞航线.Text = "";
                     if (_CurrentSelected.model.DrawPolygon.ListRoutes != null && _CurrentSelected.model.DrawPolygon.ListRoutes.Count > 1)
                     {
