@@ -421,13 +421,13 @@ namespace GARTEMEX
                 {
                     this.lbl目标距离.Text = fyLinkData.PointDistance.ToString() + " m";
                 }
-                if (lbl经度.Text != fyLinkData.CurPoint.Lat.ToString("f6"))
+                if (lbl经度.Text != fyLinkData.CurPoint.Lng.ToString("f6"))
                 {
-                    this.lbl经度.Text = fyLinkData.CurPoint.Lat.ToString("f6");
+                    this.lbl经度.Text = fyLinkData.CurPoint.Lng.ToString("f6");
                 }
-                if (lbl纬度.Text != fyLinkData.CurPoint.Lng.ToString("f6"))
+                if (lbl纬度.Text != fyLinkData.CurPoint.Lat.ToString("f6"))
                 {
-                    this.lbl纬度.Text = fyLinkData.CurPoint.Lng.ToString("f6");
+                    this.lbl纬度.Text = fyLinkData.CurPoint.Lat.ToString("f6");
                 }
                 if (lbl航线偏差值.Text != fyLinkData.RouteLateralOffsetDistance.ToString() + " m")
                 {
@@ -557,7 +557,7 @@ namespace GARTEMEX
                                 }
 
                                 // Elapsed time since TimeNow, the reference that is reset when
-                                // both return prompts are declined.
+                                // the return prompt is accepted or both are declined.
                                 TimeCount = DateTime.Now - TimeNow;
 
                                 System.Diagnostics.Debug.Write(TimeCount.Seconds);
@@ -586,6 +586,7 @@ namespace GARTEMEX
                                     // isAutoLand on this frame is cleared first.
                                     if (frm返航提示框.ShowDialog(strTitle返航提示框, strContent2返航提示框 + strContent3返航提示框 + strContent4返航提示框 + strContent5返航提示框 + strContent5返航提示框, GARTEMEX.ChildForms.KDialogIcons.Ask, true) == DialogResult.OK)
                                     {
+                                        TimeNow = DateTime.Now;
                                         if(!isVTOL) fyLinkData.isAutoLand = false;
                                         sendCourseReversal();
                                         TrackLogHelper.getInstance().addActionLog("发送返航");
