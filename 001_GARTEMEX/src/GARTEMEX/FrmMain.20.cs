@@ -164,13 +164,13 @@ namespace GARTEMEX
             // The offset of P from A, in degrees.
             PointLatLng O = new PointLatLng((P.Lat - A.Lat), (P.Lng - A.Lng));
             //求OP的长度
-            double OPL = DistanceTo(A, O);
+            double OPL = Math.Sqrt(O.Lat * O.Lat + O.Lng * O.Lng);
             //求OP与X正方向的夹角
             double POR = radPOX(O.Lng, O.Lat);
             //旋转之后的夹角
             double ROR = POR - (isClockwise ? 1 : -1) * rad;
             //旋转之后的点R
-            PointLatLng R = new PointLatLng(OPL * Math.Cos(ROR), OPL * Math.Sin(ROR));
+            PointLatLng R = new PointLatLng(OPL * Math.Sin(ROR), OPL * Math.Cos(ROR));
             // Shifts the rotated offset back by A's coordinates.
             return new PointLatLng((R.Lat + A.Lat), (R.Lng + A.Lng));
         }
