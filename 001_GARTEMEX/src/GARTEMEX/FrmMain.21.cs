@@ -647,12 +647,15 @@ namespace GARTEMEX
                 _rectModel = null;
                 RoundWayAirServiceModel = null;
 
-                // _CurrentSelected is dereferenced without a null check here. A null selection
-                // throws, and the catch only logs it, which leaves the clear half done.
-                if (_CurrentSelected._polygonModel != null) _CurrentSelected._polygonModel.Dispose();
-                _CurrentSelected._polygonModel = null;
-                _CurrentSelected._gmapmyRoute = null;
-                _CurrentSelected._dottedrectmodel = null;
+                // The selection's planning data is cleared only when a selection exists; the rest
+                // of the clear always runs.
+                if (_CurrentSelected != null)
+                {
+                    if (_CurrentSelected._polygonModel != null) _CurrentSelected._polygonModel.Dispose();
+                    _CurrentSelected._polygonModel = null;
+                    _CurrentSelected._gmapmyRoute = null;
+                    _CurrentSelected._dottedrectmodel = null;
+                }
                 btnA点.Visible = true;
                 btnB点.Visible = true;
                 btnC点.Visible = true;
