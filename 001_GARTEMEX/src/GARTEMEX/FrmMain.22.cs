@@ -529,10 +529,19 @@ namespace GARTEMEX
         /// <param name="routegrid"></param>
         public void LoadWaypoint(PointLatLngAlt[] routegrid)
         {
+            if (pnl航线任务.InvokeRequired)
+            {
+                OutDelegate d0 = delegate
+                {
+                    LoadWaypoint(routegrid);
+                };
+                BeginInvoke(d0, new object[] { routegrid });
+                return;
+            }
             //清空航点
             pnl航线任务.Controls.Clear();
-            // The panel is cleared before the thread check and again on the UI thread when the
-            // call is re-posted.
+            // The panel is cleared only on the UI thread; calls from other threads are re-posted
+            // first.
             _curExpandKPanelAirLineUC = null;
             // A null or empty array just leaves the panel empty.
             if (null == routegrid || 0 == routegrid.Length) return;
