@@ -317,7 +317,7 @@ namespace GARTEMEX
                     if (bData == null || bData.Length == 0) continue;
                     if (data3 != null && data3.ParseData(bData, bData.Length))
                     {
-                        ShowData3();
+                        this.Invoke(new MethodInvoker(ShowData3));
                     }
                 }
             }
