@@ -887,7 +887,7 @@ namespace GARTEMEX
                     {
                         PointLatLng fallPoint= PointLatLngAddOffset(fyLinkData.HomePoint);
                         fallPointModel = new FallPointModel(overlayFallPointAndHonePoint, fallPoint, 270, wProgress降落距离.K_Progress, 50, 1, true);
-                        LandEndAlt = wProgress开伞高度.K_StepValue.ToInt();
+                        LandEndAlt = wProgress倾转高度.K_Progress.ToInt();
                     }
                     fallPointModel.OnMakerDown += FallPointModel_OnMakerDown;
                 }
@@ -899,7 +899,7 @@ namespace GARTEMEX
                     {
                         PointLatLng fallPoint = PointLatLngAddOffset(fyLinkData.HomePoint);
                         fallPointModel = new FallPointModel(overlayFallPointAndHonePoint, fallPoint, 270, wProgress降落距离.K_Progress, 50, 1, true);
-                        LandEndAlt = wProgress倾转高度.K_StepValue.ToInt();
+                        LandEndAlt = wProgress倾转高度.K_Progress.ToInt();
                     }
                     fallPointModel.OnMakerDown += FallPointModel_OnMakerDown;
                 }
@@ -907,7 +907,7 @@ namespace GARTEMEX
                 // of PointLatLngAddOffset used when the point is placed.
                 txtLng降落点.K_Value = PointLatLngDevOffset(FallPosCurrent).Lng;
                 txtLat降落点.K_Value = PointLatLngDevOffset(FallPosCurrent).Lat;
-                LandStartAlt = wProgress降落高度.K_StepValue.ToInt();
+                LandStartAlt = wProgress降落高度.K_Progress.ToInt();
                 // This marks that a landing point has been set since the button was pressed.
                 _isSetLandPoint = true;
 
