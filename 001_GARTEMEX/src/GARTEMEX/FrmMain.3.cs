@@ -217,9 +217,10 @@ namespace GARTEMEX
 
                 // In mission mode the speed goes as a COMMAND_LONG with K_Value / 0.036, which is
                 // km/h times 1000/36. That is 100 times the m/s value: 36 km/h gives 1000.
+                bool ret = false;
                 if (fyLinkData.HBcustom_mode.Equals(fyLinkData.MISSION_MODE))//在航点任务模式下
                 {
-                    SendFYLinkData(fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.MAVLINK_MSG_ID_COMMAND_LONG, fyLinkData.COMMAND_LONG(fyLinkData.SET_MISSION_SPEED, (float)0, (float)(this.txt设置目标速度.K_Value / 0.036), 0, 0, 0, 0, 0)));
+                    ret = SendFYLinkData(fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.MAVLINK_MSG_ID_COMMAND_LONG, fyLinkData.COMMAND_LONG(fyLinkData.SET_MISSION_SPEED, (float)0, (float)(this.txt设置目标速度.K_Value / 0.036), 0, 0, 0, 0, 0)));
                 }
                 else
                 {
@@ -227,10 +228,10 @@ namespace GARTEMEX
                     // FY_M and as FW_AIRSPD_TRIM otherwise.
                     if (FYMode.Equals("FY_M"))
                     {
-                        SendFYLinkData(fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.MAVLINK_MSG_ID_PARAM_SET, fyLinkData.PARAM_SET(fyLinkData.WPNAV_SPEED, (float)(this.txt设置目标速度.K_Value / 3.6d), (byte)MAVLink.MAV_PARAM_TYPE.REAL32)));
+                        ret = SendFYLinkData(fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.MAVLINK_MSG_ID_PARAM_SET, fyLinkData.PARAM_SET(fyLinkData.WPNAV_SPEED, (float)(this.txt设置目标速度.K_Value / 3.6d), (byte)MAVLink.MAV_PARAM_TYPE.REAL32)));
                     }
                     else//固定翼
-                        SendFYLinkData(fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.MAVLINK_MSG_ID_PARAM_SET, fyLinkData.PARAM_SET(fyLinkData.FW_AIRSPD_TRIM, (float)(this.txt设置目标速度.K_Value / 3.6d), (byte)MAVLink.MAV_PARAM_TYPE.REAL32)));
+                        ret = SendFYLinkData(fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.MAVLINK_MSG_ID_PARAM_SET, fyLinkData.PARAM_SET(fyLinkData.FW_AIRSPD_TRIM, (float)(this.txt设置目标速度.K_Value / 3.6d), (byte)MAVLink.MAV_PARAM_TYPE.REAL32)));
                 }
 
                 TrackLogHelper.getInstance().addActionLog("修改目标速度：" + this.txt设置目标速度.K_Value / 3.6 + "m/s");
@@ -246,18 +247,7 @@ namespace GARTEMEX
                         isSetSpeed = false;
                 }
 
-                // A second PARAM_SET is sent and only its result decides the hint. For FY_M this
-                // one scales by 0.036, unlike the send above it.
-                bool ret = false;
-                if (FYMode.Equals("FY_M"))
-                {
-                    ret = SendFYLinkData(fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.MAVLINK_MSG_ID_PARAM_SET, fyLinkData.PARAM_SET(fyLinkData.WPNAV_SPEED, (float)(this.txt设置目标速度.K_Value / 0.036), (byte)MAVLink.MAV_PARAM_TYPE.REAL32)));
-                }
-                else//固定翼
-                {
-                    ret = SendFYLinkData(fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.MAVLINK_MSG_ID_PARAM_SET, fyLinkData.PARAM_SET(fyLinkData.FW_AIRSPD_TRIM, (float)(this.txt设置目标速度.K_Value / 3.6d), (byte)MAVLink.MAV_PARAM_TYPE.REAL32)));
-                }
-
+                // The result of the speed command sent above decides the hint.
                 Debug.WriteLine(" =================================");
 
                 if (ret)
