@@ -785,23 +785,23 @@ namespace GARTEMEX
                                                                     break;
                                                                 case (ushort)MAV_CMD.DO_PARACHUTE://开伞
                                                                     isEmergencyUmbrella = true;
-                                                                    // For these acknowledgements, result 1 is shown as
-                                                                    // failure and any other value as success.
-                                                                    ShowOperateHint(t.result == 1 ? LanguageHelper.GetText("T253", Global.CurrentLanguage.Logogram, "开伞失败") : LanguageHelper.GetText("T252", Global.CurrentLanguage.Logogram, "开伞成功"), false);
+                                                                    // For these acknowledgements, result 0 is shown as
+                                                                    // success and any other value as failure.
+                                                                    ShowOperateHint(t.result != 0 ? LanguageHelper.GetText("T253", Global.CurrentLanguage.Logogram, "开伞失败") : LanguageHelper.GetText("T252", Global.CurrentLanguage.Logogram, "开伞成功"), false);
                                                                     break;
                                                                 case (ushort)MAV_CMD.DO_SET_MODE://设置模式
-                                                                    ShowOperateHint(t.result == 1 ? LanguageHelper.GetText("T251", Global.CurrentLanguage.Logogram, "设置模式失败") : LanguageHelper.GetText("T250", Global.CurrentLanguage.Logogram, "设置模式成功"), false);
+                                                                    ShowOperateHint(t.result != 0 ? LanguageHelper.GetText("T251", Global.CurrentLanguage.Logogram, "设置模式失败") : LanguageHelper.GetText("T250", Global.CurrentLanguage.Logogram, "设置模式成功"), false);
                                                                     break;
                                                                 case (ushort)MAV_CMD.PREFLIGHT_CALIBRATION://校准
                                                                     isSuccedGetCalibrationACK = true;
-                                                                    ShowOperateHint(t.result == 1 ? LanguageHelper.GetText("T249", Global.CurrentLanguage.Logogram, "校准发送失败") : LanguageHelper.GetText("T248", Global.CurrentLanguage.Logogram, "校准发送成功"), false);
+                                                                    ShowOperateHint(t.result != 0 ? LanguageHelper.GetText("T249", Global.CurrentLanguage.Logogram, "校准发送失败") : LanguageHelper.GetText("T248", Global.CurrentLanguage.Logogram, "校准发送成功"), false);
                                                                     Debug.WriteLine("\r\n【241应答】");
                                                                     break;
                                                                 case (ushort)MAV_CMD.DO_DIGICAM_CONTROL://拍照测试
-                                                                    ShowOperateHint(t.result == 1 ? LanguageHelper.GetText("T255", Global.CurrentLanguage.Logogram, "拍照测试发送失败") : LanguageHelper.GetText("T254", Global.CurrentLanguage.Logogram, "拍照测试发送成功"), false);
+                                                                    ShowOperateHint(t.result != 0 ? LanguageHelper.GetText("T255", Global.CurrentLanguage.Logogram, "拍照测试发送失败") : LanguageHelper.GetText("T254", Global.CurrentLanguage.Logogram, "拍照测试发送成功"), false);
                                                                     break;
                                                                 case (ushort)MAV_CMD.DO_CHANGE_SPEED://设置目标速度
-                                                                    ShowOperateHint(t.result == 1 ? LanguageHelper.GetText("T257", Global.CurrentLanguage.Logogram, "设置目标速度失败") : LanguageHelper.GetText("T256", Global.CurrentLanguage.Logogram, "设置目标速度成功"), false);
+                                                                    ShowOperateHint(t.result != 0 ? LanguageHelper.GetText("T257", Global.CurrentLanguage.Logogram, "设置目标速度失败") : LanguageHelper.GetText("T256", Global.CurrentLanguage.Logogram, "设置目标速度成功"), false);
                                                                     break;
                                                                 // The DO_REPOSITION acknowledgement also confirms
                                                                 // pointing flight, and during VTOL takeoff mode it
@@ -816,16 +816,16 @@ namespace GARTEMEX
                                                                         VTOL_CancelTakeOff = true;
 
                                                                     }
-                                                                    ShowOperateHint(t.result == 1 ? LanguageHelper.GetText("T273", Global.CurrentLanguage.Logogram, "发送目标失败") : LanguageHelper.GetText("T274", Global.CurrentLanguage.Logogram, "发送目标成功"), false);
+                                                                    ShowOperateHint(t.result != 0 ? LanguageHelper.GetText("T273", Global.CurrentLanguage.Logogram, "发送目标失败") : LanguageHelper.GetText("T274", Global.CurrentLanguage.Logogram, "发送目标成功"), false);
                                                                     break;
                                                                 case (ushort)MAV_CMD.TAKEOFF://自动起飞
-                                                                    ShowOperateHint(t.result == 1 ? LanguageHelper.GetText("T265", Global.CurrentLanguage.Logogram, "自动起飞失败") : LanguageHelper.GetText("T264", Global.CurrentLanguage.Logogram, "自动起飞成功"), false);
+                                                                    ShowOperateHint(t.result != 0 ? LanguageHelper.GetText("T265", Global.CurrentLanguage.Logogram, "自动起飞失败") : LanguageHelper.GetText("T264", Global.CurrentLanguage.Logogram, "自动起飞成功"), false);
                                                                     break;
                                                                 case (ushort)MAV_CMD.PREFLIGHT_REBOOT_SHUTDOWN://重启飞控
-                                                                    ShowOperateHint(t.result == 1 ? LanguageHelper.GetText("T267", Global.CurrentLanguage.Logogram, "重启飞控失败") : LanguageHelper.GetText("T266", Global.CurrentLanguage.Logogram, "重启飞控成功"), false);
+                                                                    ShowOperateHint(t.result != 0 ? LanguageHelper.GetText("T267", Global.CurrentLanguage.Logogram, "重启飞控失败") : LanguageHelper.GetText("T266", Global.CurrentLanguage.Logogram, "重启飞控成功"), false);
                                                                     break;
                                                                 case (ushort)MAV_CMD.DO_SET_HOME://设置返航点
-                                                                    ShowOperateHint(t.result == 1 ? LanguageHelper.GetText("T269", Global.CurrentLanguage.Logogram, "设置返航点失败") : LanguageHelper.GetText("T268", Global.CurrentLanguage.Logogram, "设置返航点成功"), false);
+                                                                    ShowOperateHint(t.result != 0 ? LanguageHelper.GetText("T269", Global.CurrentLanguage.Logogram, "设置返航点失败") : LanguageHelper.GetText("T268", Global.CurrentLanguage.Logogram, "设置返航点成功"), false);
                                                                     break;
                                                             }
 
@@ -1174,6 +1174,7 @@ namespace GARTEMEX
                                                             if (FYMode.Equals("FY_M") && param_id.Equals("AHRS_TRIM_Z"))
                                                             {
                                                                 getCalibrationInfo(param_id, 0, false);
+                                                                islevel = false;
                                                             }
                                                             if (FYMode.Equals("FY_M") && param_id.Equals("INS_GYR3_ID"))
                                                             {
@@ -1184,7 +1185,7 @@ namespace GARTEMEX
                                                                 // In FY_M, a level calibration counts as started
                                                                 // after INS_GYR3_ID arrives. The next parameter then
                                                                 // decides whether "fail level" is reported.
-                                                                if (!((param_id.Equals("AHRS_TRIM_X")) && (param_id.Equals("AHRS_TRIM_Y")) && (param_id.Equals("AHRS_TRIM_Z"))))
+                                                                if (!((param_id.Equals("AHRS_TRIM_X")) || (param_id.Equals("AHRS_TRIM_Y")) || (param_id.Equals("AHRS_TRIM_Z"))))
                                                                 {
                                                                     islevel = false;
                                                                     getCalibrationInfo("fail level", 0, false);
@@ -2185,57 +2186,57 @@ namespace GARTEMEX
                                                                 else if (param_id.Contains("RC1_REV"))
                                                                 {
                                                                     RC1_REV_VALUE = value.param_value;
-                                                                    // The icon and tip depend on sendParamValue, not on
-                                                                    // the received value. DataCache keeps the received
+                                                                    // The icon and tip depend on the received value.
+                                                                    // DataCache keeps the received
                                                                     // value truncated to an int.
-                                                                    btn遥控通道1设置.Image = sendParamValue == 1 ? Resources.遥控器正向 : Resources.遥控器反向;
+                                                                    btn遥控通道1设置.Image = value.param_value == 1 ? Resources.遥控器正向 : Resources.遥控器反向;
                                                                     DataCache.KDCCH1 = (int)value.param_value;
-                                                                    CH1TipMessageCode = sendParamValue == 1 ? "BT040" : "BT041";
+                                                                    CH1TipMessageCode = value.param_value == 1 ? "BT040" : "BT041";
                                                                     btn遥控通道1设置.TipMessage = LanguageHelper.GetTipText(CH1TipMessageCode, Global.CurrentLanguage.Logogram);
                                                                     Debug.WriteLine("【进入 RC1_REV】:" + RC1_REV_VALUE);
                                                                 }
                                                                 else if (param_id.Contains("RC2_REV"))
                                                                 {
                                                                     RC2_REV_VALUE = value.param_value;
-                                                                    btn遥控通道2设置.Image = sendParamValue == 1 ? Resources.遥控器正向 : Resources.遥控器反向;
+                                                                    btn遥控通道2设置.Image = value.param_value == 1 ? Resources.遥控器正向 : Resources.遥控器反向;
                                                                     DataCache.KDCCH2 = (int)value.param_value;
-                                                                    CH2TipMessageCode = sendParamValue == 1 ? "BT040" : "BT041";
+                                                                    CH2TipMessageCode = value.param_value == 1 ? "BT040" : "BT041";
                                                                     btn遥控通道2设置.TipMessage = LanguageHelper.GetTipText(CH2TipMessageCode, Global.CurrentLanguage.Logogram);
                                                                     Debug.WriteLine("【进入 RC2_REV】:" + RC2_REV_VALUE);
                                                                 }
                                                                 else if (param_id.Contains("RC3_REV"))
                                                                 {
                                                                     RC3_REV_VALUE = value.param_value;
-                                                                    btn遥控通道3设置.Image = sendParamValue == 1 ? Resources.遥控器正向 : Resources.遥控器反向;
+                                                                    btn遥控通道3设置.Image = value.param_value == 1 ? Resources.遥控器正向 : Resources.遥控器反向;
                                                                     DataCache.KDCCH3 = (int)value.param_value;
-                                                                    CH3TipMessageCode = sendParamValue == 1 ? "BT040" : "BT041";
+                                                                    CH3TipMessageCode = value.param_value == 1 ? "BT040" : "BT041";
                                                                     btn遥控通道3设置.TipMessage = LanguageHelper.GetTipText(CH3TipMessageCode, Global.CurrentLanguage.Logogram);
                                                                     Debug.WriteLine("【进入 RC3_REV】:" + RC3_REV_VALUE);
                                                                 }
                                                                 else if (param_id.Contains("RC4_REV"))
                                                                 {
                                                                     RC4_REV_VALUE = value.param_value;
-                                                                    btn遥控通道4设置.Image = sendParamValue == 1 ? Resources.遥控器正向 : Resources.遥控器反向;
+                                                                    btn遥控通道4设置.Image = value.param_value == 1 ? Resources.遥控器正向 : Resources.遥控器反向;
                                                                     DataCache.KDCCH4 = (int)value.param_value;
-                                                                    CH4TipMessageCode = sendParamValue == 1 ? "BT040" : "BT041";
+                                                                    CH4TipMessageCode = value.param_value == 1 ? "BT040" : "BT041";
                                                                     btn遥控通道4设置.TipMessage = LanguageHelper.GetTipText(CH4TipMessageCode, Global.CurrentLanguage.Logogram);
                                                                     Debug.WriteLine("【进入 RC4_REV】:" + RC4_REV_VALUE);
                                                                 }
                                                                 else if (param_id.Contains("RC5_REV"))
                                                                 {
                                                                     RC5_REV_VALUE = value.param_value;
-                                                                    btn遥控通道5设置.Image = sendParamValue == 1 ? Resources.遥控器正向 : Resources.遥控器反向;
+                                                                    btn遥控通道5设置.Image = value.param_value == 1 ? Resources.遥控器正向 : Resources.遥控器反向;
                                                                     DataCache.KDCCH5 = (int)value.param_value;
-                                                                    CH5TipMessageCode = sendParamValue == 1 ? "BT040" : "BT041";
+                                                                    CH5TipMessageCode = value.param_value == 1 ? "BT040" : "BT041";
                                                                     btn遥控通道5设置.TipMessage = LanguageHelper.GetTipText(CH5TipMessageCode, Global.CurrentLanguage.Logogram);
                                                                     Debug.WriteLine("【进入 RC5_REV】:" + RC5_REV_VALUE);
                                                                 }
                                                                 else if (param_id.Contains("RC6_REV"))
                                                                 {
                                                                     RC6_REV_VALUE = value.param_value;
-                                                                    btn遥控通道6设置.Image = sendParamValue == 1 ? Resources.遥控器正向 : Resources.遥控器反向;
+                                                                    btn遥控通道6设置.Image = value.param_value == 1 ? Resources.遥控器正向 : Resources.遥控器反向;
                                                                     DataCache.KDCCH6 = (int)value.param_value;
-                                                                    CH6TipMessageCode = sendParamValue == 1 ? "BT040" : "BT041";
+                                                                    CH6TipMessageCode = value.param_value == 1 ? "BT040" : "BT041";
                                                                     btn遥控通道6设置.TipMessage = LanguageHelper.GetTipText(CH6TipMessageCode, Global.CurrentLanguage.Logogram);
                                                                     Debug.WriteLine("【进入 RC6_REV】:" + RC6_REV_VALUE);
                                                                 }
