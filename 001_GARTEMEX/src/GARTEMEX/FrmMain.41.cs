@@ -570,7 +570,7 @@ namespace GARTEMEX
                 if (fwVersion.Length != 0)
                     currentFirmwareVersion = new Version(fwVersion[fwVersion.Length - 1]);
 
-                return needCompareVersion >= currentFirmwareVersion ? versionInfo.Url : string.Empty;
+                return needCompareVersion > currentFirmwareVersion ? versionInfo.Url : string.Empty;
             }
             catch (Exception)
             {
