@@ -398,6 +398,7 @@ namespace GARTEMEX
             ((PictureBox)btn遥控通道4设置).TabStop = false;
             btn遥控通道4设置.TipDelay = 300;
             btn遥控通道4设置.TipMessage = null;
+            ((Control)btn遥控通道4设置).Click += new System.EventHandler(Btn遥控通道4设置_Click);
             ((PictureBox)btn遥控通道4设置).Image = global::GARTEMEX.Properties.Resources.遥控器正向;
             btn遥控通道5设置.K_BackColor = System.Drawing.Color.FromArgb(0, 108, 177);
             btn遥控通道5设置.K_BackColorChecked = System.Drawing.Color.Red;
