@@ -557,6 +557,7 @@ namespace GARTEMEX
                     SetValue_hitNumber = hitNumber;
                     // System.Timers.Timer raises Elapsed on a thread-pool thread, so the handler
                     // runs off the UI thread.
+                    SetValueTimer?.Dispose();
                     SetValueTimer = new System.Timers.Timer();
                     //设置定时器
                     SetValueTimer.Interval = 500;
@@ -593,9 +594,8 @@ namespace GARTEMEX
                 switch (SetValue_paramID)
                 {
                     case "RC3_TRIM":
-                        // Compares against sendParamValue, the value stored by SetParamValue, not
-                        // SetValue_value set by SetValue.
-                        if (RC3_TRIM_VALUE.Equals(sendParamValue))
+                        // Compares against SetValue_value, the value stored by SetValue.
+                        if (RC3_TRIM_VALUE.Equals((float)SetValue_value))
                         {
                             IAR_State = true;
                         }
@@ -652,29 +652,29 @@ namespace GARTEMEX
                     while (startTime.AddSeconds(5) > DateTime.Now)
                     {
                         Thread.Sleep(500);
-                        // The write counts as confirmed when any of the six COM_FLTMODE values
-                        // equals the sent value, whichever param_id was written.
-                        if (COM_FLTMODE1_VALUE == value)
+                        // The write counts as confirmed when the COM_FLTMODE value matching
+                        // param_id equals the sent value.
+                        if (param_id == "COM_FLTMODE1" && COM_FLTMODE1_VALUE == value)
                         {
                             IAR_State = true;
                         }
-                        else if (COM_FLTMODE2_VALUE == value)
+                        else if (param_id == "COM_FLTMODE2" && COM_FLTMODE2_VALUE == value)
                         {
                             IAR_State = true;
                         }
-                        else if (COM_FLTMODE3_VALUE == value)
+                        else if (param_id == "COM_FLTMODE3" && COM_FLTMODE3_VALUE == value)
                         {
                             IAR_State = true;
                         }
-                        else if (COM_FLTMODE4_VALUE == value)
+                        else if (param_id == "COM_FLTMODE4" && COM_FLTMODE4_VALUE == value)
                         {
                             IAR_State = true;
                         }
-                        else if (COM_FLTMODE5_VALUE == value)
+                        else if (param_id == "COM_FLTMODE5" && COM_FLTMODE5_VALUE == value)
                         {
                             IAR_State = true;
                         }
-                        else if (COM_FLTMODE6_VALUE == value)
+                        else if (param_id == "COM_FLTMODE6" && COM_FLTMODE6_VALUE == value)
                         {
                             IAR_State = true;
                         }
@@ -727,16 +727,15 @@ namespace GARTEMEX
                 return;
             }
 
-            // Only one parameter write may be pending at a time; the flag is set here, and nothing
-            // in this method clears it, so the retry timer's completion path must reset it or
-            // every later write is refused.
+            // Only one parameter write may be pending at a time; the flag is set here, this method
+            // clears it only when the send fails, and otherwise the retry timer's completion path
+            // must reset it or every later write is refused.
             if (isSendSetParamCommond)
             {
                 ShowOperateHint("当前不能发送指令！", false);
                 return;
             }
-            // The flag is set before sending, so a failed send still leaves it set unless
-            // something else clears it.
+            // The flag is set before sending and is cleared again below if the send fails.
             isSendSetParamCommond = true;
             SendSuccess = false;
             if (isInt)
@@ -795,6 +794,10 @@ namespace GARTEMEX
                 //关联定时器
                 SetParamCommondTimer.Elapsed += new System.Timers.ElapsedEventHandler(SetParamCommondTimer_Elapsed);
                 SetParamCommondTimer.Start();
+            }
+            else
+            {
+                isSendSetParamCommond = false;
             }
         }
         #endregion
