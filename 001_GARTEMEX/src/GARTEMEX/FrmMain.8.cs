@@ -405,6 +405,8 @@ namespace GARTEMEX
             catch (IOException ioException)
             {
                 Debug.WriteLine("###portHotPlug 错误" + ioException);
+                formProcessBar?.setMessage(LanguageHelper.GetText("T064", Global.CurrentLanguage.Logogram, "固件升级失败，请重试"));
+                formProcessBar?.setButtonColorAndEnabled(false, true);
             }
 
 
