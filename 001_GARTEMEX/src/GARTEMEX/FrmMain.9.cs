@@ -85,6 +85,7 @@ namespace GARTEMEX
             // has a valid reference point. Each call creates a new timer and subscribes
             // VoltageVTimer_Elapsed to it.
             this.voltageVSendTime = DateTime.Now;
+            this.voltageVTimer?.Dispose();
             this.voltageVTimer = new System.Timers.Timer();
             this.voltageVTimer.Enabled = true;
             this.voltageVTimer.Interval = 500.0;
@@ -129,13 +130,13 @@ namespace GARTEMEX
                 // parameter again, two packets at a time.
                 if (this.isCellVoltageA)
                 {
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET("BAT_A_PER_V", this.factor_Value)));
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET("BAT_A_PER_V", this.factor_Value)));
+                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET(FYMode.Equals("FY_M") ? "BATT_AMP_PERVLT" : "BAT_A_PER_V", this.factor_Value)));
+                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET(FYMode.Equals("FY_M") ? "BATT_AMP_PERVLT" : "BAT_A_PER_V", this.factor_Value)));
                 }
                 else
                 {
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET("BAT_V_DIV", this.factor_Value)));
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET("BAT_V_DIV", this.factor_Value)));
+                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET(FYMode.Equals("FY_M") ? "BATT_VOLT_MULT" : "BAT_V_DIV", this.factor_Value)));
+                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET(FYMode.Equals("FY_M") ? "BATT_VOLT_MULT" : "BAT_V_DIV", this.factor_Value)));
                 }
             }
         }
@@ -839,11 +840,11 @@ namespace GARTEMEX
             {
                 TrackLogHelper.getInstance().closeCurLog();
                 this.SerialPortClose();
-            }
-                    // The capability and version strings are reset even when the user declines to
-                    // disconnect. They are set to a single space rather than left empty.
+                    // The capability and version strings are reset after disconnecting.
+                    // They are set to a single space rather than left empty.
                     autopilotUploadInfo.AUTOPILOT_CAPABILITIES = " ";
                     autopilotUploadInfo.AUTOPILOT_VERSION = " ";
+            }
         }
         /// <summary>
         /// 查看帮助文档
