@@ -103,12 +103,11 @@ namespace GARTEMEX
             {
                 message = descendHeightXC + descendHeightValue + descendHeightXC1 + descendHeightValue1 + hintStr;
             }
-            // isAutoLand is set only after the user confirms and sendAutoLand returns without
-            // throwing. The action log entry is written even if the user cancels.
+            // isAutoLand is set by sendAutoLand only when it sends the landing. The action log
+            // entry is written even if the user cancels.
             if (PublicMothod.KShowMsg(isAutoLand, message, KDialogIcons.Info, true) == DialogResult.OK)
             {
                 sendAutoLand();
-                fyLinkData.isAutoLand = true;
             }
             System.Diagnostics.Debug.WriteLine("landStartNum===" + this.landStartNum);
             TrackLogHelper.getInstance().addActionLog("自动降落");

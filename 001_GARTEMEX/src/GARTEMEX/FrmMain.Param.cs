@@ -34,11 +34,12 @@ namespace GARTEMEX
         /// </summary>
         private void sendAutoLand()
         {
-            // When a route flight is pending only a hint is shown; the landing sequence below is
-            // still sent.
+            // When a route flight is pending only a hint is shown and the landing sequence below is
+            // not sent.
             if (isClickAirLineFly)
             {
                 ShowOperateHint("当前不能操作！", false);
+                return;
             }
             // Reset the retry counter. AutoLandCheck_Elapsed reports failure once it reaches 5, at
             // 500 ms per tick.
