@@ -311,8 +311,7 @@ namespace GARTEMEX
                 _isAddLandPoint = true;
 
                 // RouteHeight is temporarily raised to absolute altitude (area elevation + route
-                // height). It is lowered again only at the end when points were generated, or in
-                // the catch block. An early return leaves it raised.
+                // height). It is lowered again in the finally block on every exit from here.
                 _CurrentSelected.RouteHeight = _CurrentSelected.RouteHeight + wProgress平均海拔.K_Progress;
                 if (_curDrawType == DrawType.DrawRect)
                 {
@@ -555,6 +554,7 @@ namespace GARTEMEX
                             isBuildHome = true;
                         }
                     }
+                    _countWaypint = _CurrentSelected.model.DrawPolygon.route.Points.Count;
                     if (!CheckWaypointCount())
                     {
                         _CurrentSelected.IsCreatePoints = false;
@@ -575,8 +575,11 @@ namespace GARTEMEX
                             tempCreateList.RemoveAt(0);
                         }
                         tempResultList = CreatePositListWithPicturePoint(gmapDottedRect.RouteUTM, tempCreateList, gmapDottedRect.radian, _isMultiRule);
-                        tempResultList.Insert(0, gmapDottedRect.route.Points[0]);
-                        tempResultList.Add(gmapDottedRect.route.Points.Last());
+                        if (isBuildHome)
+                        {
+                            tempResultList.Insert(0, gmapDottedRect.route.Points[0]);
+                            tempResultList.Add(gmapDottedRect.route.Points.Last());
+                        }
                         List<PointLatLngAlt> plltListTemp = new List<PointLatLngAlt>();
                         foreach (var item in tempResultList)
                         {
@@ -647,14 +650,16 @@ namespace GARTEMEX
                     lbl起飞航线.Text = "";
 
                     CalcRemainingDistance(_lastFlyPoint, PointLatLngAddOffset(fyLinkData.CurPoint));
-                    _CurrentSelected.RouteHeight = _CurrentSelected.RouteHeight - wProgress平均海拔.K_Progress;
                 }
             }
             catch (Exception ex)
             {
-                _CurrentSelected.RouteHeight = _CurrentSelected.RouteHeight - wProgress平均海拔.K_Progress;
                 Debug.WriteLine(ex);
                 LogError(ex);
+            }
+            finally
+            {
+                _CurrentSelected.RouteHeight = _CurrentSelected.RouteHeight - wProgress平均海拔.K_Progress;
             }
 
         }
