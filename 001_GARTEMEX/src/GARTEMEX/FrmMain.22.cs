@@ -164,7 +164,7 @@ namespace GARTEMEX
                     }
                     // An absent home marker, or one at PointLatLng.Empty, is written as "0,0". The
                     // loader accepts this as a valid home position.
-                    sw.WriteLine(lat + "," + lng);
+                    sw.WriteLine(lat.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + lng.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                     // This value and the next come from the form controls, not from the model.
                     // Saving a model therefore records whatever the controls show at that moment.
@@ -187,7 +187,7 @@ namespace GARTEMEX
                             // Waypoint lines look like "01=lat,lng". "00" only pads to two digits,
                             // so point 100 is written as "100". The loader reads everything after
                             // the first '=', so the width does not matter.
-                            string location = index.ToString("00") + "=" + model.Points[i].Lat.ToString() + "," + model.Points[i].Lng.ToString();
+                            string location = index.ToString("00") + "=" + model.Points[i].Lat.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + model.Points[i].Lng.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             sw.WriteLine(location);
                             index++;
                         }
@@ -253,7 +253,7 @@ namespace GARTEMEX
                     double lat = 0, lng = 0;
                     if (string.IsNullOrEmpty(home)) return false;
                     string[] ss = home.Split(',');
-                    if (!(ss.Length >= 2 && double.TryParse(ss[0], out lat) && double.TryParse(ss[1], out lng))) return false;
+                    if (!(ss.Length >= 2 && double.TryParse(ss[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lat) && double.TryParse(ss[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lng))) return false;
                     model.HomePos = new PointLatLng(lat, lng);
                     //单程航时
                     string dancenghangchengStr = sr.ReadLine();
@@ -302,8 +302,8 @@ namespace GARTEMEX
                         string dataStr = sr.ReadLine();
                         string[] data2 = dataStr.Substring(dataStr.IndexOf('=') + 1).Split(',');
                         PointLatLng tempPoint = new PointLatLng();
-                        tempPoint.Lat = double.Parse(data2[0]);
-                        tempPoint.Lng = double.Parse(data2[1]);
+                        tempPoint.Lat = double.Parse(data2[0], System.Globalization.CultureInfo.InvariantCulture);
+                        tempPoint.Lng = double.Parse(data2[1], System.Globalization.CultureInfo.InvariantCulture);
                         model.Points.Add(tempPoint);
                     }
 

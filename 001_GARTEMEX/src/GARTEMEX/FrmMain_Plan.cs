@@ -143,12 +143,12 @@ namespace GARTEMEX
                     {
                         try
                         {
-                            // Numbers are written with the current culture's ToString, so where
-                            // the decimal separator is a comma the line has extra commas.
+                            // Numbers are written with the invariant culture, so the decimal
+                            // separator is always a point and never adds commas to the line.
                             string inputData = index.ToString("00") + "="
-                                + rectPoints[i].Lat.ToString() + ","
-                                + rectPoints[i].Lng.ToString() + ","
-                                + rectPoints[i].Alt.ToString();
+                                + rectPoints[i].Lat.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
+                                + rectPoints[i].Lng.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
+                                + rectPoints[i].Alt.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             sw.WriteLine(inputData);
                             index++;
                         }
