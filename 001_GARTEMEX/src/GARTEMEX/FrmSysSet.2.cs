@@ -93,9 +93,8 @@ namespace GARTEMEX
                     }
                     cbo飞控安装方向.K_SelectidIndex = sValue;
                 }
-                // data1 and data2 are null-checked here, but later reads of data1 (PictureMode,
-                // IsAutoTurnback) are not. A null data1 throws there and skips every field after
-                // it, which LogError records.
+                // data1 and data2 are null-checked here and at the later reads of data1
+                // (PictureMode, IsAutoTurnback), so a null data1 leaves those fields as they were.
                 if (_frmMain != null && _frmMain.data2 != null)
                 {
                     double speed = _frmMain.data2.CurSpeed;
@@ -126,9 +125,9 @@ namespace GARTEMEX
                     {
                         cbo拍照反向.K_SelectidIndex = 0;
                     }
-                    // The parachute combo follows mThrottleRudderDir, not mUmbrellaRudderDir,
-                    // which is the field btn设置增稳方向_Click reads for the parachute byte.
-                    if (DataCache.KRudderDirections.mThrottleRudderDir == 0)
+                    // The parachute combo follows mUmbrellaRudderDir, which is the field
+                    // btn设置增稳方向_Click reads for the parachute byte.
+                    if (DataCache.KRudderDirections.mUmbrellaRudderDir == 0)
                     {
                         cbo开伞设置.K_SelectidIndex = 0;
                     }
@@ -184,15 +183,18 @@ namespace GARTEMEX
 
                 // Picture mode 0 is timed and uses seconds; any other mode is distance-based and
                 // uses metres. The same cached value then fills the interval box in either unit.
-                if (_frmMain.data1.PictureMode == 0)
+                if (_frmMain.data1 != null)
                 {
-                    cboCameraMode.K_SelectidIndex = 0;
-                    txt拍照间隔.K_ValueUnit = "s";
-                }
-                else
-                {
-                    cboCameraMode.K_SelectidIndex = 1;
-                    txt拍照间隔.K_ValueUnit = "m";
+                    if (_frmMain.data1.PictureMode == 0)
+                    {
+                        cboCameraMode.K_SelectidIndex = 0;
+                        txt拍照间隔.K_ValueUnit = "s";
+                    }
+                    else
+                    {
+                        cboCameraMode.K_SelectidIndex = 1;
+                        txt拍照间隔.K_ValueUnit = "m";
+                    }
                 }
                 txt拍照间隔.K_Value = (double)DataCache.KPhotoDistance;
 
@@ -244,9 +246,12 @@ namespace GARTEMEX
                 // The handler is detached while the box is loaded from aircraft state, so setting
                 // Checked here does not run the handler as if the user had clicked.
                 chk通讯中断返航.CheckedChanged -= new EventHandler(chk通讯中断返航_CheckedChanged);
-                if (_frmMain.data1.IsAutoTurnback == 1)
-                { chk通讯中断返航.Checked = true;}
-                else chk通讯中断返航.Checked = false;
+                if (_frmMain.data1 != null)
+                {
+                    if (_frmMain.data1.IsAutoTurnback == 1)
+                    { chk通讯中断返航.Checked = true;}
+                    else chk通讯中断返航.Checked = false;
+                }
                 chk通讯中断返航.CheckedChanged += new EventHandler(chk通讯中断返航_CheckedChanged);
 
                 if (DataCache.KDCASbBufferDistance != -1)
@@ -345,7 +350,7 @@ namespace GARTEMEX
                             {
                                 cbo拍照反向.K_SelectidIndex = 0;
                             }
-                            if (DataCache.KRudderDirections.mThrottleRudderDir == 0)
+                            if (DataCache.KRudderDirections.mUmbrellaRudderDir == 0)
                             {
                                 cbo开伞设置.K_SelectidIndex = 0;
                             }
