@@ -2,6 +2,7 @@ using GMap.NET;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Xml;
 using GARTEMEX.Download;
@@ -10,8 +11,8 @@ using GARTEMEX.UI;
 namespace GARTEMEX.KMLParse
 {
     /// <summary>
-    /// Builds KML files from a list of PointLine entries. Both methods catch every exception and
-    /// return normally, so a caller cannot tell whether a file was written.
+    /// Builds KML files from a list of PointLine entries. Both methods pass every exception on
+    /// to the caller, so a caller can tell when no file was written.
     /// </summary>
     class CreateKML
     {
@@ -111,7 +112,7 @@ namespace GARTEMEX.KMLParse
 
                     // KML wants longitude,latitude,height order, the reverse of PointLatLng. The
                     // offset-corrected position is written, not the raw waypoint.
-                    string regiontude = devLLa.Lng + "," + devLLa.Lat + "," + dataSource[i].Height.ToString().Trim();
+                    string regiontude = devLLa.Lng.ToString(CultureInfo.InvariantCulture) + "," + devLLa.Lat.ToString(CultureInfo.InvariantCulture) + "," + Convert.ToString(dataSource[i].Height, CultureInfo.InvariantCulture).Trim();
                     string strAbility = dataSource[i].IsATO.ToString().Equals("true") ? "absolute" : "absolute";
 
                     XmlNode itemStrPlace = myXD.CreateElement("Placemark");
@@ -182,7 +183,7 @@ namespace GARTEMEX.KMLParse
                     //点偏移坐标系
                     devLLa = frmMian.PointLatLngDevOffset(clickLla);
 
-                    string regiontude = devLLa.Lng + "," + devLLa.Lat + "," + dataSource[i].Height.ToString().Trim();
+                    string regiontude = devLLa.Lng.ToString(CultureInfo.InvariantCulture) + "," + devLLa.Lat.ToString(CultureInfo.InvariantCulture) + "," + Convert.ToString(dataSource[i].Height, CultureInfo.InvariantCulture).Trim();
                     
                     tmpStr += regiontude + "\n";
                 }
@@ -204,12 +205,14 @@ namespace GARTEMEX.KMLParse
 
 
                 //保存
+                myXD.LoadXml(myXD.OuterXml.Replace(" xmlns=\"\"", ""));
                 myXD.Save(fPath);
 
 
             }
             catch (Exception ex)
             {
+                throw;
             }
             #endregion
         }
@@ -259,7 +262,7 @@ namespace GARTEMEX.KMLParse
                     string lttudeStr = dataSource[i].Latitude.ToString();
                     // Same longitude,latitude,height order as the waypoint export, but the values
                     // come straight from the recorded position.
-                    string regiontude = lgtudeStr + "," + lttudeStr + "," + dataSource[i].Height.ToString().Trim();
+                    string regiontude = Convert.ToString(dataSource[i].Longitude, CultureInfo.InvariantCulture) + "," + Convert.ToString(dataSource[i].Latitude, CultureInfo.InvariantCulture) + "," + Convert.ToString(dataSource[i].Height, CultureInfo.InvariantCulture).Trim();
                     string strAbility = dataSource[i].IsATO.ToString().Equals("true") ? "absolute" : "absolute";
 
                     XmlNode itemStrPlace = myXD.CreateElement("Placemark");
@@ -295,12 +298,14 @@ namespace GARTEMEX.KMLParse
                 root.AppendChild(documentNode);
 
                 //保存
+                myXD.LoadXml(myXD.OuterXml.Replace(" xmlns=\"\"", ""));
                 myXD.Save(fPath);
 
 
             }
             catch (Exception ex)
             {
+                throw;
             }
             #endregion
 
