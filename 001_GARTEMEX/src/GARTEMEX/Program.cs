@@ -98,7 +98,14 @@ namespace GARTEMEX
                 // This yields an empty string, so the elevated copy starts with no arguments.
                 info.Arguments = string.Join(" ", String.Empty);
                 info.Verb = "runas";
-                Process.Start(info);
+                try
+                {
+                    Process.Start(info);
+                }
+                catch (System.ComponentModel.Win32Exception ex)
+                {
+                    LogHelper.Error(typeof(Program), ex);
+                }
                 // No message loop runs yet; Main returns after this and the elevated copy carries
                 // on.
                 Application.Exit();
