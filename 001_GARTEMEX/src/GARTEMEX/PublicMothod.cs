@@ -168,12 +168,12 @@ namespace GARTEMEX
                 #region Draw trail line
                 
                 string xpath1 = "//x:kml/x:Document/x:Placemark[x:name='轨迹']/x:LineString/x:coordinates";
-                // Line breaks become spaces so each tuple is split out alone; tuples split by tabs
-                // or double spaces yield empty items and double.Parse throws.
+                // Tuples are split on any run of whitespace, so line breaks, tabs and indentation
+                // all separate them without yielding empty items.
                 string coordinates = doc.SelectSingleNode(xpath1, nsmgr)?.InnerText.Trim().Replace("\r\n", " ");
                 if (coordinates != null)
                 {
-                    string[] lonlatalists = coordinates.Split(' ');
+                    string[] lonlatalists = coordinates.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                     traillist = new List<PointLatLng>();
                     foreach (string item in lonlatalists)
                     {
@@ -199,7 +199,7 @@ namespace GARTEMEX
                 string coordinate = doc.SelectSingleNode(xpath2, nsmgr)?.InnerText.Trim().Replace("\r\n", " ");
                 if (coordinate != null)
                 {
-                    string[] lonlatalists = coordinate.Split(' ');
+                    string[] lonlatalists = coordinate.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                     routelist = new List<PointLatLng>();
                     foreach (string item in lonlatalists)
                     {
