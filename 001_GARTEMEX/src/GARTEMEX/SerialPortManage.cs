@@ -228,7 +228,9 @@ namespace GARTEMEX
                     // their insertion order. The queue is FIFO within a priority. For example, a
                     // return-home command (priority 10) goes ahead of several priority 1 reads,
                     // but those reads still go out in the order they were added.
-                    _listQueueMsg = _listQueueMsg.OrderByDescending(o => o.Priority).ToList();
+                    List<QueueMsg> sortedQueue = _listQueueMsg.OrderByDescending(o => o.Priority).ToList();
+                    _listQueueMsg.Clear();
+                    _listQueueMsg.AddRange(sortedQueue);
                 }
 
 
