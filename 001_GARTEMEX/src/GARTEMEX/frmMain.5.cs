@@ -173,7 +173,7 @@ namespace GARTEMEX
                 {
                     fallPointModel.Refresh(FallPosCurrent);
                     fallPointModel.ReCreate();
-                    LandEndAlt = (wProgress开伞高度.K_StepValue).ToInt(); //2015/06/03
+                    LandEndAlt = (wProgress开伞高度.K_Progress).ToInt(); //2015/06/03
                 }
                 else if (FYMode.Equals("PANDA3-VT"))
                 {
@@ -181,7 +181,7 @@ namespace GARTEMEX
                     // markers are not left on the map.
                     fallPointModel.Clear();
                     fallPointModel = new FallPointModel(this.overlayFallPointAndHonePoint, FallPosCurrent, 270, wProgress降落距离.K_Progress, 50, 1, true);
-                    LandEndAlt = (wProgress倾转高度.K_StepValue).ToInt(); //2015/06/03
+                    LandEndAlt = (wProgress倾转高度.K_Progress).ToInt(); //2015/06/03
                 }
                
                 // This attaches a handler on every refresh. For PANDA3 the instance is the same
@@ -195,7 +195,7 @@ namespace GARTEMEX
             // values back with PointLatLngAddOffset.
             txtLng降落点.K_Value = PointLatLngDevOffset(FallPosCurrent).Lng;
             txtLat降落点.K_Value = PointLatLngDevOffset(FallPosCurrent).Lat;
-            LandStartAlt = wProgress降落高度.K_StepValue.ToInt(); //2015/06/03
+            LandStartAlt = wProgress降落高度.K_Progress.ToInt(); //2015/06/03
            _isSetLandPoint = true;
         }
 
@@ -283,7 +283,7 @@ namespace GARTEMEX
                     Thread thrDisableBtn = new Thread(() =>
                     {
                         Thread.Sleep(2000);
-                        this.btn上传降落点.Enabled = true;
+                        this.BeginInvoke((MethodInvoker)(() => this.btn上传降落点.Enabled = true));
                     });
                     thrDisableBtn.Start();
                 }
@@ -775,9 +775,10 @@ namespace GARTEMEX
             catch (System.Exception ex)
             {
                 this.LogError(ex);
+                return;
             }
-            // This block runs after the catch as well, so the model is built or refreshed from
-            // whatever values were read before any error occurred.
+            // This block runs only when reading finished without an error, so the model is built
+            // or refreshed from the values that were read.
             if (FYMode.Equals("PANDA3"))
             {
                 if (fallPointModel == null)
@@ -793,9 +794,9 @@ namespace GARTEMEX
 
                 txtLng降落点.K_Value = PointLatLngDevOffset(fallPointStart).Lng;
                 txtLat降落点.K_Value = PointLatLngDevOffset(fallPointStart).Lat;
-                // The altitudes are taken from K_StepValue here, not from K_Progress.
-                LandStartAlt = wProgress降落高度.K_StepValue.ToInt(); //2015/06/03
-                LandEndAlt = wProgress开伞高度.K_StepValue.ToInt();
+                // The altitudes are taken from K_Progress, as read from the file.
+                LandStartAlt = wProgress降落高度.K_Progress.ToInt(); //2015/06/03
+                LandEndAlt = wProgress开伞高度.K_Progress.ToInt();
                 _isSetLandPoint = true;
             }
             else if (FYMode.Equals("PANDA3-VT"))
