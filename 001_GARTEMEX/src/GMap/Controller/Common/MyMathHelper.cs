@@ -62,7 +62,8 @@ namespace GMap.Controller.Common
         public static void lineMoveOffset(Vector2d v1, Vector2d v2, double n, out Vector2d newV1, out Vector2d newV2)
         {
             // The normal's sign comes only from the edge's point order, so the shift may point
-            // either way. getHitTestPolygon checks this with isOnOneSide and flips it when needed.
+            // either way. getHitTestPolygon checks this against the polygon's vertices and flips it
+            // when needed.
             Vector2d f = getLineFactor(v1, v2);
             f.Normalize();
             newV1 = v1 + f * n;
@@ -248,9 +249,13 @@ namespace GMap.Controller.Common
                 f.Normalize();
                 Vector2d v1, v2;
                 newLineMoveOffset(polygon[i], polygon[((i + 1) % polygon.Count)], n, f, out v1, out v2);
-                // If the shifted line has vertices on both sides, it was moved inward, so it is
-                // moved by -f instead. For a convex polygon this puts every offset line outside.
-                if (!isOnOneSide(v1, v2, ref polygon))
+                // If f points from the edge toward the polygon's vertices, the line was moved
+                // inward, so it is moved by -f instead. For a convex polygon this puts every
+                // offset line outside.
+                double side = 0;
+                for (int k = 0; k < polygon.Count && side == 0; k++)
+                    side = (polygon[k].X - polygon[i].X) * f.X + (polygon[k].Y - polygon[i].Y) * f.Y;
+                if (side > 0)
                 {
                     f = -f;
                     newLineMoveOffset(polygon[i], polygon[((i + 1) % polygon.Count)], n, f, out v1, out v2);
