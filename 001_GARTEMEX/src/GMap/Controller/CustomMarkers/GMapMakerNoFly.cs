@@ -60,7 +60,7 @@ namespace GMap.Controller.CustomMarkers
             // 250 px. The cast truncates.
             int size = (int)(radius / Overlay.Control.MapProvider.Projection.GetGroundResolution((int)Overlay.Control.Zoom, Position.Lat));
 
-            Size = new Size(size, size);
+            Size = new Size(size * 2, size * 2);
             System.Drawing.Color colorFill = Color.FromArgb(64, Color.Red);
             System.Drawing.Color colorStoke = Color.FromArgb((int)(255 * 0.6), Color.Yellow);
             SolidBrush brushFill = new SolidBrush(colorFill);
