@@ -33,8 +33,8 @@ namespace GMap.Controller.CustomMarkers
             if (!hasRender)
             {
                 // Centres the image horizontally (plus 4 px) and puts its bottom 2 px below the
-                // point. Later renders reuse the shifted LocalPosition.
-                LocalPosition = new Point(LocalPosition.X - Size.Width / 2 + 4, LocalPosition.Y - Size.Height + 2);
+                // point. The map reapplies this Offset whenever it recomputes LocalPosition.
+                Offset = new Point(-Size.Width / 2 + 4, -Size.Height + 2);
                 hasRender = true;
             }
 
