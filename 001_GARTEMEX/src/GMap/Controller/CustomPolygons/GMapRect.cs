@@ -114,7 +114,7 @@ namespace GMap.Controller.CustomPolygons
         #region Event
         public void RectChecked(GMapOverlay overlay)
         {
-            GMapRoute r = DrawLine(Points, Color.Yellow);
+            GMapRoute r = DrawLine(Points, new Pen(Color.Yellow, 2), "line");
             overlay.Routes.Add(r);
         }
         #endregion
