@@ -732,11 +732,14 @@ namespace GMap.Controller.Model
                 {
                     // The previous end of each offset line is moved to where the previous slanted
                     // offset line meets the new one, so the corner joins cleanly. If both slopes
-                    // are equal, the intersection divides by zero.
+                    // are equal, the previous ends are kept as they are.
                     case LastLineType.K:
                         //求离当前线条最近的线条的最近两个左右交叉点
-                        pointListUp[pointListUp.Count - 1] = calculateCrossoverPoint(lastK, this.lastUpB, K1, B1);
-                        pointListDown[pointListDown.Count - 1] = calculateCrossoverPoint(lastK, this.lastDownB, K2, B2);
+                        if (lastK != K)
+                        {
+                            pointListUp[pointListUp.Count - 1] = calculateCrossoverPoint(lastK, this.lastUpB, K1, B1);
+                            pointListDown[pointListDown.Count - 1] = calculateCrossoverPoint(lastK, this.lastDownB, K2, B2);
+                        }
                         break;
                     case LastLineType.X:
                         pointListUp[pointListUp.Count - 1] = new PointLatLng(this.pointListUp.Last<PointLatLng>().Lng * K1 + B1, this.pointListUp.Last<PointLatLng>().Lng);
