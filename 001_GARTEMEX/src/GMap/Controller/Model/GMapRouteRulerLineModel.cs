@@ -103,7 +103,7 @@ namespace GMap.Controller.Model
         {
             // isFirst is set only by Complete and Clear, so the first point after either gets the
             // "Start" label instead of a distance from a previous route.
-            if (isFirst)
+            if (isFirst || Line.Points.Count == 0)
             {
                 addPoint(point, "Start");
                 isFirst = false;
@@ -144,17 +144,12 @@ namespace GMap.Controller.Model
             if (index == 0 && Line.Points.Count > 0)
             {
                 //当删除点 为该路线起始点 ，并且总坐标还大于 0的 ，删除点起始标记文字，并且重绘终点标记文字包括距离。
-                GMapMakerDistanceLable lable = lableList[index];
-                overlay.Markers.Remove(lable);
-                lableList.Remove(lable);
-                drawLable(Line.Points[0], "Start", 0);
+                drawDistance();
             }
-            else if (index < Line.Points.Count - 1)
+            else if (index < Line.Points.Count)
             {
-                overlay.Markers.Remove(lableList[index]);
-                // Labels a middle point with only its leg from the previous point, not the running
-                // total; e.g. legs of 300 m and 400 m give "400m" where drawDistance gives "700m".
-                drawLable(Line.Points[index], calculateDistance(Line.Points[index - 1], Line.Points[index]), -1);
+                // Redraws the labels so every later point shows its running total again.
+                drawDistance();
             }
             control.UpdateRouteLocalPosition(Line);
             // Returns false on both the rejected and the successful path, so callers cannot tell
@@ -190,13 +185,14 @@ namespace GMap.Controller.Model
         {
             // The route, the point markers and the labels are kept in parallel by index; all three
             // must lose the same entry.
+            int offset = coordinatePointList.Count - Line.Points.Count;
             Line.Points.RemoveAt(index);
             //删除 坐标点
-            GMapMarkerCoordinatePoint point = coordinatePointList[index];
+            GMapMarkerCoordinatePoint point = coordinatePointList[offset + index];
             overlay.Markers.Remove(point);
             coordinatePointList.Remove(point);
             //删除 文字
-            GMapMakerDistanceLable lable = lableList[index];
+            GMapMakerDistanceLable lable = lableList[offset + index];
             overlay.Markers.Remove(lable);
             lableList.Remove(lable);
         }
@@ -205,8 +201,8 @@ namespace GMap.Controller.Model
         //添加坐标点
         private void addPoint(NET.PointLatLng point, string lable)
         {
-            // Adds only one new point marker, but drawDistance below lays a full fresh set of
-            // labels over the existing ones.
+            // Adds one new point marker; drawDistance below redraws the labels of the current
+            // route.
             drawCoordinatePoint(point);
             Line.Points.Add(point);
             drawDistance();
@@ -232,12 +228,19 @@ namespace GMap.Controller.Model
             // Each leg is rounded up before summing, so the total can exceed the rounded true
             // length by up to one metre per leg.
             int distanceValue = 0;
-            drawLable(Line.Points[0], "Start", 0);
+            // The labels of the current route sit at the end of lableList.
+            int start = coordinatePointList.Count - Line.Points.Count;
+            foreach (var item in lableList.Skip(start))
+            {
+                overlay.Markers.Remove(item);
+            }
+            lableList.RemoveRange(start, lableList.Count - start);
+            drawLable(Line.Points[0], "Start", start);
             for (int i = 1; i < Line.Points.Count; i++)
             {
                 distanceValue += (int)Math.Ceiling(((PointLatLngAlt)Line.Points[i - 1]).GetDistance((PointLatLngAlt)Line.Points[i]));
                 //根据  距离判定 显示内容
-                drawLable(Line.Points[i], distanceValue > 1000 ? (distanceValue / 1000.00) + "km" : distanceValue + "m", i);
+                drawLable(Line.Points[i], distanceValue > 1000 ? (distanceValue / 1000.00) + "km" : distanceValue + "m", start + i);
             }
         }
 
