@@ -168,12 +168,13 @@ namespace GARTEMEX.Common
                         {
                             // Three levels of menu items are visited, and deeper items are not
                             // recorded.
-                            foreach (ToolStripMenuItem item in ms.Items)
+                            foreach (ToolStripItem item in ms.Items)
                             {
                                 ExtractTextToFile(item.Text, item.Name, root);
-                                if (item.HasDropDownItems)
+                                ToolStripMenuItem itemmi = item as ToolStripMenuItem;
+                                if (itemmi != null && itemmi.HasDropDownItems)
                                 {
-                                    foreach (var dropItem in item.DropDownItems)
+                                    foreach (var dropItem in itemmi.DropDownItems)
                                     {
                                         ToolStripMenuItem item2 = dropItem as ToolStripMenuItem;
                                         if (item2 == null)

@@ -133,16 +133,16 @@ namespace GARTEMEX.UI
                         MenuStrip thisControl = control as MenuStrip;
                         if (thisControl != null)
                         {
-                            // Menu items are walked three levels deep and no further. The foreach
-                            // casts each top item to ToolStripMenuItem, so a top-level separator
-                            // or other item type throws. The catch below then ends the scan of
-                            // this parent.
-                            foreach (ToolStripMenuItem item in thisControl.Items)
+                            // Menu items are walked three levels deep and no further. Top-level
+                            // entries can be separators or other item types, so only real menu
+                            // items are searched for a second level.
+                            foreach (ToolStripItem item in thisControl.Items)
                             {
                                 ExtractTextToFile(item.Text, item.Name, root);
-                                if (item.HasDropDownItems)
+                                ToolStripMenuItem itemmi = item as ToolStripMenuItem;
+                                if (itemmi != null && itemmi.HasDropDownItems)
                                 {
-                                    foreach (ToolStripItem item2 in item.DropDownItems)
+                                    foreach (ToolStripItem item2 in itemmi.DropDownItems)
                                     {
                                         ExtractTextToFile(item2.Text, item2.Name, root);
                                         // Second-level entries can be separators, so they are cast
