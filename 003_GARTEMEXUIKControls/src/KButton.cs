@@ -125,7 +125,7 @@ namespace GARTEMEX.UI.KControls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Draw(e.ClipRectangle, e.Graphics, 5);
+            Draw(ClientRectangle, e.Graphics, 5);
         }
         private void Draw(Rectangle rectangle, Graphics g, int _radius)
         {
@@ -139,9 +139,9 @@ namespace GARTEMEX.UI.KControls
         {
             GraphicsPath gp = new GraphicsPath();
             gp.AddArc(x, y, radius, radius, 180, 90);
-            gp.AddArc(width - radius, y, radius, radius, 270, 90);
-            gp.AddArc(width - radius, height - radius, radius, radius, 0, 90);
-            gp.AddArc(x, height - radius, radius, radius, 90, 90);
+            gp.AddArc(x + width - radius, y, radius, radius, 270, 90);
+            gp.AddArc(x + width - radius, y + height - radius, radius, radius, 0, 90);
+            gp.AddArc(x, y + height - radius, radius, radius, 90, 90);
             gp.CloseAllFigures();
             return gp;
         }

@@ -180,7 +180,7 @@ namespace GARTEMEX.UI.KControls.WTabControl
             else
             {
                 // With no items, the control's Name is shown as a placeholder.
-                graphics.DrawString(Name, Font, new SolidBrush(ForeColor), e.ClipRectangle,
+                graphics.DrawString(Name, Font, new SolidBrush(ForeColor), ClientRectangle,
                                     LayoutService.GetStringAlignment(ContentAlignment.MiddleCenter));
             }
         }

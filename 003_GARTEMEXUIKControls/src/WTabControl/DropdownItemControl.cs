@@ -139,7 +139,7 @@ namespace GARTEMEX.UI.KControls.WTabControl
                 {
                     // Bounds are assigned here and used for hit-testing on mouse up. A row below
                     // the visible height keeps bounds outside the client area.
-                    item.Bounds = new Rectangle(e.ClipRectangle.X, (_itemheight) * i, ClientRectangle.Width,
+                    item.Bounds = new Rectangle(ClientRectangle.X, (_itemheight) * i, ClientRectangle.Width,
                                                 _itemheight);
                     if (item.Bounds.Contains(_mousemovePos))
                     {
