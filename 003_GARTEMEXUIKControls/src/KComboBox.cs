@@ -28,7 +28,7 @@ namespace GARTEMEX.UI.KControls
         private Color _ColorTxtBoxBorderFocu = Color.FromArgb(0, 155, 219);
         private Color _ColorTxtBoxBorderNoFocu = Color.FromArgb(0, 155, 219);
         /// <summary>
-        /// Set from the list click just before K_SelectidIndex is assigned; the setter raises
+        /// Holds the index from before the latest K_SelectidIndex assignment; the setter raises
         /// KSelectedIndexChanged only when the new index differs from this value.
         /// </summary>
         private int _lastSelectedIndex = -1;
@@ -314,15 +314,15 @@ namespace GARTEMEX.UI.KControls
                 {
                     value = K_Items.Count - 1;
                 }
+                _lastSelectedIndex = _SelectidIndex;
                 _SelectidIndex = value;
                 // Cleared first so that -1 leaves empty text.
                 K_Text = "";
                 if (_SelectidIndex != -1 && K_Items.Count > _SelectidIndex)
                 {
                     K_Text = K_Items[_SelectidIndex].ToString();
-                    // Compared against _lastSelectedIndex, not the previous _SelectidIndex, so a
-                    // code-only assignment is checked against the index recorded at the last list
-                    // click.
+                    // Compared against _lastSelectedIndex, which holds the index from before this
+                    // assignment.
                     if (value != _lastSelectedIndex)
                     {
                         if (KSelectedIndexChanged != null)
@@ -421,14 +421,13 @@ namespace GARTEMEX.UI.KControls
                     listBox1.Width = Width;
                     // The current parent is stored, then the list moves into this control's
                     // parent. Its location is then in the parent's coordinates: below is Y +
-                    // Height + 2, above is Y - Height - 2, offset by this control's height rather
-                    // than the list's.
+                    // Height + 2, above is Y - list height - 2, offset by the list's height.
                     YLParent = listBox1.Parent;
                     listBox1.Parent = Parent;
                     if (K_IsDropdown)
                         listBox1.Location = new Point(Location.X, Location.Y + Height + 2);
                     else
-                        listBox1.Location = new Point(Location.X, Location.Y - Height - 2);
+                        listBox1.Location = new Point(Location.X, Location.Y - listBox1.Height - 2);
                     // When there is a grandparent, the list moves up one more level and the
                     // parent's offset is added. For a control at (10,5), 24 high, in a parent at
                     // (100,50), the list opens below at (110,81).
@@ -439,15 +438,15 @@ namespace GARTEMEX.UI.KControls
                             listBox1.Location = new Point(Location.X + Parent.Location.X, Location.Y + Height + 2 + Parent.Location.Y);
                         else
                         {
-                            // Opening above also adds the grandparent's X offset, and the Y
-                            // formula depends on whether the parent's top is below zero.
+                            // Opening above uses the same X offset as opening below, and the list
+                            // ends at the control's top whatever the parent's position.
                             if (Parent.Location.Y > 0)
                             {
-                                listBox1.Location = new Point(Location.X + Parent.Location.X + Parent.Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
+                                listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
                             }
                             else
                             {
-                                listBox1.Location = new Point(Location.X + Parent.Location.X + Parent.Parent.Location.X, listBox1.Height + Location.Y + 1);
+                                listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
                             }
                         }
                     }
@@ -500,7 +499,7 @@ namespace GARTEMEX.UI.KControls
                     if (K_IsDropdown)
                         listBox1.Location = new Point(Location.X, Location.Y + Height + 2);
                     else
-                        listBox1.Location = new Point(Location.X, Location.Y - Height - 2);
+                        listBox1.Location = new Point(Location.X, Location.Y - listBox1.Height - 2);
                     if (Parent.Parent != null)
                     {
                         listBox1.Parent = Parent.Parent;
@@ -510,11 +509,11 @@ namespace GARTEMEX.UI.KControls
                         {
                             if (Parent.Location.Y > 0)
                             {
-                                listBox1.Location = new Point(Location.X + Parent.Location.X + Parent.Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
+                                listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
                             }
                             else
                             {
-                                listBox1.Location = new Point(Location.X + Parent.Location.X + Parent.Parent.Location.X, listBox1.Height + Location.Y + 1);
+                                listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
                             }
                         }
                     }
@@ -694,7 +693,7 @@ namespace GARTEMEX.UI.KControls
                     if (K_IsDropdown)
                         listBox1.Location = new Point(Location.X, Location.Y + Height + 2);
                     else
-                        listBox1.Location = new Point(Location.X, Location.Y - Height - 2);
+                        listBox1.Location = new Point(Location.X, Location.Y - listBox1.Height - 2);
                     if (Parent.Parent != null)
                     {
                         listBox1.Parent = Parent.Parent;
@@ -704,11 +703,11 @@ namespace GARTEMEX.UI.KControls
                         {
                             if (Parent.Location.Y > 0)
                             {
-                                listBox1.Location = new Point(Location.X + Parent.Location.X + Parent.Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
+                                listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
                             }
                             else
                             {
-                                listBox1.Location = new Point(Location.X + Parent.Location.X + Parent.Parent.Location.X, listBox1.Height + Location.Y + 1);
+                                listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
                             }
                         }
                     }
