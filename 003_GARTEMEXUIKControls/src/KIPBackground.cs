@@ -178,6 +178,24 @@ namespace GARTEMEX.UI.KControls
 
             bgw背景.DoWork += new DoWorkEventHandler(bgw背景_DoWork);
             bgwValue.DoWork += new DoWorkEventHandler(bgwValue_DoWork);
+            bgw背景.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgw背景_RunWorkerCompleted);
+            bgwValue.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgwValue_RunWorkerCompleted);
+        }
+
+        // A reading queued after a worker's loop found its queue empty, but before IsBusy turned
+        // false, starts the worker again here.
+        void bgwValue_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            lock (_ququesValue)
+                if (_ququesValue.Count > 0 && !bgwValue.IsBusy)
+                    bgwValue.RunWorkerAsync();
+        }
+
+        void bgw背景_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            lock (_quques)
+                if (_quques.Count > 0 && !bgw背景.IsBusy)
+                    bgw背景.RunWorkerAsync();
         }
     #endregion
 
@@ -259,6 +277,8 @@ namespace GARTEMEX.UI.KControls
 
 
             g.Dispose();
+            matrix.Dispose();
+            bitmap.Dispose();
         }
     #endregion
 
@@ -298,6 +318,8 @@ namespace GARTEMEX.UI.KControls
             _language = language;
             _horizontalReal = horizontal;
             _verticalReal = vertical;
+            lock (_quques)
+            {
             // A reading of exactly zero roll and pitch is queued as one frame with no tweening.
             if (horizontal == 0F && vertical == 0F)
             {
@@ -450,11 +472,13 @@ namespace GARTEMEX.UI.KControls
                 paintValues.KFlyMode = flyMode;
                 _quques.Enqueue(paintValues);
             }
+            }
             _horizontalLast = horizontal;
             _verticaltLast = vertical;
             _flyModeLast = flyMode;
 
             // Starts the painter only if idle; a running painter picks up the new frames.
+            lock (_quques)
             if (_quques != null && _quques.Count > 0)
             {
                 if (!bgw背景.IsBusy)
@@ -479,11 +503,11 @@ namespace GARTEMEX.UI.KControls
             lock (_ququesValue)
             {
                 _ququesValue.Enqueue(valuesStruct);
-            }
 
-            // Starts the drain only when idle; a running drain picks this reading up.
-            if (!bgwValue.IsBusy)
-                bgwValue.RunWorkerAsync();
+                // Starts the drain only when idle; a running drain picks this reading up.
+                if (!bgwValue.IsBusy)
+                    bgwValue.RunWorkerAsync();
+            }
         }
 
         /// <summary>
@@ -518,7 +542,11 @@ namespace GARTEMEX.UI.KControls
                         // the control exists.
                         if (IsHandleCreated)
                         {
-                            PaintValues paintValues = _quques.Dequeue();
+                            PaintValues paintValues;
+                            lock (_quques)
+                            {
+                                paintValues = _quques.Dequeue();
+                            }
                             if (_horizontalPaint == paintValues.KHorizontal && _verticalPaint == paintValues.KVertical && _flyModeReal == paintValues.KFlyMode)
                             {
                                 // A frame equal to what is shown ends the whole run; later frames
