@@ -87,11 +87,13 @@ namespace GARTEMEX.UI.KControls
         BackgroundWorker bgwValue = new BackgroundWorker();
         BackgroundWorker bgwDraw = new BackgroundWorker();
 
+        private readonly object _lockQueue = new object();
+
 
         public KIPDialPlate()
         {
             // The bitmaps in InitData take the 371 by 250 size set below only because this size is
-            // set before InitData runs; a later resize leaves the bitmap at the old size.
+            // set before InitData runs; after a later resize OnPaint creates them again at the new size.
             imageCompass = Properties.Resources.罗盘;
             this.Size = new Size(371, 250);
             SetStyle(ControlStyles.UserPaint, true);
@@ -114,6 +116,8 @@ namespace GARTEMEX.UI.KControls
 
             bgwValue.DoWork += new DoWorkEventHandler(bgwValue_DoWork);
             bgwDraw.DoWork += new DoWorkEventHandler(bgwDraw_DoWork);
+            bgwValue.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgwValue_RunWorkerCompleted);
+            bgwDraw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgwDraw_RunWorkerCompleted);
         }
 
 
@@ -133,14 +137,36 @@ namespace GARTEMEX.UI.KControls
 
             // Queue<T> is not thread-safe and is read from worker threads while this runs on the
             // caller's thread.
-            _ququesValue.Enqueue(compassAngle);
-            if( !bgwValue.IsBusy )
-                bgwValue.RunWorkerAsync();
+            lock( _lockQueue )
+            {
+                _ququesValue.Enqueue(compassAngle);
+                if( !bgwValue.IsBusy )
+                    bgwValue.RunWorkerAsync();
+            }
+        }
+
+        private void bgwValue_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            lock( _lockQueue )
+            {
+                if( _ququesValue.Count > 0 && !bgwValue.IsBusy )
+                    bgwValue.RunWorkerAsync();
+            }
+        }
+
+        private void bgwDraw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            lock( _lockQueue )
+            {
+                if( _quques.Count > 0 && !bgwDraw.IsBusy )
+                    bgwDraw.RunWorkerAsync();
+            }
         }
 
         private void bgwValue_DoWork(object sender, DoWorkEventArgs e)
         {
             // Moves every pending value to the paint queue and thins that queue after each one.
+            lock( _lockQueue )
             while( _ququesValue.Count > 0 )
             {
                 var value = _ququesValue.Dequeue();
@@ -194,7 +220,9 @@ namespace GARTEMEX.UI.KControls
                         // handle exists.
                         if( IsHandleCreated )
                         {
-                            float value = _quques.Dequeue();
+                            float value;
+                            lock( _lockQueue )
+                                value = _quques.Dequeue();
                             // Refresh writes fields that OnPaint reads, so it has to run on the UI
                             // thread.
                             this.BeginInvoke(new MethodInvoker(() =>
@@ -240,6 +268,19 @@ namespace GARTEMEX.UI.KControls
 
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.Default;
+
+                if( newBitmap.Width != this.Width || newBitmap.Height != this.Height )
+                {
+                    Bitmap resized = new Bitmap(this.Width, this.Height);
+                    gBitmap.Dispose();
+                    graphics.Dispose();
+                    newBitmap.Dispose();
+                    newBitmap = resized;
+                    gBitmap = Graphics.FromImage(newBitmap);
+                    gBitmap.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+                    gBitmap.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.Default;
+                    graphics = Graphics.FromImage(newBitmap);
+                }
 
                 // The dial is drawn first so the value box and pointer lines are drawn over it in
                 // the same bitmap.
