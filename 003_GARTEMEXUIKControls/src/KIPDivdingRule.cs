@@ -67,8 +67,8 @@ namespace GARTEMEX.UI.KControls
 
 
         /// <summary>
-        /// Filled by SetValue on the caller's thread and drained by bgwValue; Queue&lt;T&gt; is not
-        /// thread-safe across these threads.
+        /// Filled by SetValue on the caller's thread and drained by bgwValue; each access locks the
+        /// queue, since Queue&lt;T&gt; is not thread-safe.
         /// </summary>
         Queue<ValuesStruct> _ququesValue = new Queue<ValuesStruct>();   //线程计算数据队列
         Queue<ValuesStruct> _ququesDraw = new Queue<ValuesStruct>();    //显示中使用的数据队列
@@ -86,6 +86,24 @@ namespace GARTEMEX.UI.KControls
 
             bgwValue.DoWork += new DoWorkEventHandler(bgwValue_DoWork);
             bgwDraw.DoWork += new DoWorkEventHandler(bgwDraw_DoWork);
+            bgwValue.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgwValue_RunWorkerCompleted);
+            bgwDraw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgwDraw_RunWorkerCompleted);
+        }
+
+        // A value queued after a worker's loop found its queue empty, but before IsBusy turned
+        // false, starts the worker again here.
+        private void bgwValue_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            lock( _ququesValue )
+                if( _ququesValue.Count > 0 && !bgwValue.IsBusy )
+                    bgwValue.RunWorkerAsync();
+        }
+
+        private void bgwDraw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            lock( _ququesDraw )
+                if( _ququesDraw.Count > 0 && !bgwDraw.IsBusy )
+                    bgwDraw.RunWorkerAsync();
         }
 
         /// <summary>
@@ -93,10 +111,17 @@ namespace GARTEMEX.UI.KControls
         /// </summary>
         private void bgwValue_DoWork(object sender, DoWorkEventArgs e)
         {
-            while( _ququesValue.Count > 0 )
+            while( true )
             {
-                var value = _ququesValue.Dequeue();
-                _ququesDraw.Enqueue(value);
+                ValuesStruct value;
+                lock( _ququesValue )
+                {
+                    if( _ququesValue.Count == 0 )
+                        break;
+                    value = _ququesValue.Dequeue();
+                }
+                lock( _ququesDraw )
+                    _ququesDraw.Enqueue(value);
                 DisposeValue(value);
             }
         }
@@ -109,6 +134,7 @@ namespace GARTEMEX.UI.KControls
         {
             //绑定的数据源每秒钟更新60或30次,绘制线程每秒钟绘制24帧,因此绘制时间要挑选合适的切入点,在线程中丢掉多余的数据，保证数据队列中只包含5个点.
             //粗略的计算知道绑定数据源更新的时间点,然后再离绘制时间点相近的时间内选取一个数据去绘制
+            lock( _ququesDraw )
             if( _ququesDraw.Count >= _countPaintOneSecend )
             {
                 // Drops the middle element, which keeps the oldest and newest values. For example,
@@ -126,26 +152,39 @@ namespace GARTEMEX.UI.KControls
 
             // Starts the draw worker only if it is idle; a running worker picks up the new values
             // through its loop.
-            if( _ququesDraw != null && _ququesDraw.Count > 0 && !bgwDraw.IsBusy )
+            lock( _ququesDraw )
+            if( _ququesDraw != null && DrawCount() > 0 && !bgwDraw.IsBusy )
             {
                 bgwDraw.RunWorkerAsync();
             }
+        }
+
+        private int DrawCount()
+        {
+            lock( _ququesDraw )
+                return _ququesDraw.Count;
         }
 
         private void bgwDraw_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
-                while( _ququesDraw.Count > 0 )
+                while( DrawCount() > 0 )
                 {
                     bool isSleep = false;
-                    if( _ququesDraw.Count > 0 )
+                    if( DrawCount() > 0 )
                     {
                         // Without a window handle the entry stays queued, and the loop spins
                         // without sleeping until the handle exists.
                         if( IsHandleCreated )
                         {
-                            ValuesStruct value = _ququesDraw.Dequeue();
+                            ValuesStruct value;
+                            lock( _ququesDraw )
+                            {
+                                if( _ququesDraw.Count == 0 )
+                                    break;
+                                value = _ququesDraw.Dequeue();
+                            }
                             // Refresh writes paint fields read by OnPaint, so it runs on the UI
                             // thread.
                             this.BeginInvoke(new MethodInvoker(() =>
@@ -202,8 +241,7 @@ namespace GARTEMEX.UI.KControls
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
 
 
-            // A new bitmap is made and disposed on every paint, so a resize is picked up at once,
-            // unlike the stored scale points.
+            // A new bitmap is made and disposed on every paint, so a resize is picked up at once.
             Bitmap bitmap = new Bitmap(this.Width, this.Height);
             Graphics gBitmap = Graphics.FromImage(bitmap);
             gBitmap.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit; //使画刻度尺，绘制的字符比较平滑，消除锯齿
@@ -211,8 +249,8 @@ namespace GARTEMEX.UI.KControls
             gBitmap.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
 
             #region Left
-            // The left scale position is worked out only on the first paint; a later resize does
-            // not move it, while the right scale is recomputed every paint.
+            // The left scale position is worked out on the first paint and again after a resize,
+            // while the right scale is recomputed every paint.
             if( isFirst )
             {
                 leftScaleLineTopPoint = new PointF(this.Width / 2 - compassWidth / 2 - leftTickMarkMargin, this.Height / 2 - compassHeight / 2);
@@ -258,7 +296,7 @@ namespace GARTEMEX.UI.KControls
             float kValueWidth = 0;
             if( kCurValue >= 0 )
             {
-                if( Math.Abs(kCurValue % 10) > 5 )
+                if( Math.Abs(kCurValue % 10) > 5 || kCurValue % 10 == 0 )
                 {
                     kValueWidth = 20;
                 }
@@ -417,7 +455,7 @@ namespace GARTEMEX.UI.KControls
 
             if( kCurValue >= 0 )
             {
-                if( Math.Abs(kCurValue % 10) > 5 )
+                if( Math.Abs(kCurValue % 10) > 5 || kCurValue % 10 == 0 )
                 {
                     kValueWidth = 20;
                 }
@@ -476,7 +514,7 @@ namespace GARTEMEX.UI.KControls
                 strBottom = "ATO";
             }
             // Uses the left scale's Y, so both captions stay on one line even though the left
-            // points are fixed after the first paint.
+            // points are stored between paints.
             gBitmap.DrawString(strBottom + "   m", fontTickMarkCurValue, Brushes.White, new PointF(rightScaleLineTopPoint.X - 3.5f, leftScaleLineTopPoint.Y - kSizeName.Height - 5 - 3 - 3));
 
 
@@ -538,6 +576,13 @@ namespace GARTEMEX.UI.KControls
             this.Focus();
         }
 
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            isFirst = true;
+            this.Invalidate();
+        }
+
         /// <summary>
         /// The next queued value sets the language again and overrides this.
         /// </summary>
@@ -573,9 +618,12 @@ namespace GARTEMEX.UI.KControls
             values.targetSpeed = targetSpeed;
             values.targetHieght = targetHieght;
 
-            _ququesValue.Enqueue(values);
-            if( !bgwValue.IsBusy )
-                bgwValue.RunWorkerAsync();
+            lock( _ququesValue )
+            {
+                _ququesValue.Enqueue(values);
+                if( !bgwValue.IsBusy )
+                    bgwValue.RunWorkerAsync();
+            }
         }
 
         /// <summary>
