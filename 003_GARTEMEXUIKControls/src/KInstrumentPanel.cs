@@ -24,6 +24,7 @@ namespace GARTEMEX.UI.KControls
 
         private Image imageBackground;
         private Image imageCompass;
+        private Bitmap lastPanelBitmap;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -88,6 +89,11 @@ namespace GARTEMEX.UI.KControls
 
             //最后把这张图片画到我们控件上显示处理
             BackgroundImage = instrumentPanelBitmap;
+            if (lastPanelBitmap != null)
+            {
+                lastPanelBitmap.Dispose();
+            }
+            lastPanelBitmap = instrumentPanelBitmap;
         }
         /// <summary>
         /// 画罗盘
@@ -115,6 +121,8 @@ namespace GARTEMEX.UI.KControls
             g = Graphics.FromImage(instrumentPanelBitmap);
             g.DrawImage(bitmap, Width / 2 - compassWidth / 2 + offset, Height / 2 - compassHeight / 2, compassWidth, compassHeight);
             g.Dispose();
+            bitmap.Dispose();
+            translateMatrix.Dispose();
         }
         /// <summary>
         /// 画刻度值
@@ -289,6 +297,15 @@ namespace GARTEMEX.UI.KControls
             g.Dispose();
 
             drawToImage(instrumentPanelBitmap, bitmap);
+            graphics.Dispose();
+            bitmap.Dispose();
+            whitePen.Dispose();
+            greenPen.Dispose();
+            blueFramePen.Dispose();
+            fontMiddle.Dispose();
+            fontLittle.Dispose();
+            whiteBrush.Dispose();
+            blueBrush.Dispose();
         }
         /// <summary>
         /// 画横滚值、俯仰值
@@ -309,12 +326,16 @@ namespace GARTEMEX.UI.KControls
             Graphics graphics = CreateGraphics();
 
             SizeF stringSize = graphics.MeasureString("横滚值：" + angle, fontMiddle);
-            g.DrawString("横滚值：" + angle, fontMiddle, new SolidBrush(Color.White), Width / 4f - stringSize.Width / 2, Height - stringSize.Height - 10);
+            g.DrawString("横滚值：" + angle, fontMiddle, Brushes.White, Width / 4f - stringSize.Width / 2, Height - stringSize.Height - 10);
 
             stringSize = graphics.MeasureString("俯仰值：" + y, fontMiddle);
-            g.DrawString("俯仰值：" + y, fontMiddle, new SolidBrush(Color.White), Width / 4f * 3 - stringSize.Width / 2, Height - stringSize.Height - 10);
+            g.DrawString("俯仰值：" + y, fontMiddle, Brushes.White, Width / 4f * 3 - stringSize.Width / 2, Height - stringSize.Height - 10);
+            g.Dispose();
 
             drawToImage(instrumentPanelBitmap, bitmap);
+            graphics.Dispose();
+            fontMiddle.Dispose();
+            bitmap.Dispose();
         }
         /// <summary>
         /// 把一个Bitmap绘制到另外一个Bitmap上面
