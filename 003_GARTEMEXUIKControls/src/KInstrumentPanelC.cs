@@ -161,6 +161,7 @@ namespace GARTEMEX.UI.KControls
             // size.
             instrumentPanelBitmapG.DrawImage(bitmap, (this.Width / 2) - (compassWidth / 2) + offset, (this.Height / 2) - (compassHeight / 2), compassWidth, compassHeight);
             instrumentPanelBitmapG.Dispose();
+            bitmap.Dispose();
         }
         /// <summary>
         /// 绘制刻度
@@ -341,6 +342,8 @@ namespace GARTEMEX.UI.KControls
             g.Dispose();
 
             drawToImage(instrumentPanelBitmap, bitmap);
+            bitmap.Dispose();
+            graphics.Dispose();
         }
 
         /// <summary>
@@ -370,6 +373,9 @@ namespace GARTEMEX.UI.KControls
             }
 
             drawToImage(instrumentPanelBitmap, labelBitmap);
+            labelBitmapGraphics.Dispose();
+            labelBitmap.Dispose();
+            graphics.Dispose();
         }
 
         /// <summary>
@@ -419,6 +425,7 @@ namespace GARTEMEX.UI.KControls
             formGraphics.DrawImage(bitmap, 0, 0);
 
             g.Dispose();
+            bitmap.Dispose();
         }
 
     #endregion
