@@ -160,6 +160,10 @@ namespace GARTEMEX.UI.KControls
             {
                 e.Graphics.Clear(this.Parent.BackColor);
             }
+            else
+            {
+                e.Graphics.Clear(K_ColorBack);
+            }
 
             switch (K_BorderStyle)
             {
