@@ -252,6 +252,7 @@ namespace GARTEMEX.UI.KControls
             g.DrawImage(bitmap, 0, 0);
 
             gImg.Dispose();
+            bitmap.Dispose();
         }
 
         protected override void OnResize(EventArgs eventargs)
