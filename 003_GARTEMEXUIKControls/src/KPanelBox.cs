@@ -124,13 +124,14 @@ namespace GARTEMEX.UI.KControls
             get { return _IsExpand; }
             set
             {
+                bool wasExpand = _IsExpand;
                 _IsExpand = value;
-                // The current height is saved before shrinking. Collapsing twice in a row would
-                // save the collapsed height and lose the original one.
+                // The current height is saved before shrinking, but only when the panel was expanded,
+                // so collapsing twice in a row keeps the original one.
                 if (!_IsExpand)
                 {
                     picTitle.BackgroundImage = Properties.Resources.right;
-                    K_ExpandHeight = this.Height;
+                    if (wasExpand) K_ExpandHeight = this.Height;
                     this.Height = K_BoundsTitle.Height;
                 }
                 else
