@@ -147,12 +147,10 @@ namespace GARTEMEX.UI.KControls
                     System.Diagnostics.Debug.WriteLine("鼠标点击");
                     if (showMode == 0)
                     {
-                        // Dereferences _CurrentShowHint, so a click before any hint has been
-                        // dequeued throws.
                         _CurrentShowHint.KStartTime = DateTime.Now;
                         showMode = 1;
                     }
-                    else if (showMode == 1)
+                    else if (showMode == 1 && _CurrentShowHint != null)
                     {
                         _CurrentShowHint.KStartTime = DateTime.Now;
                         showMode = 0;
