@@ -396,10 +396,13 @@ namespace GARTEMEX.UI.KControls
             // thumb keeps this control's back colour until the mouse enters.
             this.SlideBar.BackColor = this.BackColor;
             //初始化每行的滚动步长
+            if (this.SPanel != null)
+            {
             this.StepHeight = this.SPanel.Font.Height * mSense;
             // Whole lines visible in the panel, e.g. 240 / 12 = 20. Integer division drops a
             // partial line.
             this.lines = this.SPanel.Height / this.SPanel.Font.Height;//初始化行数
+            }
             //初始化箭头的初始化形象
             this.upArrow.Image = this.upWakeImage;
             this.downArrow.Image = this.downWakeImage;
@@ -554,7 +557,9 @@ namespace GARTEMEX.UI.KControls
 
                                     // A step happens only if it fits completely, so the thumb can
                                     // stop up to one step short of either end.
-                                    if (this.SlideBar.Location.Y + (int)this.StepHeight <= this.Height - this.downArrow.Height - this.SlideBar.Height)
+                                    this.BeginInvoke((MethodInvoker)delegate
+                                    {
+                                    if (this.slideBarFlog && this.SlideBar.Location.Y + (int)this.StepHeight <= this.Height - this.downArrow.Height - this.SlideBar.Height)
                                     {
                                         this.SlideBar.Location = new Point(this.SlideBar.Location.X, this.SlideBar.Location.Y + (int)this.StepHeight);
                                         //容器要滚动的距离
@@ -564,6 +569,7 @@ namespace GARTEMEX.UI.KControls
                                         // a thumb top at 112 maps to (112 - 14) * 3.83, about 375.
                                         SetControlScrollLocation(this.ScrollInfo, (int)((this.SlideBar.Location.Y - this.upArrow.Height) * HZ) + 1);
                                     }
+                                    });
                                 }
                             }
                             else
@@ -573,12 +579,15 @@ namespace GARTEMEX.UI.KControls
                                 if (Cursor.Position.Y <= this.TempCursor - this.StepHeight)
                                 {
                                     this.TempCursor -= (int)this.StepHeight;
-                                    if (this.SlideBar.Location.Y - (int)this.StepHeight >= this.upArrow.Height)
+                                    this.BeginInvoke((MethodInvoker)delegate
+                                    {
+                                    if (this.slideBarFlog && this.SlideBar.Location.Y - (int)this.StepHeight >= this.upArrow.Height)
                                     {
                                         this.SlideBar.Location = new Point(this.SlideBar.Location.X, this.SlideBar.Location.Y - (int)this.StepHeight);
                                         double HZ = (double)GetControlScrollLocationMax() / (double)(this.Height - this.downArrow.Height - this.upArrow.Height - this.SlideBar.Height);
                                         SetControlScrollLocation(this.ScrollInfo, (int)((this.SlideBar.Location.Y - this.upArrow.Height) * HZ));
                                     }
+                                    });
                                 }
                             }
                         }
@@ -683,12 +692,15 @@ namespace GARTEMEX.UI.KControls
                     {
                         while (this.upArrowFlog)
                         {
-                            if (this.SlideBar.Location.Y - (int)this.StepHeight >= this.upArrow.Height)
+                            this.BeginInvoke((MethodInvoker)delegate
+                            {
+                            if (this.upArrowFlog && this.SlideBar.Location.Y - (int)this.StepHeight >= this.upArrow.Height)
                             {
                                 this.SlideBar.Location = new Point(this.SlideBar.Location.X, this.SlideBar.Location.Y - (int)this.StepHeight);
                                 double HZ = (double)GetControlScrollLocationMax() / (double)(this.Height - this.downArrow.Height - this.upArrow.Height - this.SlideBar.Height);
                                 SetControlScrollLocation(this.ScrollInfo, (int)((this.SlideBar.Location.Y - this.upArrow.Height) * HZ));
                             }
+                            });
                             Thread.Sleep(50);
                         }
                     }
@@ -719,12 +731,15 @@ namespace GARTEMEX.UI.KControls
                     {
                         while (this.downArrowFlog)
                         {
-                            if (this.SlideBar.Location.Y + (int)this.StepHeight <= this.Height - this.downArrow.Height - this.SlideBar.Height)
+                            this.BeginInvoke((MethodInvoker)delegate
+                            {
+                            if (this.downArrowFlog && this.SlideBar.Location.Y + (int)this.StepHeight <= this.Height - this.downArrow.Height - this.SlideBar.Height)
                             {
                                 this.SlideBar.Location = new Point(this.SlideBar.Location.X, this.SlideBar.Location.Y + (int)this.StepHeight);
                                 double HZ = (double)GetControlScrollLocationMax() / (double)(this.Height - this.downArrow.Height - this.upArrow.Height - this.SlideBar.Height);
                                 SetControlScrollLocation(this.ScrollInfo, (int)((this.SlideBar.Location.Y - this.upArrow.Height) * HZ));
                             }
+                            });
                             Thread.Sleep(50);
                         }
                     }
