@@ -185,8 +185,8 @@ namespace GARTEMEX.UI.KControls
                             UpdateTabRects();
                         }
                         _selectedIndex = value;
-                        // The selection is kept as a rectangle because OnPaint and OnMouseUp
-                        // compare rectangles, not indexes.
+                        // The selection is kept as a rectangle because OnPaint compares
+                        // rectangles, not indexes.
                         _isHaveCurrentFocuRect = true;
                         _currentFocuRect = _ItemRects[_selectedIndex];
                         this.Invalidate();
@@ -330,7 +330,7 @@ namespace GARTEMEX.UI.KControls
                     if (rect.Contains(e.Location))
                     {
                         // Clicking the row that is already selected raises no event.
-                        if (_currentFocuRect != rect)
+                        if (_ItemRects.IndexOf(rect) != _selectedIndex)
                         {
                             _currentFocuRect = rect;
                             //触发选择改变事件
@@ -393,7 +393,12 @@ namespace GARTEMEX.UI.KControls
 
             // With no selection, the first row is highlighted by default; KT_SelectedIndex is not
             // changed here and can still read -1.
-            if (_ItemRects.Count > 0 && !_isHaveCurrentFocuRect)
+            if (_selectedIndex > -1 && _selectedIndex < _ItemRects.Count)
+            {
+                _currentFocuRect = _ItemRects[_selectedIndex];
+                _isHaveCurrentFocuRect = true;
+            }
+            else if (_ItemRects.Count > 0 && !_isHaveCurrentFocuRect)
             {
                 _currentFocuRect = _ItemRects[0];
                 _isHaveCurrentFocuRect = true;
