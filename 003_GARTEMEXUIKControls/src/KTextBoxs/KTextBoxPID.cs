@@ -1234,18 +1234,18 @@ namespace GARTEMEX.UI.KControls.KTextBoxs
             {
                 if (float.TryParse(str, out value))//确保当前输入是数字
                 {
-                    // Typed values reach the property without clamping. Clamping happens only when
+                    // Typed values reach the field without clamping. Clamping happens only when
                     // the box is committed.
-                    K_ValueP = value;
+                    _valueP = value;
                 }
                 else
                 {
-                    txt文本框P.Text = "0";
+                    _valueP = 0;
                 }
             }
             else
             {
-                txt文本框P.Text = "0";
+                _valueP = 0;
             }
 
         }
@@ -1261,16 +1261,16 @@ namespace GARTEMEX.UI.KControls.KTextBoxs
             {
                 if (float.TryParse(str, out value))//确保当前输入是数字
                 {
-                    K_ValueI = value;
+                    _valueI = value;
                 }
                 else
                 {
-                    txt文本框I.Text = "0";
+                    _valueI = 0;
                 }
             }
             else
             {
-                txt文本框I.Text = "0";
+                _valueI = 0;
             }
 
         }
@@ -1286,16 +1286,16 @@ namespace GARTEMEX.UI.KControls.KTextBoxs
             {
                 if (float.TryParse(str, out value))//确保当前输入是数字
                 {
-                    K_ValueD = value;
+                    _valueD = value;
                 }
                 else
                 {
-                    txt文本框D.Text = "0";
+                    _valueD = 0;
                 }
             }
             else
             {
-                txt文本框D.Text = "0";
+                _valueD = 0;
             }
 
         }
