@@ -135,11 +135,10 @@ namespace GARTEMEX.UI.KControls
             if (this.headerMouseDown)
             {
                 Point location = e.Location;
-                // Converts the pointer position into a value as a fraction of the track end times
-                // the maximum, so the minimum is not subtracted first. It matches the painted
-                // position only when the minimum is 0.
+                // Converts the pointer position into a value as a fraction of the track end,
+                // scaled onto the min..max range.
                 float num = ((float)location.X) / this._rectLineXEnd;
-                float num2 = num * this.K_Maxvalue;
+                float num2 = this.K_Minvalue + (num * (this.K_Maxvalue - this.K_Minvalue));
                 if (num2 < this.K_Minvalue)
                 {
                     this.K_Value = this.K_Minvalue;
