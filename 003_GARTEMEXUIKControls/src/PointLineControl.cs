@@ -169,11 +169,15 @@ namespace GARTEMEX.UI.KControls
                 }
                 else if (field == "Longitude")
                 {
-                    _selectCell.Longitude = _inputControl.Text;
+                    double lng;
+                    if (double.TryParse(_inputControl.Text, out lng))
+                        _selectCell.Longitude = _inputControl.Text;
                 }
                 else if (field == "Latitude")
                 {
-                    _selectCell.Latitude = _inputControl.Text;
+                    double lat;
+                    if (double.TryParse(_inputControl.Text, out lat))
+                        _selectCell.Latitude = _inputControl.Text;
                 }
                 if (ValueChanged != null)
                 {
@@ -1081,11 +1085,11 @@ namespace GARTEMEX.UI.KControls
                         if (r.Bounds.Top >= VerticalScroll.Minimum && r.Bounds.Top <= VerticalScroll.Maximum && r.Bounds.Bottom + 230 > this.Height)
                         {
                             //滚动到指定位置
-                            VerticalScroll.Value = r.Bounds.Top - 240;
+                            VerticalScroll.Value = Math.Max(VerticalScroll.Minimum, r.Bounds.Top - 240);
                             // The scroll value is set, the thread pauses for 100 ms, and the value
                             // is set again; the UI thread is blocked during the pause.
                             System.Threading.Thread.Sleep(100);
-                            VerticalScroll.Value = r.Bounds.Top - 240;
+                            VerticalScroll.Value = Math.Max(VerticalScroll.Minimum, r.Bounds.Top - 240);
                         }
                         else
                         {
