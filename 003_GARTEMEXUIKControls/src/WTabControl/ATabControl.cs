@@ -328,6 +328,13 @@ namespace GARTEMEX.UI.KControls.WTabControl
             Invalidate();
         }
 
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            _mousemoveLocation = new Point(-1, -1);
+            Invalidate();
+        }
+
         /// <summary>
         /// A tab under the pointer becomes checked and raises the event, even if it was already
         /// checked. Releasing inside the strip but not on any tab unchecks every tab. Releasing in
