@@ -204,12 +204,12 @@ namespace GARTEMEX.UI.KControls.WTabControl
                 for (int i = 0; i < _items.Count; i++)
                 {
                     //选择
-                    if (_items[i].Bounds.Contains(e.Location) && !_items[i].BoundsDel.Contains(e.Location))
+                    if (_items[i].Bounds.Contains(e.Location) && !(_isShowDel && _items[i].BoundsDel.Contains(e.Location)))
                     {
                         if (ItemSelectChanged != null) ItemSelectChanged(_items[i], EventArgs.Empty);
                     }
                     //删除
-                    if (_items[i].BoundsDel.Contains(e.Location))
+                    if (_isShowDel && _items[i].BoundsDel.Contains(e.Location))
                     {
                         // The sender is the clicked ItemCollection entry. Removing it is left to
                         // the handler.
