@@ -376,11 +376,11 @@ namespace GARTEMEX.UI.KControls.WTabControl
                 // before Location each time because Location is relative to the new parent.
                 listBox1.Parent = this.Parent;
                 // The downward case places the pop-up 2 pixels below the control; the upward case
-                // places it at the control's height above its top.
+                // places it so that its bottom is 2 pixels above the control's top.
                 if(K_IsDropdown)
                     listBox1.Location = new Point(this.Location.X, this.Location.Y + this.Height+2);
                 else  
-                    listBox1.Location = new Point(this.Location.X,this.Location.Y-this.Height - 2);
+                    listBox1.Location = new Point(this.Location.X,this.Location.Y-listBox1.Height - 2);
 
                 // At each ancestor level the offsets of the levels passed through are added, so
                 // the point stays in the coordinates of the new parent.
@@ -395,11 +395,11 @@ namespace GARTEMEX.UI.KControls.WTabControl
                         // below their own parent's top, shown by a positive Location.Y.
                         if (this.Parent.Location.Y > 0)
                         {
-                            listBox1.Location = new Point(this.Location.X + this.Parent.Location.X + this.Parent.Parent.Location.X, this.Parent.Location.Y - listBox1.Height + this.Location.Y+1);
+                            listBox1.Location = new Point(this.Location.X + this.Parent.Location.X, this.Parent.Location.Y - listBox1.Height + this.Location.Y+1);
                         }
                         else
                         {
-                            listBox1.Location = new Point(this.Location.X + this.Parent.Location.X + this.Parent.Parent.Location.X, listBox1.Height + this.Location.Y+1); ;
+                            listBox1.Location = new Point(this.Location.X + this.Parent.Location.X, this.Location.Y + this.Parent.Location.Y - listBox1.Height - 2); ;
                         }
  
                     }
@@ -419,6 +419,10 @@ namespace GARTEMEX.UI.KControls.WTabControl
                             else if (this.Parent.Location.Y > 0)
                             {
                                 listBox1.Location = new Point(this.Location.X + this.Parent.Location.X + this.Parent.Parent.Location.X, this.Parent.Location.Y - listBox1.Height + this.Location.Y - 2);
+                            }
+                            else
+                            {
+                                listBox1.Location = new Point(this.Location.X + this.Parent.Location.X + this.Parent.Parent.Location.X, this.Location.Y + this.Parent.Location.Y + this.Parent.Parent.Location.Y - listBox1.Height - 2);
                             }
                         }
                     }
@@ -474,7 +478,7 @@ namespace GARTEMEX.UI.KControls.WTabControl
                 if (K_IsDropdown)
                     listBox1.Location = new Point(this.Location.X, this.Location.Y + this.Height+2);
                 else
-                    listBox1.Location = new Point(this.Location.X, this.Location.Y - this.Height - 2);
+                    listBox1.Location = new Point(this.Location.X, this.Location.Y - listBox1.Height - 2);
 
                 if (this.Parent.Parent != null)
                 {
@@ -485,11 +489,11 @@ namespace GARTEMEX.UI.KControls.WTabControl
                     {
                         if (this.Parent.Location.Y > 0)
                         {
-                            listBox1.Location = new Point(this.Location.X + this.Parent.Location.X + this.Parent.Parent.Location.X, this.Parent.Location.Y - listBox1.Height + this.Location.Y+1);
+                            listBox1.Location = new Point(this.Location.X + this.Parent.Location.X, this.Parent.Location.Y - listBox1.Height + this.Location.Y+1);
                         }
                         else
                         {
-                            listBox1.Location = new Point(this.Location.X + this.Parent.Location.X + this.Parent.Parent.Location.X, listBox1.Height + this.Location.Y+1); ;
+                            listBox1.Location = new Point(this.Location.X + this.Parent.Location.X, this.Location.Y + this.Parent.Location.Y - listBox1.Height - 2); ;
                         }
 
                     }
@@ -507,6 +511,10 @@ namespace GARTEMEX.UI.KControls.WTabControl
                             else if (this.Parent.Location.Y > 0)
                             {
                                 listBox1.Location = new Point(this.Location.X + this.Parent.Location.X + this.Parent.Parent.Location.X, this.Parent.Location.Y - listBox1.Height + this.Location.Y - 2);
+                            }
+                            else
+                            {
+                                listBox1.Location = new Point(this.Location.X + this.Parent.Location.X + this.Parent.Parent.Location.X, this.Location.Y + this.Parent.Location.Y + this.Parent.Parent.Location.Y - listBox1.Height - 2);
                             }
                         }
                     }
@@ -729,7 +737,7 @@ namespace GARTEMEX.UI.KControls.WTabControl
                     if (K_IsDropdown)
                         listBox1.Location = new Point(this.Location.X, this.Location.Y + this.Height+2);
                     else
-                        listBox1.Location = new Point(this.Location.X, this.Location.Y - this.Height - 2);
+                        listBox1.Location = new Point(this.Location.X, this.Location.Y - listBox1.Height - 2);
 
                     if (this.Parent.Parent != null)
                     {
@@ -740,11 +748,11 @@ namespace GARTEMEX.UI.KControls.WTabControl
                         {
                             if (this.Parent.Location.Y > 0)
                             {
-                                listBox1.Location = new Point(this.Location.X + this.Parent.Location.X + this.Parent.Parent.Location.X, this.Parent.Location.Y - listBox1.Height + this.Location.Y+1);
+                                listBox1.Location = new Point(this.Location.X + this.Parent.Location.X, this.Parent.Location.Y - listBox1.Height + this.Location.Y+1);
                             }
                             else
                             {
-                                listBox1.Location = new Point(this.Location.X + this.Parent.Location.X + this.Parent.Parent.Location.X, listBox1.Height + this.Location.Y+1); ;
+                                listBox1.Location = new Point(this.Location.X + this.Parent.Location.X, this.Location.Y + this.Parent.Location.Y - listBox1.Height - 2); ;
                             }
 
                         }
@@ -762,6 +770,10 @@ namespace GARTEMEX.UI.KControls.WTabControl
                                 else if (this.Parent.Location.Y > 0)
                                 {
                                     listBox1.Location = new Point(this.Location.X + this.Parent.Location.X + this.Parent.Parent.Location.X, this.Parent.Location.Y - listBox1.Height + this.Location.Y - 2);
+                                }
+                                else
+                                {
+                                    listBox1.Location = new Point(this.Location.X + this.Parent.Location.X + this.Parent.Parent.Location.X, this.Location.Y + this.Parent.Location.Y + this.Parent.Parent.Location.Y - listBox1.Height - 2);
                                 }
                             }
                         }
