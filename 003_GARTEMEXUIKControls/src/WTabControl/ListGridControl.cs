@@ -41,6 +41,7 @@ namespace GARTEMEX.UI.KControls.WTabControl
         private List<DataColumn> _columns;
         PointLine _selectCell = null;
         private List<Object> _datasource = new List<object>();
+        private readonly object _datasourceLock = new object();
 
         private LogData _SelectedRow = null;
         public ListGridControl()
@@ -63,9 +64,9 @@ namespace GARTEMEX.UI.KControls.WTabControl
             }
             set
             {
-                // The lock is taken on the old list object, so once the reference is replaced a
-                // thread still locked on the previous list does not block a new reader.
-                lock (_datasource)//因为DrawRow方法会开启独立线程调用
+                // The lock is taken on a dedicated object, so replacing the reference waits for a
+                // thread that is still copying the current list.
+                lock (_datasourceLock)//因为DrawRow方法会开启独立线程调用
                 {
                     _datasource = value;
                 }
@@ -236,7 +237,7 @@ namespace GARTEMEX.UI.KControls.WTabControl
                 Object[] values = null;
                 // Copies under the lock so that drawing iterates a snapshot, and a list swapped or
                 // changed mid-paint cannot break the enumeration.
-                lock (_datasource)//因为DrawRow方法会开启独立线程调用
+                lock (_datasourceLock)//因为DrawRow方法会开启独立线程调用
                 {
                     values = new object[_datasource.Count];
                     _datasource.CopyTo(values);
@@ -329,11 +330,11 @@ namespace GARTEMEX.UI.KControls.WTabControl
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            lock (_datasource)//因为DrawRow方法会开启独立线程调用
+            lock (_datasourceLock)//因为DrawRow方法会开启独立线程调用
             {
                 // Every row whose bounds contain the point raises RowClick, with the item as
                 // sender. A click that hits no row keeps the previous selection and highlight.
-                foreach (object item in _datasource)
+                foreach (object item in _datasource ?? new List<object>())
                 {
                     Point p = new Point(e.Location.X, e.Location.Y + VerticalScroll.Value);
                     IRowData rowdata = (IRowData)item;
