@@ -92,7 +92,8 @@ namespace GARTEMEX {
         /// start flag and hides the main form's mask before closing.
         /// </summary>
         private void kButtonCancel_Click(object sender, EventArgs e) {
-            (ParentFormEx as FrmMain).CancelCalibration();
+            if (ParentFormEx != null)
+                (ParentFormEx as FrmMain).CancelCalibration();
             IsStartCompassCalibration = false;
             if (ParentFormEx != null) {
                 (ParentFormEx as FrmMain).MaskVisible(false);
@@ -484,13 +485,15 @@ namespace GARTEMEX {
         }
 
         /// <summary>
-        /// These first two lines run on the caller's thread, not through BeginInvoke, so Finish
-        /// must be called on the UI thread. The queued lambda repeats them.
+        /// These first two lines run only on the UI thread, not through BeginInvoke; the queued
+        /// lambda repeats them, so Finish may be called from any thread.
         /// </summary>
         public void Finish() {
             try {
-                picCompass.Visible = false;
-                lblTipLevel.Visible = false;
+                if (!InvokeRequired) {
+                    picCompass.Visible = false;
+                    lblTipLevel.Visible = false;
+                }
                 BeginInvoke(new MethodInvoker(() => {
                     // Cleared here so that leaving after success needs no separate cancel.
                     IsStartCompassCalibration = false;
