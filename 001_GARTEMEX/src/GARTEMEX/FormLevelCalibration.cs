@@ -209,8 +209,11 @@ namespace GARTEMEX
         {
             try
             {
-                kpbLevel.Visible = false;
-                lblValueLevel.Visible = false;
+                if (!InvokeRequired)
+                {
+                    kpbLevel.Visible = false;
+                    lblValueLevel.Visible = false;
+                }
 
                 BeginInvoke(new MethodInvoker(() =>
                 {
