@@ -390,6 +390,31 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void LandingStartPointTakesLatitudeAndLongitudeFromTheBoxesSoCaptioned()
+        {
+            run.Click("btn设置起始点");
+            var set = run.Get<ChildForms.FrmSetPosition>("_frmSetPosition");
+            try
+            {
+                var group = MainWindowRun.Get<GroupBox>(set, "groupBox1");
+                Func<string, TextBox> boxBeside = caption =>
+                {
+                    Control label = group.Controls.Cast<Control>().Single(c => c.Text == caption);
+                    return group.Controls.OfType<TextBox>().Single(t => Math.Abs(t.Top - label.Top) < 10);
+                };
+                boxBeside("纬度：").Text = "30.500000";
+                boxBeside("经度：").Text = "114.250000";
+                MainWindowRun.Click(MainWindowRun.Get<Control>(set, "btn下一步"));
+                Assert.Equal(30.5, Main.LandStartPosCurrent.Lat, 6);
+                Assert.Equal(114.25, Main.LandStartPosCurrent.Lng, 6);
+            }
+            finally
+            {
+                set.Close();
+            }
+        }
+
+        [Fact]
         public void LoiterRadiusSpeedAndHeightAreSent()
         {
             Connect();

@@ -127,6 +127,20 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void BatteryCalibrationSendsNoCurrentFactorWhileNoCurrentIsRead()
+        {
+            FrmMain main = MainWithoutWindow();
+            main.CurrentFactor = 313f;
+            MainWindowRun.Get<FYLinkData>(main, "fyLinkData").VoltageElectricity = 0f;
+            using (var frm = new FormCellVoltageCalibration { ParentFormEx = main })
+            {
+                MainWindowRun.Get<TextBox>(frm, "txtCaliValue").Text = "5";
+                var args = new object[] { 0f };
+                Assert.False((bool)Call(frm, "GetNewCalculateCurrentFactor", args));
+            }
+        }
+
+        [Fact]
         public void RemoteCalibrationTakesCentredTrimsAndMinimaInsideTheirBand()
         {
             FrmMain main = MainWithoutWindow();
