@@ -156,6 +156,25 @@ namespace GARTEMEX.Tests
             }
         }
 
+        [Fact]
+        public void ACornerClickedBesideAnEdgeGoesIntoThatEdge()
+        {
+            // A survey outline whose first edge is a long diagonal; the click lies 5 px above the
+            // bottom edge (second edge), and also inside the diagonal's bounding box.
+            var map = new GMapControl { Size = new System.Drawing.Size(800, 700), Zoom = 15, Position = new PointLatLng(25.27, 110.29) };
+            var corners = new[] { new[] { 100, 100 }, new[] { 500, 500 }, new[] { 100, 500 }, new[] { 50, 300 } }
+                .Select(c => map.FromLocalToLatLng(c[0], c[1])).ToList();
+            var outline = new GARTEMEX.Controller.Model.PolygonModel(map, corners, new GMapOverlay("polygon"));
+            PointLatLng click = map.FromLocalToLatLng(300, 495);
+
+            outline.AddWPToMap(click.Lat, click.Lng, 0);
+
+            // The new corner comes between the bottom edge's ends, not after the first corner.
+            Assert.Equal(5, outline.ltPolygonPoints.Count);
+            Assert.Equal(new[] { corners[0], corners[1], click, corners[2], corners[3] },
+                outline.ltPolygonPoints.Select(p => new PointLatLng(p.Lat, p.Lng)));
+        }
+
         /// <summary>
         /// The main window as its map-point conversions see it, on a map of the given source; the
         /// window itself is not built.
