@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GARTEMEX.UI.KControls;
 using GARTEMEX.UI.KControls.KTextBoxs;
@@ -146,6 +147,78 @@ namespace GARTEMEX.Tests
                 ClickAt(list, 50, 5);
                 Assert.Null(clicked);
                 Assert.Same(second, list.K_SelectedRow);
+            }
+        }
+
+        [Fact]
+        public void ComboRaisesSelectionForACodeChangeAfterAListClickOnly()
+        {
+            using (var form = new Form())
+            using (var panel = new Panel { Location = new Point(0, 0), Size = new Size(300, 200) })
+            using (var combo = new KComboBox { Location = new Point(10, 10), Size = new Size(120, 30) })
+            {
+                panel.Controls.Add(combo);
+                form.Controls.Add(panel);
+                combo.K_Items.AddRange(new object[] { "Normal", "Standard", "High" });
+                combo.K_SelectidIndex = 0;
+                int raised = 0;
+                combo.KSelectedIndexChanged += (s, e) => raised++;
+
+                Control label = combo.Controls.Find("lbl覆盖文本框文本", true)[0];
+                ClickAt(combo, label.Bounds.X + 1, label.Bounds.Y + 1);
+                var list = (ListBox)typeof(KComboBox).GetField("listBox1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(combo);
+                list.SelectedIndex = 2;
+                ClickAt(list, 5, 45, "OnMouseClick");
+                Assert.Equal(2, combo.K_SelectidIndex);
+                Assert.Equal(1, raised);
+
+                combo.K_SelectidIndex = 2;
+                Assert.Equal(1, raised);
+                // As a language change puts the map definition back to its first entry.
+                combo.K_SelectidIndex = 0;
+                Assert.Equal(2, raised);
+            }
+        }
+
+        private static bool PumpUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 1000 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return done();
+        }
+
+        private static float Field(object control, string name)
+        {
+            return (float)control.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+        }
+
+        [Fact]
+        public void DialPlatePaintsAHeadingThatArrivesAsItsWorkerEnds()
+        {
+            using (var dial = new KIPDialPlate())
+            {
+                Assert.NotEqual(IntPtr.Zero, dial.Handle);
+                dial.SetValue(10);
+                // The worker is done, its completion waits for this thread.
+                Thread.Sleep(300);
+                dial.SetValue(20);
+                Assert.True(PumpUntil(() => Field(dial, "_compassAnglePaint") == 20f));
+            }
+        }
+
+        [Fact]
+        public void DividingRulePaintsAValueThatArrivesAsItsWorkerEnds()
+        {
+            using (var rule = new KIPDivdingRule())
+            {
+                Assert.NotEqual(IntPtr.Zero, rule.Handle);
+                rule.SetValue(10, 100, 0, 0);
+                Thread.Sleep(300);
+                rule.SetValue(12, 120, 0, 0);
+                Assert.True(PumpUntil(() => Field(rule, "_airHeightPaint") == 120f));
             }
         }
     }
