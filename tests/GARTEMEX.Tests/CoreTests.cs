@@ -135,6 +135,71 @@ namespace GARTEMEX.Tests
             Assert.Equal("0", XMLHelper.QueryElementValue(copy, "GCS", ConfigHelper.StrLanguage));
             File.Delete(copy);
         }
+        [Fact]
+        public void Panda2FramesAfterABadOneInTheSameReadAreDispatched()
+        {
+            var protocol = new Common.Protocol.Panda2Protocol();
+            var seen = new System.Collections.Generic.List<int>();
+            protocol.addPacketEventListener((main, buffer, count) => { seen.Add(main); return true; });
+            Func<byte, byte[]> frame = id => new SPMessage { BType = new[] { id }, BData = new byte[] { 1, 2 } }.CombineSendData;
+            byte[] bad = frame(0x22);
+            bad[6]++;
+            byte[] read = frame(0x21).Concat(bad).Concat(frame(0x23)).ToArray();
+            protocol.parsePacket(read, read.Length);
+            Assert.Equal(new[] { 0x21, 0x23 }, seen);
+        }
+
+        [Fact]
+        public void OnboardLogCutInItsLastMessageStillGivesThePosFile()
+        {
+            var log = new System.Collections.Generic.List<byte>(System.Text.Encoding.ASCII.GetBytes("fylg")) { 0x01, 0x12, 0x35, 0x01 };
+            log.AddRange(new byte[8]);
+            Action<char, byte[]> message = (type, body) =>
+            {
+                log.AddRange(BitConverter.GetBytes((ushort)body.Length));
+                log.Add((byte)type);
+                log.AddRange(body);
+            };
+            message('F', System.Text.Encoding.ASCII.GetBytes("camera_capture:uint64_t timestamp;uint64_t timestamp_utc;double lat;double lon;float alt;uint32_t seq;"));
+            message('A', new byte[] { 0, 7, 0 }.Concat(System.Text.Encoding.ASCII.GetBytes("camera_capture")).ToArray());
+            foreach (uint seq in new[] { 1u, 2u, 3u })
+                message('D', new byte[] { 7, 0 }.Concat(BitConverter.GetBytes(0UL)).Concat(BitConverter.GetBytes(1700000000000000UL))
+                    .Concat(BitConverter.GetBytes(30.5)).Concat(BitConverter.GetBytes(114.25)).Concat(BitConverter.GetBytes(120f))
+                    .Concat(BitConverter.GetBytes(seq)).ToArray());
+            string dir = Path.Combine(Path.GetTempPath(), "pos-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                // Power was lost while the third capture was written.
+                PosReader.ParsePOSpath = Path.Combine(dir, "log.fylg");
+                File.WriteAllBytes(PosReader.ParsePOSpath, TrackLogHelper.Encryption(log.Take(log.Count - 10).ToArray()));
+                Assert.True(new PosReader().getTagsFromLog());
+                string[] pos = File.ReadAllLines(Path.Combine(dir, "log-POS.txt"));
+                Assert.Equal(2, pos.Length);
+                Assert.StartsWith("2,", pos[1]);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void NoFlyCentresAreTheSameUnderACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                GMap.NET.PointLatLng first = new Common.NoFly.NoFlyGpsDataBase().GetNoFlyList()[0];
+                Assert.Equal(40.0725, first.Lat, 4);
+                Assert.Equal(116.5975, first.Lng, 4);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 
     static class ByteArrayExtensions
