@@ -88,6 +88,32 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void AutoLandRefusedWhileARouteFlightIsPendingSendsNoLanding()
+        {
+            var manage = run.Get<SerialPortManage>("SPManage");
+            FieldInfo isOpen = typeof(SerialPort).GetField("is_open", BindingFlags.NonPublic | BindingFlags.Instance);
+            manage.KSerialPort = new SerialPort("PANDA3");
+            isOpen.SetValue(manage.KSerialPort, true);
+            try
+            {
+                run.Receive(run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE }));
+                run.Main.landStartNum = 0;
+                Link.isAutoLand = false;
+                // A route flight sent and not yet confirmed.
+                run.Set("isClickAirLineFly", true);
+                run.Call("AutoLand", null, EventArgs.Empty);
+                // Told it cannot be done now, the aircraft gets no landing and nothing waits for one.
+                Assert.False(Link.isAutoLand);
+            }
+            finally
+            {
+                run.Set("isClickAirLineFly", false);
+                isOpen.SetValue(manage.KSerialPort, false);
+                manage.KSerialPort = null;
+            }
+        }
+
+        [Fact]
         public void MissionStartFromAWaypointIsConfirmed()
         {
             // What ▶ on the third waypoint row sends.

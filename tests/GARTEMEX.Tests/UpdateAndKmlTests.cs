@@ -86,5 +86,30 @@ namespace GARTEMEX.Tests
             Assert.Equal(new[] { "110.29,25.27,100", "110.3,25.28,0" },
                 XDocument.Load(file).Descendants().Where(x => x.Name.LocalName == "coordinates").Select(x => x.Value));
         }
+
+        [Fact]
+        public void CreateKmlMenuWritesKmlElementsAndDecimalPointsOnACommaLocale()
+        {
+            string file = Path.Combine(run.Folder, "kml", "comma.kml");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                MainWindowRun.AnswerDialog<ChildForms.FrmKML>(() => run.Get<ToolStripMenuItem>("tsmiCreateKML").PerformClick(), f =>
+                {
+                    MainWindowRun.Get<Control>(f, "txt坐标").Text = "25.27,110.29,100.5";
+                    MainWindowRun.AnswerFileDialog(() => MainWindowRun.Click(MainWindowRun.Get<Control>(f, "btn保存")), file);
+                });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            XDocument doc = XDocument.Load(file);
+            // Every element in the root's KML namespace, and the tuple lng,lat,alt with decimal points.
+            Assert.All(doc.Descendants(), x => Assert.Equal(doc.Root.Name.Namespace, x.Name.Namespace));
+            Assert.Equal(new[] { "110.29,25.27,100.5" }, doc.Descendants(doc.Root.Name.Namespace + "coordinates").Select(x => x.Value));
+        }
     }
 }

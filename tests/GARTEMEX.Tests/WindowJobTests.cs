@@ -226,6 +226,39 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void RouteGenerationThatStopsEarlyLeavesTheRouteHeightAsItWas()
+        {
+            run.Page(2);
+            run.Get<WProgress>("wProgress平均海拔").K_Progress = 100;
+            MainWindowRun.AnswerDialog<ChildForms.FrmBlock>(() => run.Call("wcbo选择测区_KClickAdd", null, EventArgs.Empty), f =>
+            {
+                MainWindowRun.Get<Control>(f, "txt测区名称").Text = "H1";
+                f.DialogResult = DialogResult.OK;
+            });
+            run.Click("btn生成轨迹");
+            double height = Main._CurrentSelected.RouteHeight;
+            // Again from the planning page, keeping the waypoints (the second question answered Cancel): this area's
+            // points are made already, so nothing is generated.
+            run.Page(2);
+            run.Hints.Clear();
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) => { if (run.Hints.Count > 0) run.Answer = DialogResult.Cancel; };
+            timer.Start();
+            try
+            {
+                run.Click("btn生成轨迹");
+            }
+            finally
+            {
+                timer.Dispose();
+                run.Answer = DialogResult.OK;
+            }
+            Assert.Equal(2, run.Hints.Count);
+            Assert.Equal(height, Main._CurrentSelected.RouteHeight);
+            run.Click("btn清除航点");
+        }
+
+        [Fact]
         public void KmlPolygonIsImportedAsANewSurveyArea()
         {
             var corners = new[] { new PointLatLng(25.2712, 110.2948), new PointLatLng(25.2700, 110.2986), new PointLatLng(25.2728, 110.2997), new PointLatLng(25.2740, 110.2959) };
