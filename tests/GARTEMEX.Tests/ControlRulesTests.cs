@@ -221,5 +221,54 @@ namespace GARTEMEX.Tests
                 Assert.True(PumpUntil(() => Field(rule, "_airHeightPaint") == 120f));
             }
         }
+
+        [Fact]
+        public void ListGridTakesANewListAndClicksAfterItsListWasCleared()
+        {
+            using (var list = new ListGridControl { Size = new Size(300, 200) })
+            using (var bitmap = new Bitmap(300, 200))
+            using (var g = Graphics.FromImage(bitmap))
+            {
+                list.Columns = new List<DataColumn> { new DataColumn { ColumnName = "Name", Caption = "Name", ColumnWidth = 100 } };
+                list.DataSource = null;
+                ClickAt(list, 50, 40);
+
+                var row = new LogData { ID = 1, Name = "a.bin", Size = "10" };
+                list.DataSource = new List<object> { row };
+                Raise(list, "OnPaint", new PaintEventArgs(g, list.ClientRectangle));
+                ClickAt(list, 50, row.Bounds.Top + 5);
+                Assert.Same(row, list.K_SelectedRow);
+            }
+        }
+
+        [Fact]
+        public void PointLineKeepsTheLongitudeWhenTheEditIsNoNumberAndStillPaints()
+        {
+            using (var grid = new PointLineControl { Size = new Size(400, 600) })
+            using (var bitmap = new Bitmap(400, 600))
+            using (var g = Graphics.FromImage(bitmap))
+            {
+                var row = new PointLine { ID = 1, Height = 100, Longitude = "120.5", Latitude = "30.25", Expan = true };
+                grid.DataSource = new List<PointLine> { row };
+                Raise(grid, "OnPaint", new PaintEventArgs(g, grid.ClientRectangle));
+
+                ClickAt(grid, row.LongitudeRect.X + 5, row.LongitudeRect.Y + 5);
+                TextBox input = (TextBox)grid.Controls[0];
+                input.Text = "12o.5";
+                ClickAt(grid, 200, 590);
+                Assert.Equal("120.5", row.Longitude);
+                Raise(grid, "OnPaint", new PaintEventArgs(g, grid.ClientRectangle));
+            }
+        }
+
+        [Fact]
+        public void HintPanelTakesAClickBeforeAnyHintWasShown()
+        {
+            using (var panel = new KPanelHint { Size = new Size(400, 40) })
+            {
+                ClickAt(panel, 10, 10, "OnMouseClick");
+                Assert.Equal(1, panel.showMode);
+            }
+        }
     }
 }
