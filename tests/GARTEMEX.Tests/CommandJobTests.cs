@@ -436,6 +436,30 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void FyMTargetSpeedIsSentOnceInMetresPerSecond()
+        {
+            Connect();
+            Receive(() => Link.HBcustom_mode == Link.HOLD_MODE, run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE }));
+            string model = FrmMain.FYMode;
+            FrmMain.FYMode = "FY_M";
+            try
+            {
+                int mark = line.Count;
+                run.Get<GARTEMEX.UI.KControls.KTextBoxWithAddSubtract>("txt设置目标速度").K_Value = 72;
+                run.Click("btn确定目标速度");
+                line.Wait<mavlink_param_set_t>(mark, MAVLINK_MSG_ID.PARAM_SET, p => Name(p.param_id) == "WPNAV_SPEED");
+                MainWindowRun.Pump(() => false, 0.5);
+                var speeds = line.Wait<mavlink_param_set_t>(mark, MAVLINK_MSG_ID.PARAM_SET).Where(p => Name(p.param_id) == "WPNAV_SPEED");
+                // 72 km/h is 20 m/s, and nothing else is set for it.
+                Assert.Equal(new[] { 20f }, speeds.Select(p => p.param_value));
+            }
+            finally
+            {
+                FrmMain.FYMode = model;
+            }
+        }
+
+        [Fact]
         public void CameraTestTriggersOneShot()
         {
             Connect();
