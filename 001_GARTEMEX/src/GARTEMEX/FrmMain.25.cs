@@ -66,40 +66,40 @@ namespace GARTEMEX
                 #region  计算电量
 
                 // The cell count is guessed from the pack voltage alone, using the thresholds
-                // _value1.._value8 in ascending order. A voltage below _value1 gives None (0 %). A
-                // voltage at or above _value8 gives Default (100 %).
+                // _voltage2S.._voltageAbove8S in ascending order. A voltage below _voltage2S gives None (0 %). A
+                // voltage at or above _voltageAbove8S gives Default (100 %).
                 try
                 {
                     //判断电量类型
-                    if (_current >= _value1 && _current < _value2)
+                    if (_current >= _voltage2S && _current < _voltage3S)
                     {
                         _BattaryType = BattaryType.T2S;
                     }
-                    else if (_current >= _value2 && _current < _value3)  //3S
+                    else if (_current >= _voltage3S && _current < _voltage4S)  //3S
                     {
                         _BattaryType = BattaryType.T3S;
                     }
-                    else if (_current >= _value3 && _current < _value4)
+                    else if (_current >= _voltage4S && _current < _voltage5S)
                     {
                         _BattaryType = BattaryType.T4S;
                     }
-                    else if (_current >= _value4 && _current < _value5)
+                    else if (_current >= _voltage5S && _current < _voltage6S)
                     {
                         _BattaryType = BattaryType.T5S;
                     }
-                    else if (_current >= _value5 && _current < _value6)
+                    else if (_current >= _voltage6S && _current < _voltage7S)
                     {
                         _BattaryType = BattaryType.T6S;
                     }
-                    else if (_current >= _value6 && _current < _value7)
+                    else if (_current >= _voltage7S && _current < _voltage8S)
                     {
                         _BattaryType = BattaryType.T7S;
                     }
-                    else if (_current >= _value7 && _current < _value8)
+                    else if (_current >= _voltage8S && _current < _voltageAbove8S)
                     {
                         _BattaryType = BattaryType.T8S;
                     }
-                    else if (_current >= _value8)
+                    else if (_current >= _voltageAbove8S)
                     {
                         _BattaryType = BattaryType.Default;
                     }
@@ -109,7 +109,7 @@ namespace GARTEMEX
                     }
 
                     // Each pack is mapped linearly from its lower bound to its full-charge
-                    // voltage. For 3S at 11.85 V: (11.85 - _value2) / 1.5 * 100, then cast to
+                    // voltage. For 3S at 11.85 V: (11.85 - _voltage3S) / 1.5 * 100, then cast to
                     // byte. At or above the full voltage the result is forced to 100.
                     switch (_BattaryType)
                     {
@@ -121,43 +121,43 @@ namespace GARTEMEX
                                 // The cast to byte wraps instead of clamping. That is why each
                                 // case checks the full-charge voltage right after the cast, so a
                                 // reading above full does not show up as a small number.
-                                _percent = (byte)(((_current - _value1) / (8.4 - 7.20)) * 100);
+                                _percent = (byte)(((_current - _voltage2S) / (8.4 - 7.20)) * 100);
                                 _percent = _current >= 8.4 ? (byte)100 : _percent;
                             }
                             break;
                         case BattaryType.T3S:
                             {
-                                _percent = (byte)(((_current - _value2) / (12.6 - 11.1)) * 100);
+                                _percent = (byte)(((_current - _voltage3S) / (12.6 - 11.1)) * 100);
                                 _percent = (_current >= 12.60) ? (byte)100 : _percent;
                             }
                             break;
                         case BattaryType.T4S:
                             {
-                                _percent = (byte)(((_current - _value3) / (16.8 - 14.8)) * 100);
+                                _percent = (byte)(((_current - _voltage4S) / (16.8 - 14.8)) * 100);
                                 _percent = (_current >= 16.8) ? (byte)100 : _percent;
                             }
                             break;
                         case BattaryType.T5S:
                             {
-                                _percent = (byte)(((_current - _value4) / (21 - 18.5)) * 100);
+                                _percent = (byte)(((_current - _voltage5S) / (21 - 18.5)) * 100);
                                 _percent = (_current >= 21d) ? (byte)100 : _percent;
                             }
                             break;
                         case BattaryType.T6S:
                             {
-                                _percent = (byte)(((_current - _value5) / (25.2 - 22.2)) * 100);
+                                _percent = (byte)(((_current - _voltage6S) / (25.2 - 22.2)) * 100);
                                 _percent = (_current >= 25.2) ? (byte)100 : _percent;
                             }
                             break;
                         case BattaryType.T7S:
                             {
-                                _percent = (byte)(((_current - _value6) / (29.4 - 25.9)) * 100);
+                                _percent = (byte)(((_current - _voltage7S) / (29.4 - 25.9)) * 100);
                                 _percent = (_current >= 29.4) ? (byte)100 : _percent;
                             }
                             break;
                         case BattaryType.T8S:
                             {
-                                _percent = (byte)(((_current - _value7) / (33.6 - 29.6)) * 100);
+                                _percent = (byte)(((_current - _voltage8S) / (33.6 - 29.6)) * 100);
                                 _percent = (_current >= 33.6) ? (byte)100 : _percent;
                             }
                             break;

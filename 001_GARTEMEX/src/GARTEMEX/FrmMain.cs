@@ -1066,14 +1066,14 @@ namespace GARTEMEX
         /// <summary>
         /// 电池电压值
         /// </summary>
-        private const double _value1 = 7.2d;
-        private const double _value2 = 11.1d;
-        private const double _value3 = 14.8d;
-        private const double _value4 = 18.5d;
-        private const double _value5 = 22.2d;
-        private const double _value6 = 25.9d;
-        private const double _value7 = 29.6d;
-        private const double _value8 = 34d;
+        private const double _voltage2S = 7.2d;
+        private const double _voltage3S = 11.1d;
+        private const double _voltage4S = 14.8d;
+        private const double _voltage5S = 18.5d;
+        private const double _voltage6S = 22.2d;
+        private const double _voltage7S = 25.9d;
+        private const double _voltage8S = 29.6d;
+        private const double _voltageAbove8S = 34d;
         /// <summary>
         /// Recent battery voltage values. Queue&lt;T&gt; has no size limit, so the code that fills
         /// it must also remove old values, or it keeps growing.
