@@ -137,19 +137,19 @@ namespace GARTEMEX.UI.KControls
                 Point location = e.Location;
                 // Converts the pointer position into a value as a fraction of the track end,
                 // scaled onto the min..max range.
-                float num = ((float)location.X) / this._rectLineXEnd;
-                float num2 = this.K_Minvalue + (num * (this.K_Maxvalue - this.K_Minvalue));
-                if (num2 < this.K_Minvalue)
+                float fraction = ((float)location.X) / this._rectLineXEnd;
+                float pointerValue = this.K_Minvalue + (fraction * (this.K_Maxvalue - this.K_Minvalue));
+                if (pointerValue < this.K_Minvalue)
                 {
                     this.K_Value = this.K_Minvalue;
                 }
-                else if (num2 > this.K_Maxvalue)
+                else if (pointerValue > this.K_Maxvalue)
                 {
                     this.K_Value = this.K_Maxvalue;
                 }
-                else if ((this.K_Minvalue < num2) && (num2 < this.K_Maxvalue))
+                else if ((this.K_Minvalue < pointerValue) && (pointerValue < this.K_Maxvalue))
                 {
-                    this.K_Value = num2;
+                    this.K_Value = pointerValue;
                 }
                 this.mickeyMouse.X = location.X;
             }
@@ -170,36 +170,36 @@ namespace GARTEMEX.UI.KControls
             base.OnPaint(e);
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-            float num = (base.ClientRectangle.Height - this.K_LineHeight) / 2f;
-            float num2 = base.ClientRectangle.Width - (this.K_Radiuse * 2f) - 2f;
+            float lineTop = (base.ClientRectangle.Height - this.K_LineHeight) / 2f;
+            float trackWidth = base.ClientRectangle.Width - (this.K_Radiuse * 2f) - 2f;
             // Maps the value onto the track width, where 0 puts the thumb at the left edge and the
             // full track width puts it at the right edge. With a 120 px control and radius 5 that
             // width is 108, so a value of 50 in a 0..100 range gives 54. Equal min and max divide
             // by zero here.
-            float a = (float)System.Math.Ceiling((double)(num2 * (this.K_Value - this.K_Minvalue) / (this.K_Maxvalue - this.K_Minvalue)));
-            float num4 = (base.ClientRectangle.Height - (this.K_Radiuse * 2f)) / 2f;
-            if (a < 0f)
+            float thumbX = (float)System.Math.Ceiling((double)(trackWidth * (this.K_Value - this.K_Minvalue) / (this.K_Maxvalue - this.K_Minvalue)));
+            float thumbTop = (base.ClientRectangle.Height - (this.K_Radiuse * 2f)) / 2f;
+            if (thumbX < 0f)
             {
-                a = 0f;
+                thumbX = 0f;
             }
-            else if (a > num2)
+            else if (thumbX > trackWidth)
             {
-                a = num2;
+                thumbX = trackWidth;
             }
             // The click area is six radii tall and centred on the bar, so clicks a little above or
             // below the thin bar still count as stepping clicks.
-            this._rectLine = new Rectangle(base.ClientRectangle.X, (int)System.Math.Ceiling((double)(num - (this.K_Radiuse * 3f))), base.ClientRectangle.Width, (int)System.Math.Ceiling((double)(this.K_Radiuse * 6f)));
+            this._rectLine = new Rectangle(base.ClientRectangle.X, (int)System.Math.Ceiling((double)(lineTop - (this.K_Radiuse * 3f))), base.ClientRectangle.Width, (int)System.Math.Ceiling((double)(this.K_Radiuse * 6f)));
             this._rectLineXStart = base.ClientRectangle.X + this.K_Radiuse;
             this._rectLineXEnd = this._rectLineXStart + ((base.ClientRectangle.Width - (this.K_Radiuse * 2f)) - 2f);
             // The bar is inset by one radius on the left and ends two pixels short of the thumb's
             // rightmost travel, so the thumb never overhangs the control edges.
-            using (GraphicsPath path = DrawHelper.CreateRoundRect(this._rectLineXStart, num, base.ClientRectangle.Width - (this.K_Radiuse * 2f) - 2f, this.K_LineHeight, this.K_LineRadiuse))
+            using (GraphicsPath path = DrawHelper.CreateRoundRect(this._rectLineXStart, lineTop, base.ClientRectangle.Width - (this.K_Radiuse * 2f) - 2f, this.K_LineHeight, this.K_LineRadiuse))
             {
                 e.Graphics.FillPath(new SolidBrush(this.K_LineColor), path);
             }
             // The thumb rectangle is stored here for hit-testing. Until the first paint it stays
             // empty and mouse presses cannot start a drag.
-            this._rectEllipse = new RectangleF(a, num4, this.K_Radiuse * 2f, this.K_Radiuse * 2f);
+            this._rectEllipse = new RectangleF(thumbX, thumbTop, this.K_Radiuse * 2f, this.K_Radiuse * 2f);
             e.Graphics.FillEllipse(new SolidBrush(this.K_Color), this._rectEllipse);
         }
 

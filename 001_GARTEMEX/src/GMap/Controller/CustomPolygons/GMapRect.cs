@@ -370,16 +370,16 @@ namespace GMap.Controller.CustomPolygons
                 {
                     list3.Clear();
 
-                    int num10;
+                    int stripLine;
                     // The last line has no following line, so its strip is taken around the line
                     // before it. This keeps the index i + 1 inside the strip.
                     if (i == length1 - 1)
                     {
-                        num10 = i - 1;
+                        stripLine = i - 1;
                     }
                     else
                     {
-                        num10 = i;
+                        stripLine = i;
                     }
                     GMap.Utilities.utmpos utmpos2;
                     GMap.Utilities.utmpos utmpos3;
@@ -392,36 +392,36 @@ namespace GMap.Controller.CustomPolygons
                     if (this.Startdirect == 1 || this.Startdirect == 2)
                     {
                         // The strip spans from the previous line to the next line around line
-                        // num10. The first line has no previous line, so its strip starts at the
+                        // stripLine. The first line has no previous line, so its strip starts at the
                         // line itself.
-                        if (num10 == 0)
+                        if (stripLine == 0)
                         {
-                            utmpos2 = new GMap.Utilities.utmpos(this.rUTMList1[0][0] - 100.0, this.rUTMList1[0][1] + d4 - spacing * (double)num10, uTMZone);
-                            utmpos3 = new GMap.Utilities.utmpos(this.rUTMList1[1][0] + 100.0, this.rUTMList1[1][1] + d4 - spacing * (double)num10, uTMZone);
-                            utmpos4 = new GMap.Utilities.utmpos(this.rUTMList1[0][0] - 100.0, this.rUTMList1[0][1] + d4 - spacing * (double)(num10 + 1), uTMZone);
-                            utmpos5 = new GMap.Utilities.utmpos(this.rUTMList1[1][0] + 100.0, this.rUTMList1[1][1] + d4 - spacing * (double)(num10 + 1), uTMZone);
+                            utmpos2 = new GMap.Utilities.utmpos(this.rUTMList1[0][0] - 100.0, this.rUTMList1[0][1] + d4 - spacing * (double)stripLine, uTMZone);
+                            utmpos3 = new GMap.Utilities.utmpos(this.rUTMList1[1][0] + 100.0, this.rUTMList1[1][1] + d4 - spacing * (double)stripLine, uTMZone);
+                            utmpos4 = new GMap.Utilities.utmpos(this.rUTMList1[0][0] - 100.0, this.rUTMList1[0][1] + d4 - spacing * (double)(stripLine + 1), uTMZone);
+                            utmpos5 = new GMap.Utilities.utmpos(this.rUTMList1[1][0] + 100.0, this.rUTMList1[1][1] + d4 - spacing * (double)(stripLine + 1), uTMZone);
                         }
                         else
                         {
-                            utmpos2 = new GMap.Utilities.utmpos(this.rUTMList1[0][0] - 100.0, this.rUTMList1[0][1] + d4 - spacing * (double)(num10 - 1), uTMZone);
-                            utmpos3 = new GMap.Utilities.utmpos(this.rUTMList1[1][0] + 100.0, this.rUTMList1[1][1] + d4 - spacing * (double)(num10 - 1), uTMZone);
-                            utmpos4 = new GMap.Utilities.utmpos(this.rUTMList1[0][0] - 100.0, this.rUTMList1[0][1] + d4 - spacing * (double)(num10 + 1), uTMZone);
-                            utmpos5 = new GMap.Utilities.utmpos(this.rUTMList1[1][0] + 100.0, this.rUTMList1[1][1] + d4 - spacing * (double)(num10 + 1), uTMZone);
+                            utmpos2 = new GMap.Utilities.utmpos(this.rUTMList1[0][0] - 100.0, this.rUTMList1[0][1] + d4 - spacing * (double)(stripLine - 1), uTMZone);
+                            utmpos3 = new GMap.Utilities.utmpos(this.rUTMList1[1][0] + 100.0, this.rUTMList1[1][1] + d4 - spacing * (double)(stripLine - 1), uTMZone);
+                            utmpos4 = new GMap.Utilities.utmpos(this.rUTMList1[0][0] - 100.0, this.rUTMList1[0][1] + d4 - spacing * (double)(stripLine + 1), uTMZone);
+                            utmpos5 = new GMap.Utilities.utmpos(this.rUTMList1[1][0] + 100.0, this.rUTMList1[1][1] + d4 - spacing * (double)(stripLine + 1), uTMZone);
                         }
                     }
-                    else if (num10 == 0)
+                    else if (stripLine == 0)
                     {
-                        utmpos4 = new GMap.Utilities.utmpos(this.rUTMList1[3][0] - 100.0, this.rUTMList1[3][1] - d4 + spacing * (double)num10, uTMZone);
-                        utmpos5 = new GMap.Utilities.utmpos(this.rUTMList1[2][0] + 100.0, this.rUTMList1[2][1] - d4 + spacing * (double)num10, uTMZone);
-                        utmpos2 = new GMap.Utilities.utmpos(this.rUTMList1[3][0] - 100.0, this.rUTMList1[3][1] - d4 + spacing * (double)(num10 + 1), uTMZone);
-                        utmpos3 = new GMap.Utilities.utmpos(this.rUTMList1[2][0] + 100.0, this.rUTMList1[2][1] - d4 + spacing * (double)(num10 + 1), uTMZone);
+                        utmpos4 = new GMap.Utilities.utmpos(this.rUTMList1[3][0] - 100.0, this.rUTMList1[3][1] - d4 + spacing * (double)stripLine, uTMZone);
+                        utmpos5 = new GMap.Utilities.utmpos(this.rUTMList1[2][0] + 100.0, this.rUTMList1[2][1] - d4 + spacing * (double)stripLine, uTMZone);
+                        utmpos2 = new GMap.Utilities.utmpos(this.rUTMList1[3][0] - 100.0, this.rUTMList1[3][1] - d4 + spacing * (double)(stripLine + 1), uTMZone);
+                        utmpos3 = new GMap.Utilities.utmpos(this.rUTMList1[2][0] + 100.0, this.rUTMList1[2][1] - d4 + spacing * (double)(stripLine + 1), uTMZone);
                     }
                     else
                     {
-                        utmpos4 = new GMap.Utilities.utmpos(this.rUTMList1[3][0] - 100.0, this.rUTMList1[3][1] - d4 + spacing * (double)(num10 - 1), uTMZone);
-                        utmpos5 = new GMap.Utilities.utmpos(this.rUTMList1[2][0] + 100.0, this.rUTMList1[2][1] - d4 + spacing * (double)(num10 - 1), uTMZone);
-                        utmpos2 = new GMap.Utilities.utmpos(this.rUTMList1[3][0] - 100.0, this.rUTMList1[3][1] - d4 + spacing * (double)(num10 + 1), uTMZone);
-                        utmpos3 = new GMap.Utilities.utmpos(this.rUTMList1[2][0] + 100.0, this.rUTMList1[2][1] - d4 + spacing * (double)(num10 + 1), uTMZone);
+                        utmpos4 = new GMap.Utilities.utmpos(this.rUTMList1[3][0] - 100.0, this.rUTMList1[3][1] - d4 + spacing * (double)(stripLine - 1), uTMZone);
+                        utmpos5 = new GMap.Utilities.utmpos(this.rUTMList1[2][0] + 100.0, this.rUTMList1[2][1] - d4 + spacing * (double)(stripLine - 1), uTMZone);
+                        utmpos2 = new GMap.Utilities.utmpos(this.rUTMList1[3][0] - 100.0, this.rUTMList1[3][1] - d4 + spacing * (double)(stripLine + 1), uTMZone);
+                        utmpos3 = new GMap.Utilities.utmpos(this.rUTMList1[2][0] + 100.0, this.rUTMList1[2][1] - d4 + spacing * (double)(stripLine + 1), uTMZone);
                     }
 
                     // Rectangle corners and earlier edge crossings that fall in the strip mark how
@@ -525,25 +525,25 @@ namespace GMap.Controller.CustomPolygons
                 // From here on, points are pushed radius metres past the segment ends so turns
                 // happen outside the area. They are then rotated back out of the sweep frame (the
                 // inverse of the rotation above) and turned into lat/lng at the given altitude.
-                // num12 tracks which side the next turn is on: 0 means the large-x side, 1 the
+                // turnParity tracks which side the next turn is on: 0 means the large-x side, 1 the
                 // small-x side.
-                int num12 = 0;
+                int turnParity = 0;
                 if (this.Startdirect == 1 || this.Startdirect == 4)
                 {
                     this.routePll.Add(new GMap.Utilities.utmpos((list[0][0] - radius) * Math.Cos(this.radian) + list[0][1] * Math.Sin(this.radian), list[0][1] * Math.Cos(this.radian) - (list[0][0] - radius) * Math.Sin(this.radian), uTMZone).ToLLA(altitude));
-                    num12 = 0;
+                    turnParity = 0;
                 }
                 else
                 {
                     this.routePll.Add(new GMap.Utilities.utmpos((list[0][0] + radius) * Math.Cos(this.radian) + list[0][1] * Math.Sin(this.radian), list[0][1] * Math.Cos(this.radian) - (list[0][0] + radius) * Math.Sin(this.radian), uTMZone).ToLLA(altitude));
-                    num12 = 1;
+                    turnParity = 1;
                 }
                 // Entries i and i + 1 are the end of one line and the start of the next. Both turn
                 // points use the x that lies further out on that side, so the turn leg is straight
                 // and clears both line ends.
                 for (int i = 1; i + 1 < list.Count; i += 2)
                 {
-                    if (num12++ % 2 == 0)
+                    if (turnParity++ % 2 == 0)
                     {
                         if (list[i][0] < list[i + 1][0])
                         {
