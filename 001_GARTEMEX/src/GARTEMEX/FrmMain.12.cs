@@ -859,7 +859,7 @@ namespace GARTEMEX
                     packet.len = count;
                     // Every packet from this protocol is passed on with 0 as the first argument.
                     this.visitGCSNetPacket(0, packet);
-                    // The UI thread takes it off the queue (nothing posts message 33018, which WndProc drains it on).
+                    // The UI thread takes it off the queue (nothing posts message RECEIVE_GCS_NET_PACKET, which WndProc drains it on).
                     this.BeginInvoke(new Action(() => visitGCSNetPacket(1, null)));
                     return true;
                 });

@@ -173,41 +173,41 @@ namespace GARTEMEX
                 bool ischangemaptype = false;
                 switch (type)
                 {
-                    case 1: //必应地图
+                    case (int)MapTypeFromEnum.BingMap: //必应地图
                         ischangemaptype = true;
                         MapProvider = "BingMap";
                         DataCache.MyMapType = MapProvider;
                         break;
-                    case 2://必应卫星地图
+                    case (int)MapTypeFromEnum.BingMapSatellite://必应卫星地图
                         this.必应卫星地图ToolStripMenuItem.Checked = true;
                         ischangemaptype = true;
                         MapProvider = "BingSatelliteMap";
                         DataCache.MyMapType = MapProvider;
                         break;
-                    case 3: //必应混合地图
+                    case (int)MapTypeFromEnum.BingMapHybrid: //必应混合地图
                         this.必应混合地图ToolStripMenuItem.Checked = true;
                         ischangemaptype = true;
                         MapProvider = "BingHybridMap";
                         DataCache.MyMapType = MapProvider;
                         break;
-                    case 4: //谷歌地图
+                    case (int)MapTypeFromEnum.GoogleChinaMap: //谷歌地图
                         ischangemaptype = true;
                         MapProvider = "GoogleChinaMap";
                         DataCache.MyMapType = MapProvider;
                         break;
-                    case 5://谷歌卫星地图
+                    case (int)MapTypeFromEnum.GoogleChinaSatelliteMap://谷歌卫星地图
                         this.谷歌中国卫星地图ToolStripMenuItem.Checked = true;
                         ischangemaptype = true;
                         MapProvider = "GoogleChinaSatelliteMap";
                         DataCache.MyMapType = MapProvider;
                         break;
-                    case 6://谷歌混合地图
+                    case (int)MapTypeFromEnum.GoogleChinaHybridMap://谷歌混合地图
                         this.谷歌中国混合地图ToolStripMenuItem.Checked = true;
                         ischangemaptype = true;
                         MapProvider = "GoogleChinaHybridMap";
                         DataCache.MyMapType = MapProvider;
                         break;
-                    case 7:
+                    case (int)MapTypeFromEnum.BaiDuMap:
                         ischangemaptype = true;
                         MapProvider = "BaiduMap";
                         DataCache.MyMapType = MapProvider;
@@ -219,25 +219,25 @@ namespace GARTEMEX
                         // provider is set later by the loading worker.
                         ischangemaptype = false;
                         break;
-                    case 9:
+                    case (int)MapTypeFromEnum.GoogleChinaSatelliteMap2:
                         this.谷歌卫星地图ToolStripMenuItem.Checked = true;
                         ischangemaptype = true;
                         MapProvider = "GoogleSatelliteMap";
                         DataCache.MyMapType = MapProvider;
                         break;
-                    case 10:
+                    case (int)MapTypeFromEnum.GoogleChinaHybridMap2:
                         this.谷歌混合地图ToolStripMenuItem.Checked = true;
                         ischangemaptype = true;
                         MapProvider = "GoogleHybridMap";
                         DataCache.MyMapType = MapProvider;
                         break;
-                    case 11:
+                    case (int)MapTypeFromEnum.TianDiTuHybridChina:
                         this.天地图混合地图ToolStripMenuItem.Checked = true;
                         ischangemaptype = true;
                         MapProvider = "TdtMap";
                         DataCache.MyMapType = MapProvider;
                         break;
-                    case 12:
+                    case (int)MapTypeFromEnum.TianDiTuSatellite:
                         this.天地图卫星地图ToolStripMenuItem.Checked = true;
                         ischangemaptype = true;
                         MapProvider = "TdtSatelliteMap";

@@ -104,7 +104,7 @@ namespace GARTEMEX
             try
             {
                 if (!kRadio必应卫星地图.Checked) return;
-                ChangeMapType(2);
+                ChangeMapType((int)MapTypeFromEnum.BingMapSatellite);
             }
             catch (Exception ex)
             {
@@ -117,7 +117,7 @@ namespace GARTEMEX
             try
             {
                 if (!kRadio必应混合地图.Checked) return;
-                ChangeMapType(3);
+                ChangeMapType((int)MapTypeFromEnum.BingMapHybrid);
             }
             catch (Exception ex)
             {
@@ -130,7 +130,7 @@ namespace GARTEMEX
             try
             {
                 if (!kRadio谷歌卫星地图.Checked) return;
-                ChangeMapType(9);
+                ChangeMapType((int)MapTypeFromEnum.GoogleChinaSatelliteMap2);
             }
             catch (Exception ex)
             {
@@ -143,7 +143,7 @@ namespace GARTEMEX
             try
             {
                 if (!kRadio谷歌混合地图.Checked) return;
-                ChangeMapType(10);
+                ChangeMapType((int)MapTypeFromEnum.GoogleChinaHybridMap2);
             }
             catch (Exception ex)
             {
@@ -156,7 +156,7 @@ namespace GARTEMEX
             try
             {
                 if (!kRadio谷歌中国卫星地图.Checked) return;
-                ChangeMapType(5);
+                ChangeMapType((int)MapTypeFromEnum.GoogleChinaSatelliteMap);
             }
             catch (Exception ex)
             {
@@ -169,7 +169,7 @@ namespace GARTEMEX
             try
             {
                 if (!kRadio谷歌中国混合地图.Checked) return;
-                ChangeMapType(6);
+                ChangeMapType((int)MapTypeFromEnum.GoogleChinaHybridMap);
             }
             catch (Exception ex)
             {
@@ -182,7 +182,7 @@ namespace GARTEMEX
             try
             {
                 if (!kRadio天地图混合地图.Checked) return;
-                ChangeMapType(11);
+                ChangeMapType((int)MapTypeFromEnum.TianDiTuHybridChina);
             }
             catch (Exception ex)
             {
@@ -195,7 +195,7 @@ namespace GARTEMEX
             try
             {
                 if (!kRadio天地图卫星地图.Checked) return;
-                ChangeMapType(12);
+                ChangeMapType((int)MapTypeFromEnum.TianDiTuSatellite);
             }
             catch (Exception ex)
             {

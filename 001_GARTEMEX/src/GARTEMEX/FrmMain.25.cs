@@ -121,43 +121,43 @@ namespace GARTEMEX
                                 // The cast to byte wraps instead of clamping. That is why each
                                 // case checks the full-charge voltage right after the cast, so a
                                 // reading above full does not show up as a small number.
-                                _percent = (byte)(((_current - _voltage2S) / (8.4 - 7.20)) * 100);
+                                _percent = (byte)(((_current - _voltage2S) / (8.4 - _voltage2S)) * 100);
                                 _percent = _current >= 8.4 ? (byte)100 : _percent;
                             }
                             break;
                         case BattaryType.T3S:
                             {
-                                _percent = (byte)(((_current - _voltage3S) / (12.6 - 11.1)) * 100);
+                                _percent = (byte)(((_current - _voltage3S) / (12.6 - _voltage3S)) * 100);
                                 _percent = (_current >= 12.60) ? (byte)100 : _percent;
                             }
                             break;
                         case BattaryType.T4S:
                             {
-                                _percent = (byte)(((_current - _voltage4S) / (16.8 - 14.8)) * 100);
+                                _percent = (byte)(((_current - _voltage4S) / (16.8 - _voltage4S)) * 100);
                                 _percent = (_current >= 16.8) ? (byte)100 : _percent;
                             }
                             break;
                         case BattaryType.T5S:
                             {
-                                _percent = (byte)(((_current - _voltage5S) / (21 - 18.5)) * 100);
+                                _percent = (byte)(((_current - _voltage5S) / (21 - _voltage5S)) * 100);
                                 _percent = (_current >= 21d) ? (byte)100 : _percent;
                             }
                             break;
                         case BattaryType.T6S:
                             {
-                                _percent = (byte)(((_current - _voltage6S) / (25.2 - 22.2)) * 100);
+                                _percent = (byte)(((_current - _voltage6S) / (25.2 - _voltage6S)) * 100);
                                 _percent = (_current >= 25.2) ? (byte)100 : _percent;
                             }
                             break;
                         case BattaryType.T7S:
                             {
-                                _percent = (byte)(((_current - _voltage7S) / (29.4 - 25.9)) * 100);
+                                _percent = (byte)(((_current - _voltage7S) / (29.4 - _voltage7S)) * 100);
                                 _percent = (_current >= 29.4) ? (byte)100 : _percent;
                             }
                             break;
                         case BattaryType.T8S:
                             {
-                                _percent = (byte)(((_current - _voltage8S) / (33.6 - 29.6)) * 100);
+                                _percent = (byte)(((_current - _voltage8S) / (33.6 - _voltage8S)) * 100);
                                 _percent = (_current >= 33.6) ? (byte)100 : _percent;
                             }
                             break;

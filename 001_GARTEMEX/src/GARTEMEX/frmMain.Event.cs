@@ -732,13 +732,13 @@ namespace GARTEMEX
                 object lparam = m.LParam;
                 switch (m.Msg)
                 {
-                    // Custom message numbers posted to this window: 33018 handles one queued
-                    // ground-station packet, and 33028 handles one replay packet. WParam and
+                    // Custom message numbers posted to this window: RECEIVE_GCS_NET_PACKET handles one queued
+                    // ground-station packet, and RECEIVE_TRACK_NET_PACKET handles one replay packet. WParam and
                     // LParam are not used.
-                    case 33018://地面站数据包
+                    case RECEIVE_GCS_NET_PACKET://地面站数据包
                         visitGCSNetPacket(1, null);
                         break;
-                    case 33028:   //轨迹处理
+                    case RECEIVE_TRACK_NET_PACKET:   //轨迹处理
                         mFYlinkTrackReplayController.visitNetPacket(1, null);
                         break;
                 }
@@ -966,11 +966,11 @@ namespace GARTEMEX
         /// </summary>
         public void receiveTrackNetPacket()
         {
-            // Posts message 33028 from the UI thread, so the replay packet is handled in the
+            // Posts message RECEIVE_TRACK_NET_PACKET from the UI thread, so the replay packet is handled in the
             // window message loop.
             Action action = () =>
              {
-                 PostMessage(this.Handle, 33028, 0, 0);//轨迹
+                 PostMessage(this.Handle, RECEIVE_TRACK_NET_PACKET, 0, 0);//轨迹
              };
             BeginInvoke(action);
         }
@@ -981,7 +981,7 @@ namespace GARTEMEX
         {
             Action action = () =>
             {
-                PostMessage(this.Handle, 33028, 0, 0);//轨迹
+                PostMessage(this.Handle, RECEIVE_PANDA_TRACK_NET_PACKET, 0, 0);//轨迹
             };
             BeginInvoke(action);
         }
