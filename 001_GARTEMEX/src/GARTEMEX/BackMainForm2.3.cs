@@ -17,7 +17,7 @@ namespace GARTEMEX
             ((Control)(kLabel22)).Size = new System.Drawing.Size(96, 20);
             ((Control)(kLabel22)).TabIndex = 40;
             ((Control)(kLabel22)).Text = "飞控温度：";
-            ((Label)(kLabel22)).TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            kLabel22.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             ((Control)(kLabel21)).Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right);
             ((Control)(kLabel21)).BackColor = System.Drawing.Color.Transparent;
             ((Control)(kLabel21)).Font = new System.Drawing.Font("微软雅黑", 11F);
@@ -27,7 +27,7 @@ namespace GARTEMEX
             ((Control)(kLabel21)).Size = new System.Drawing.Size(96, 20);
             ((Control)(kLabel21)).TabIndex = 38;
             ((Control)(kLabel21)).Text = "电       流：";
-            ((Label)(kLabel21)).TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            kLabel21.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             ((Control)(kLabel20)).BackColor = System.Drawing.Color.Transparent;
             ((Control)(kLabel20)).Font = new System.Drawing.Font("微软雅黑", 11F);
             ((Control)(kLabel20)).ForeColor = System.Drawing.Color.White;
@@ -36,7 +36,7 @@ namespace GARTEMEX
             ((Control)(kLabel20)).Size = new System.Drawing.Size(95, 20);
             ((Control)(kLabel20)).TabIndex = 39;
             ((Control)(kLabel20)).Text = "飞控电压：";
-            ((Label)(kLabel20)).TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            kLabel20.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             ((Control)(kLabel19)).BackColor = System.Drawing.Color.Transparent;
             ((Control)(kLabel19)).Font = new System.Drawing.Font("微软雅黑", 11F);
             ((Control)(kLabel19)).ForeColor = System.Drawing.Color.White;
@@ -45,7 +45,7 @@ namespace GARTEMEX
             ((Control)(kLabel19)).Size = new System.Drawing.Size(95, 20);
             ((Control)(kLabel19)).TabIndex = 38;
             ((Control)(kLabel19)).Text = "动力电压：";
-            ((Label)(kLabel19)).TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            kLabel19.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             btn清除轨迹.K_BackColor = System.Drawing.Color.FromArgb(0, 102, 163);
             btn清除轨迹.K_BackColorChecked = System.Drawing.Color.FromArgb(0, 78, 122);
             btn清除轨迹.K_BackColorMouseDown = System.Drawing.Color.FromArgb(0, 78, 122);

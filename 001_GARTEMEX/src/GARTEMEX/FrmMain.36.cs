@@ -12,7 +12,7 @@ namespace GARTEMEX
         /// </summary>
         private void InitializeComponentPart8()
         {
-            ((Label)kLabelEx5).TextAlign = ContentAlignment.MiddleLeft;
+            kLabelEx5.TextAlign = ContentAlignment.MiddleLeft;
             kLabelEx6.Font = new Font("微软雅黑", 11F);
             kLabelEx6.ForeColor = Color.White;
             kLabelEx6.K_BorderColor = Color.FromArgb(100, 0, 0, 0);
@@ -22,7 +22,7 @@ namespace GARTEMEX
             kLabelEx6.Size = new Size(85, 23);
             kLabelEx6.TabIndex = 29;
             kLabelEx6.Text = "数传频率";
-            ((Label)kLabelEx6).TextAlign = ContentAlignment.MiddleLeft;
+            kLabelEx6.TextAlign = ContentAlignment.MiddleLeft;
             kLabelEx7.Font = new Font("微软雅黑", 11F);
             kLabelEx7.ForeColor = Color.White;
             kLabelEx7.K_BorderColor = Color.FromArgb(100, 0, 0, 0);
@@ -32,7 +32,7 @@ namespace GARTEMEX
             kLabelEx7.Size = new Size(85, 23);
             kLabelEx7.TabIndex = 28;
             kLabelEx7.Text = "飞控温度";
-            ((Label)kLabelEx7).TextAlign = ContentAlignment.MiddleLeft;
+            kLabelEx7.TextAlign = ContentAlignment.MiddleLeft;
             kLabelEx3.Font = new Font("微软雅黑", 11F);
             kLabelEx3.ForeColor = Color.White;
             kLabelEx3.K_BorderColor = Color.FromArgb(100, 0, 0, 0);
@@ -42,7 +42,7 @@ namespace GARTEMEX
             kLabelEx3.Size = new Size(85, 23);
             kLabelEx3.TabIndex = 27;
             kLabelEx3.Text = "横滚目标值";
-            ((Label)kLabelEx3).TextAlign = ContentAlignment.MiddleLeft;
+            kLabelEx3.TextAlign = ContentAlignment.MiddleLeft;
             kLabelEx4.Font = new Font("微软雅黑", 11F);
             kLabelEx4.ForeColor = Color.White;
             kLabelEx4.K_BorderColor = Color.FromArgb(100, 0, 0, 0);
@@ -52,7 +52,7 @@ namespace GARTEMEX
             kLabelEx4.Size = new Size(85, 23);
             kLabelEx4.TabIndex = 26;
             kLabelEx4.Text = "俯仰目标值";
-            ((Label)kLabelEx4).TextAlign = ContentAlignment.MiddleLeft;
+            kLabelEx4.TextAlign = ContentAlignment.MiddleLeft;
             kLabelEx2.Font = new Font("微软雅黑", 11F);
             kLabelEx2.ForeColor = Color.White;
             kLabelEx2.K_BorderColor = Color.FromArgb(100, 0, 0, 0);
@@ -62,7 +62,7 @@ namespace GARTEMEX
             kLabelEx2.Size = new Size(85, 23);
             kLabelEx2.TabIndex = 25;
             kLabelEx2.Text = "空速";
-            ((Label)kLabelEx2).TextAlign = ContentAlignment.MiddleLeft;
+            kLabelEx2.TextAlign = ContentAlignment.MiddleLeft;
             kLabelEx1.Font = new Font("微软雅黑", 11F);
             kLabelEx1.ForeColor = Color.White;
             kLabelEx1.K_BorderColor = Color.FromArgb(100, 0, 0, 0);
@@ -72,7 +72,7 @@ namespace GARTEMEX
             kLabelEx1.Size = new Size(85, 23);
             kLabelEx1.TabIndex = 24;
             kLabelEx1.Text = "当前模式";
-            ((Label)kLabelEx1).TextAlign = ContentAlignment.MiddleLeft;
+            kLabelEx1.TextAlign = ContentAlignment.MiddleLeft;
             label6.AutoSize = true;
             label6.Font = new Font("微软雅黑", 11F);
             label6.ForeColor = Color.White;
@@ -359,7 +359,7 @@ namespace GARTEMEX
             kLabel48.Size = new Size(61, 19);
             kLabel48.TabIndex = 42;
             kLabel48.Text = "盘旋方向";
-            ((Label)kLabel48).TextAlign = ContentAlignment.MiddleLeft;
+            kLabel48.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // txtLat降落点
             // 
@@ -426,7 +426,7 @@ namespace GARTEMEX
             kLabel46.Size = new Size(61, 20);
             kLabel46.TabIndex = 37;
             kLabel46.Text = "纬      度";
-            ((Label)kLabel46).TextAlign = ContentAlignment.MiddleLeft;
+            kLabel46.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // kLabel47
             // 
@@ -439,7 +439,7 @@ namespace GARTEMEX
             kLabel47.Size = new Size(61, 20);
             kLabel47.TabIndex = 36;
             kLabel47.Text = "经      度";
-            ((Label)kLabel47).TextAlign = ContentAlignment.MiddleLeft;
+            kLabel47.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // line2
             // 
@@ -753,7 +753,7 @@ namespace GARTEMEX
             kLabel44.Size = new Size(59, 19);
             kLabel44.TabIndex = 37;
             kLabel44.Text = "纬      度";
-            ((Label)kLabel44).TextAlign = ContentAlignment.MiddleLeft;
+            kLabel44.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // kLabel45
             // 
@@ -766,7 +766,7 @@ namespace GARTEMEX
             kLabel45.Size = new Size(59, 19);
             kLabel45.TabIndex = 36;
             kLabel45.Text = "经      度";
-            ((Label)kLabel45).TextAlign = ContentAlignment.MiddleLeft;
+            kLabel45.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // tab回家降落点
             // 

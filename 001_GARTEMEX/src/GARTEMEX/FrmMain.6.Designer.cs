@@ -506,7 +506,7 @@ namespace GARTEMEX
             ((Control)lbl遥控通道1).Size = new System.Drawing.Size(79, 20);
             ((Control)lbl遥控通道1).TabIndex = 43;
             ((Control)lbl遥控通道1).Text = "遥控通道1";
-            ((Label)lbl遥控通道1).TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            lbl遥控通道1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             ((Control)lbl遥控通道2).BackColor = System.Drawing.Color.Transparent;
             ((Control)lbl遥控通道2).Font = new System.Drawing.Font("微软雅黑", 9.5f);
             ((Control)lbl遥控通道2).ForeColor = System.Drawing.Color.White;
@@ -515,7 +515,7 @@ namespace GARTEMEX
             ((Control)lbl遥控通道2).Size = new System.Drawing.Size(79, 20);
             ((Control)lbl遥控通道2).TabIndex = 43;
             ((Control)lbl遥控通道2).Text = "遥控通道2";
-            ((Label)lbl遥控通道2).TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            lbl遥控通道2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             ((Control)lbl遥控通道3).BackColor = System.Drawing.Color.Transparent;
             ((Control)lbl遥控通道3).Font = new System.Drawing.Font("微软雅黑", 9.5f);
             ((Control)lbl遥控通道3).ForeColor = System.Drawing.Color.White;
@@ -524,7 +524,7 @@ namespace GARTEMEX
             ((Control)lbl遥控通道3).Size = new System.Drawing.Size(79, 20);
             ((Control)lbl遥控通道3).TabIndex = 43;
             ((Control)lbl遥控通道3).Text = "遥控通道3";
-            ((Label)lbl遥控通道3).TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            lbl遥控通道3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             ((Control)lbl遥控通道4).BackColor = System.Drawing.Color.Transparent;
             ((Control)lbl遥控通道4).Font = new System.Drawing.Font("微软雅黑", 9.5f);
             ((Control)lbl遥控通道4).ForeColor = System.Drawing.Color.White;
@@ -533,7 +533,7 @@ namespace GARTEMEX
             ((Control)lbl遥控通道4).Size = new System.Drawing.Size(79, 20);
             ((Control)lbl遥控通道4).TabIndex = 43;
             ((Control)lbl遥控通道4).Text = "遥控通道4";
-            ((Label)lbl遥控通道4).TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            lbl遥控通道4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             lblCOM.AutoSize = true;
             lblCOM.Font = new System.Drawing.Font("微软雅黑", 9.5f);
             lblCOM.ForeColor = System.Drawing.Color.White;

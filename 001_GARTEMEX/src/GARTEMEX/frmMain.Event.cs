@@ -728,8 +728,6 @@ namespace GARTEMEX
                 // The base handler runs first, so normal window messages are processed before the
                 // custom packet messages.
                 base.WndProc(ref m);
-                object param = m.WParam;
-                object lparam = m.LParam;
                 switch (m.Msg)
                 {
                     // Custom message numbers posted to this window: RECEIVE_GCS_NET_PACKET handles one queued

@@ -200,9 +200,9 @@ namespace GARTEMEX.UI.KControls.KPanels
             this.cbo拍照点设置.K_IsCanDropdown = true;
             this.cbo拍照点设置.K_IsCanEdit = false;
             this.cbo拍照点设置.K_IsDropdown = true;
-            this.cbo拍照点设置.K_Items.Add((object)"开始点");
-            this.cbo拍照点设置.K_Items.Add((object)"结束点");
-            this.cbo拍照点设置.K_Items.Add((object)"禁止拍照");
+            this.cbo拍照点设置.K_Items.Add("开始点");
+            this.cbo拍照点设置.K_Items.Add("结束点");
+            this.cbo拍照点设置.K_Items.Add("禁止拍照");
             this.cbo拍照点设置.K_Padding = 0;
             this.cbo拍照点设置.K_SelectidIndex = -1;
             this.cbo拍照点设置.K_Text = "";

@@ -962,8 +962,7 @@ namespace GARTEMEX.Controller.CustomPolygons
         {
             // The slope is taken as longitude over latitude. Two points with equal latitude divide
             // by zero and give infinity or NaN.
-            double result = (double)(p1.Lng - p2.Lng) / (double)(p1.Lat - p2.Lat);
-            return result;
+            return (p1.Lng - p2.Lng) / (p1.Lat - p2.Lat);
         }
         /// <summary>
         /// 计算一条直线上一点与相应的斜率确定的直线的纵向截距
@@ -973,8 +972,7 @@ namespace GARTEMEX.Controller.CustomPolygons
         /// <returns></returns>
         private double calculateB(PointLatLng p, double k)
         {
-            double result = (double)p.Lng - k * p.Lat;
-            return result;
+            return p.Lng - k * p.Lat;
         }
         /// <summary>
         /// 计算过一条直线上两点的直线和过另一条直线上另一条直线上一点的直线的交点
