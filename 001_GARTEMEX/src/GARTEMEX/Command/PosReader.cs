@@ -448,7 +448,7 @@ namespace GARTEMEX.Command
             double yq2 = attitudeQuaternion[2];
             double yq3 = attitudeQuaternion[3];
 
-            double rad2deg = (180 / 3.14159265358979323846);
+            double rad2deg = (180 / System.Math.PI);
             roll = System.Math.Atan2(2 * (yq0 * yq1 + yq2 * yq3), 1 - 2 * (yq1 * yq1 + yq2 * yq2)) * rad2deg;
             pitch = System.Math.Asin(2 * (yq0 * yq2 - yq3 * yq1)) * rad2deg;
             yaw = System.Math.Atan2(2 * (yq0 * yq3 + yq1 * yq2), 1 - 2 * (yq2 * yq2 + yq3 * yq3)) * rad2deg;
