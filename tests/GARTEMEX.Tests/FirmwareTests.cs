@@ -4,7 +4,7 @@ using Xunit;
 namespace GARTEMEX.Tests
 {
     /// <summary>
-    /// Firmware upgrade (job 54): the .fy file read into the image the Uploader programs, and the
+    /// Firmware upgrade: the .fy file read into the image the Uploader programs, and the
     /// flash checksum it compares with the bootloader's.
     /// </summary>
     public class FirmwareTests
