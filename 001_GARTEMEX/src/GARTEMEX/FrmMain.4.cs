@@ -841,9 +841,7 @@ namespace GARTEMEX
                                                         // page, and any trailing padding stays in the
                                                         // string.
                                                         string logInfo = Encoding.Default.GetString(result.text);//分段接收文本反馈信息
-                                                        int num1 = 1;
-                                                        bool flag1 = false;
-                                                        getCalibrationInfo(logInfo, num1, flag1);
+                                                        getCalibrationInfo(logInfo, 1, false);
                                                         showStatusText(logInfo);
                                                         TrackLogHelper.getInstance().addLog(logInfo);
                                                         break;
