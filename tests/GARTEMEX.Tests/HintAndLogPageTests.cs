@@ -66,7 +66,7 @@ namespace GARTEMEX.Tests
                     run.Receive(Enumerable.Repeat(frame, 15).ToArray());
                     run.Call("timer信号强度检测_Tick", null, EventArgs.Empty);
                 }
-                // The check of a second 刷新列表 (FrmMain.27.cs) refuses 1..249 as a non-USB link.
+                // The check of a second 刷新列表 (FrmMain.RouteListAndLogFiles.cs) refuses 1..249 as a non-USB link.
                 Assert.True(Main.isUSBConnectedNum >= 250, "isUSBConnectedNum " + Main.isUSBConnectedNum);
             }
             finally

@@ -81,7 +81,7 @@ namespace FYLink
         MAV_PARAM_TYPE_INT8 = 2, MAV_PARAM_TYPE_REAL32 = 9,
     }
 
-    /// <summary>FrmMain.3.cs reads the parameter type as MAVLink.MAV_PARAM_TYPE.REAL32.</summary>
+    /// <summary>FrmMain.RemainingDistanceAndTargets.cs reads the parameter type as MAVLink.MAV_PARAM_TYPE.REAL32.</summary>
     public static class MAVLink { public enum MAV_PARAM_TYPE : byte { REAL32 = (byte)FYLink.MAV_PARAM_TYPE.REAL32 } }
 
     public enum MAV_MODE_FLAG : byte
