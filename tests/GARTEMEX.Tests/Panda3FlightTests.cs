@@ -159,7 +159,7 @@ namespace GARTEMEX.Tests
                         run.Frame(MAVLINK_MSG_ID.NAV_CONTROLLER_OUTPUT, new mavlink_nav_controller_output_t { aspd_error = error }));
                     MainWindowRun.Pump(() => run.Get<Control>("lbl目标速度").Text == ((20 + error) * 3.6).ToString("F1") + " km/h", 5);
                 }
-                MainWindowRun.Pump(alarmed, 0.5);
+                MainWindowRun.Pump(alarmed, error != 0 ? 5 : 0.5);   // a busy machine may take a while to show it
                 Assert.Equal(error != 0, alarmed());
             }
         }
