@@ -1,4 +1,4 @@
-// Stands in for SharpKml (not served here): the KML reader that 001's KMLParse/SharpKml.cs calls.
+// Stands in for SharpKml (not served here): the KML reader that GARTEMEX's KMLParse/SharpKml.cs calls.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

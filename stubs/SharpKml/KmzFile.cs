@@ -1,4 +1,4 @@
-// Stands in for SharpKml (not served here): the KMZ (zipped KML) reader that 001's KMLParse/SharpKml.cs calls.
+// Stands in for SharpKml (not served here): the KMZ (zipped KML) reader that GARTEMEX's KMLParse/SharpKml.cs calls.
 using System;
 using System.IO;
 using System.IO.Compression;

@@ -788,7 +788,7 @@ namespace GMap.NET.WindowsForms
         }
     }
 
-    /// <summary>The map control under the name that 001's MapControl derives from.</summary>
+    /// <summary>The map control under the name that GARTEMEX's MapControl derives from.</summary>
     public class Map : GMapControl
     {
     }
