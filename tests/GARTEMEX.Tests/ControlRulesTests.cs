@@ -166,7 +166,7 @@ namespace GARTEMEX.Tests
 
                 Control label = combo.Controls.Find("lbl覆盖文本框文本", true)[0];
                 ClickAt(combo, label.Bounds.X + 1, label.Bounds.Y + 1);
-                var list = (ListBox)typeof(KComboBox).GetField("listBox1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(combo);
+                var list = MainWindowRun.Get<ListBox>(combo, "listBox1");
                 list.SelectedIndex = 2;
                 ClickAt(list, 5, 45, "OnMouseClick");
                 Assert.Equal(2, combo.K_SelectidIndex);
@@ -180,21 +180,6 @@ namespace GARTEMEX.Tests
             }
         }
 
-        private static bool PumpUntil(Func<bool> done)
-        {
-            for (int i = 0; i < 1000 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return done();
-        }
-
-        private static float Field(object control, string name)
-        {
-            return (float)control.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
-        }
-
         [Fact]
         public void DialPlatePaintsAHeadingThatArrivesAsItsWorkerEnds()
         {
@@ -205,7 +190,8 @@ namespace GARTEMEX.Tests
                 // The worker is done, its completion waits for this thread.
                 Thread.Sleep(300);
                 dial.SetValue(20);
-                Assert.True(PumpUntil(() => Field(dial, "_compassAnglePaint") == 20f));
+                MainWindowRun.Pump(() => MainWindowRun.Get<float>(dial, "_compassAnglePaint") == 20f, 10);
+                Assert.Equal(20f, MainWindowRun.Get<float>(dial, "_compassAnglePaint"));
             }
         }
 
@@ -218,7 +204,8 @@ namespace GARTEMEX.Tests
                 rule.SetValue(10, 100, 0, 0);
                 Thread.Sleep(300);
                 rule.SetValue(12, 120, 0, 0);
-                Assert.True(PumpUntil(() => Field(rule, "_airHeightPaint") == 120f));
+                MainWindowRun.Pump(() => MainWindowRun.Get<float>(rule, "_airHeightPaint") == 120f, 10);
+                Assert.Equal(120f, MainWindowRun.Get<float>(rule, "_airHeightPaint"));
             }
         }
 
