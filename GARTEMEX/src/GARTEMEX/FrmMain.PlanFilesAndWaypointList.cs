@@ -531,11 +531,9 @@ namespace GARTEMEX
         {
             if (pnl航线任务.InvokeRequired)
             {
-                OutDelegate d0 = delegate
-                {
-                    LoadWaypoint(routegrid);
-                };
-                BeginInvoke(d0, new object[] { routegrid });
+                // Called off the UI thread, the work is re-posted asynchronously and this call
+                // returns before any panel is built.
+                BeginInvoke(new OutDelegate(LoadWaypoint), new object[] { routegrid });
                 return;
             }
             //清空航点
@@ -545,52 +543,39 @@ namespace GARTEMEX
             _curExpandKPanelAirLineUC = null;
             // A null or empty array just leaves the panel empty.
             if (null == routegrid || 0 == routegrid.Length) return;
-            if (pnl航线任务.InvokeRequired)
+            // Controls docked Top stack with the last added at the top. Adding in reverse puts
+            // waypoint 1 first in the panel.
+            for (int i = routegrid.Length - 1; i >= 0; i--)
             {
-                OutDelegate d = delegate
-                {
-                    LoadWaypoint(routegrid);
-                };
-                // Called off the UI thread, the work is re-posted asynchronously and this call
-                // returns before any panel is built.
-                BeginInvoke(d);
-            }
-            else
-            {
-                // Controls docked Top stack with the last added at the top. Adding in reverse puts
-                // waypoint 1 first in the panel.
-                for (int i = routegrid.Length - 1; i >= 0; i--)
-                {
-                    KPanelAirLineUC uc = new KPanelAirLineUC();
-                    // K_Index is 1-based; the edit handlers subtract 1 to index into _list轨迹, the
-                    // route and the markers.
-                    uc.K_Index = i + 1;
-                    uc.K_HieghtStr = routegrid[i].Alt.ToString();
-                    uc.K_IsExpand = false;
-                    uc.Height = uc.K_NoExPandHeight;
-                    uc.Dock = DockStyle.Top;
-                    //航点
-                    double lat = routegrid[i].Lat;
-                    double lng = routegrid[i].Lng;
-                    double height = routegrid[i].Alt;
+                KPanelAirLineUC uc = new KPanelAirLineUC();
+                // K_Index is 1-based; the edit handlers subtract 1 to index into _list轨迹, the
+                // route and the markers.
+                uc.K_Index = i + 1;
+                uc.K_HieghtStr = routegrid[i].Alt.ToString();
+                uc.K_IsExpand = false;
+                uc.Height = uc.K_NoExPandHeight;
+                uc.Dock = DockStyle.Top;
+                //航点
+                double lat = routegrid[i].Lat;
+                double lng = routegrid[i].Lng;
+                double height = routegrid[i].Alt;
 
-                    uc.k_Height =height;
-                    uc.k_Lng = lng;
-                    uc.k_Lat = lat;
-                    uc.K_ItemRemove += new UI.KCommon.UserEvent.AirLineEventHandler(RemoveEventMethod);
-                    uc.K_ItemInsert += new UI.KCommon.UserEvent.AirLineEventHandler(InsertEventMethod);
-                    uc.K_ItemBack += new UI.KCommon.UserEvent.AirLineEventHandler(BackEventMethod);
-                    uc.K_ItemFront += new UI.KCommon.UserEvent.AirLineEventHandler(FrontEventMethod);
-                    uc.KApplyAllPoint += HegihtApplyAllPoint;
-                    uc.KFlyTargetAirPoint += FlyToTargetPoint;
-                    uc.KSetPhotoPoint += SetPhotoPoint;
-                    uc.K_ExpandStateChange += ExpandStateChange;
-                    uc.Height_ExitEdit += KPanelAirLineUC_Height_ExitEdit;
-                    uc.Lat_ExitEdit += KPanelAirLineUC_Lat_ExitEdit;
-                    uc.Lng_ExitEdit += KPanelAirLineUC_Lng_ExitEdit;
-                    uc.KSetLocation += EventSetLocation;
-                    pnl航线任务.Controls.Add(uc);
-                }
+                uc.k_Height =height;
+                uc.k_Lng = lng;
+                uc.k_Lat = lat;
+                uc.K_ItemRemove += new UI.KCommon.UserEvent.AirLineEventHandler(RemoveEventMethod);
+                uc.K_ItemInsert += new UI.KCommon.UserEvent.AirLineEventHandler(InsertEventMethod);
+                uc.K_ItemBack += new UI.KCommon.UserEvent.AirLineEventHandler(BackEventMethod);
+                uc.K_ItemFront += new UI.KCommon.UserEvent.AirLineEventHandler(FrontEventMethod);
+                uc.KApplyAllPoint += HegihtApplyAllPoint;
+                uc.KFlyTargetAirPoint += FlyToTargetPoint;
+                uc.KSetPhotoPoint += SetPhotoPoint;
+                uc.K_ExpandStateChange += ExpandStateChange;
+                uc.Height_ExitEdit += KPanelAirLineUC_Height_ExitEdit;
+                uc.Lat_ExitEdit += KPanelAirLineUC_Lat_ExitEdit;
+                uc.Lng_ExitEdit += KPanelAirLineUC_Lng_ExitEdit;
+                uc.KSetLocation += EventSetLocation;
+                pnl航线任务.Controls.Add(uc);
             }
         }
 
