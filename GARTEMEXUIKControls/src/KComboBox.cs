@@ -27,11 +27,6 @@ namespace GARTEMEX.UI.KControls
         private List<  object > _items = new List<object>(); //数据项
         private Color _ColorTxtBoxBorderFocu = Color.FromArgb(0, 155, 219);
         private Color _ColorTxtBoxBorderNoFocu = Color.FromArgb(0, 155, 219);
-        /// <summary>
-        /// Holds the index from before the latest K_SelectidIndex assignment; the setter raises
-        /// KSelectedIndexChanged only when the new index differs from this value.
-        /// </summary>
-        private int _lastSelectedIndex = -1;
 
         /// <summary>
         /// -1 means nothing is selected.
@@ -314,16 +309,16 @@ namespace GARTEMEX.UI.KControls
                 {
                     value = K_Items.Count - 1;
                 }
-                _lastSelectedIndex = _SelectidIndex;
+                int lastSelectedIndex = _SelectidIndex;
                 _SelectidIndex = value;
                 // Cleared first so that -1 leaves empty text.
                 K_Text = "";
                 if (_SelectidIndex != -1 && K_Items.Count > _SelectidIndex)
                 {
                     K_Text = K_Items[_SelectidIndex].ToString();
-                    // Compared against _lastSelectedIndex, which holds the index from before this
-                    // assignment.
-                    if (value != _lastSelectedIndex)
+                    // KSelectedIndexChanged is raised only when the index differs from the one
+                    // before this assignment.
+                    if (value != lastSelectedIndex)
                     {
                         if (KSelectedIndexChanged != null)
                         {
@@ -440,14 +435,7 @@ namespace GARTEMEX.UI.KControls
                         {
                             // Opening above uses the same X offset as opening below, and the list
                             // ends at the control's top whatever the parent's position.
-                            if (Parent.Location.Y > 0)
-                            {
-                                listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
-                            }
-                            else
-                            {
-                                listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
-                            }
+                            listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
                         }
                     }
                     listBox1.Visible = true;
@@ -507,14 +495,7 @@ namespace GARTEMEX.UI.KControls
                             listBox1.Location = new Point(Location.X + Parent.Location.X, Location.Y + Height + 2 + Parent.Location.Y);
                         else
                         {
-                            if (Parent.Location.Y > 0)
-                            {
-                                listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
-                            }
-                            else
-                            {
-                                listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
-                            }
+                            listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
                         }
                     }
                     listBox1.Visible = true;
@@ -701,14 +682,7 @@ namespace GARTEMEX.UI.KControls
                             listBox1.Location = new Point(Location.X + Parent.Location.X, Location.Y + Height + 2 + Parent.Location.Y);
                         else
                         {
-                            if (Parent.Location.Y > 0)
-                            {
-                                listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
-                            }
-                            else
-                            {
-                                listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
-                            }
+                            listBox1.Location = new Point(Location.X + Parent.Location.X, Parent.Location.Y - listBox1.Height + Location.Y + 1);
                         }
                     }
                     listBox1.Visible = true;
@@ -769,7 +743,6 @@ namespace GARTEMEX.UI.KControls
             listBox1.Parent = YLParent;
             listBox1.Visible = false;
             lbl覆盖文本框文本.Text = listBox1.SelectedItem as string;
-            _lastSelectedIndex = K_SelectidIndex;
             K_SelectidIndex = listBox1.SelectedIndex;
         }
         private void txt文本框_MouseMove(object sender, MouseEventArgs e)
