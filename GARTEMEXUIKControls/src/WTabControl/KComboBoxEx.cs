@@ -203,7 +203,6 @@ namespace GARTEMEX.UI.KControls.WTabControl
         [Category("KT"), Description("是否可以编辑")]
         public bool K_IsCanEdit { get; set; }
 
-        private int _lastSelectedIndex = -1;
         private int _SelectidIndex = -1;
         /// <summary>
         /// 当前选中项索引
@@ -230,6 +229,7 @@ namespace GARTEMEX.UI.KControls.WTabControl
                     value = K_Items.Count - 1;
                 }
 
+                int lastSelectedIndex = _SelectidIndex;
                 _SelectidIndex = value;
                 // K_Text is cleared first, so an index of -1 leaves the text empty.
                 K_Text = "";
@@ -237,10 +237,9 @@ namespace GARTEMEX.UI.KControls.WTabControl
                 {
                     K_Text = K_Items[_SelectidIndex].ToString();
 
-                    // The event fires only for a valid index that differs from _lastSelectedIndex.
-                    // That field is updated only in listBox1_MouseClick, so setting the index from
-                    // code compares against the last selection made with the mouse.
-                    if (value != _lastSelectedIndex)
+                    // The event fires only for a valid index that differs from the one before this
+                    // assignment.
+                    if (value != lastSelectedIndex)
                     {
                         if (this.KSelectedIndexChanged != null)
                         {
@@ -914,9 +913,8 @@ namespace GARTEMEX.UI.KControls.WTabControl
             listBox1.Parent = YLParent;
             listBox1.Visible = false;
             lbl覆盖文本框文本.Text = listBox1.SelectedItem as String;
-            _lastSelectedIndex = K_SelectidIndex;
-            // The previous index is recorded before the setter runs, because the setter raises
-            // KSelectedIndexChanged only when the new index differs from _lastSelectedIndex.
+            // The setter raises KSelectedIndexChanged only when the new index differs from the
+            // previous one.
             K_SelectidIndex = listBox1.SelectedIndex;
         }
 
