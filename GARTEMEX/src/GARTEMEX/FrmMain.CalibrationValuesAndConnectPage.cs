@@ -51,36 +51,10 @@ namespace GARTEMEX
             {
                 this.factor_Value = 40;
             }
-            // The firmware parameter names depend on FYMode. FY_M uses BATT_AMP_PERVLT and
-            // BATT_VOLT_MULT. Every other mode uses BAT_A_PER_V and BAT_V_DIV.
-            if (FYMode.Equals("FY_M"))
-            {
-                if (this.isCellVoltageA)
-                {
-                    // Each PARAM_SET is sent twice in a row, so a single lost packet does not
-                    // stall the calibration.
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET("BATT_AMP_PERVLT", this.factor_Value)));
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET("BATT_AMP_PERVLT", this.factor_Value)));
-                }
-                else
-                {
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET("BATT_VOLT_MULT", this.factor_Value)));
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET("BATT_VOLT_MULT", this.factor_Value)));
-                }
-            }
-            else
-            {
-                if (this.isCellVoltageA)
-                {
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET("BAT_A_PER_V", this.factor_Value)));
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET("BAT_A_PER_V", this.factor_Value)));
-                }
-                else
-                {
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET("BAT_V_DIV", this.factor_Value)));
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET("BAT_V_DIV", this.factor_Value)));
-                }
-            }
+            // Each PARAM_SET is sent twice in a row, so a single lost packet does not stall the
+            // calibration.
+            this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET(FactorParamName(), this.factor_Value)));
+            this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET(FactorParamName(), this.factor_Value)));
             // The send time is stored before the timer starts, so the first elapsed check already
             // has a valid reference point. Each call creates a new timer and subscribes
             // VoltageVTimer_Elapsed to it.
@@ -91,6 +65,17 @@ namespace GARTEMEX
             this.voltageVTimer.Interval = 500.0;
             this.voltageVTimer.Elapsed += new ElapsedEventHandler(this.VoltageVTimer_Elapsed);
             this.voltageVTimer.Start();
+        }
+
+        /// <summary>
+        /// The firmware parameter that the factor is written to. The names depend on FYMode: FY_M
+        /// uses BATT_AMP_PERVLT and BATT_VOLT_MULT, every other mode BAT_A_PER_V and BAT_V_DIV.
+        /// </summary>
+        private string FactorParamName()
+        {
+            if (FYMode.Equals("FY_M"))
+                return this.isCellVoltageA ? "BATT_AMP_PERVLT" : "BATT_VOLT_MULT";
+            return this.isCellVoltageA ? "BAT_A_PER_V" : "BAT_V_DIV";
         }
 
         private void VoltageVTimer_Elapsed(object sender, ElapsedEventArgs e)
@@ -128,16 +113,8 @@ namespace GARTEMEX
             {
                 // Until a match arrives or the timeout passes, every 500 ms tick sends the
                 // parameter again, two packets at a time.
-                if (this.isCellVoltageA)
-                {
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET(FYMode.Equals("FY_M") ? "BATT_AMP_PERVLT" : "BAT_A_PER_V", this.factor_Value)));
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET(FYMode.Equals("FY_M") ? "BATT_AMP_PERVLT" : "BAT_A_PER_V", this.factor_Value)));
-                }
-                else
-                {
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET(FYMode.Equals("FY_M") ? "BATT_VOLT_MULT" : "BAT_V_DIV", this.factor_Value)));
-                    this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET(FYMode.Equals("FY_M") ? "BATT_VOLT_MULT" : "BAT_V_DIV", this.factor_Value)));
-                }
+                this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET(FactorParamName(), this.factor_Value)));
+                this.SendFYLinkData(this.fyLinkData.generatePacket(MAVLINK_MSG_ID.PARAM_SET, this.fyLinkData.PARAM_SET(FactorParamName(), this.factor_Value)));
             }
         }
 
