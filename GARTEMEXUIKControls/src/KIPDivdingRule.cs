@@ -153,7 +153,7 @@ namespace GARTEMEX.UI.KControls
             // Starts the draw worker only if it is idle; a running worker picks up the new values
             // through its loop.
             lock( _ququesDraw )
-            if( _ququesDraw != null && DrawCount() > 0 && !bgwDraw.IsBusy )
+            if( _ququesDraw != null && _ququesDraw.Count > 0 && !bgwDraw.IsBusy )
             {
                 bgwDraw.RunWorkerAsync();
             }

@@ -153,12 +153,7 @@ namespace GARTEMEX.Common
                             // All items are joined with '|' and stored under the combo box's name.
                             // RecuriseUpdateControls expects the full list in the file, separated
                             // by '|'.
-                            List<string> comBTexts = new List<string>();
-                            foreach (var item in comB.K_Items)
-                            {
-                                comBTexts.Add(item.ToString());
-                            }
-                            ExtractTextToFile(string.Join("|", comBTexts), comB.Name, root);
+                            ExtractTextToFile(string.Join("|", comB.K_Items), comB.Name, root);
                         }
                     }
                     else if (childControl is MenuStrip)

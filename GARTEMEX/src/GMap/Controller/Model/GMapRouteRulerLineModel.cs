@@ -139,16 +139,12 @@ namespace GMap.Controller.Model
             }
             //删除坐标点
             removePoint(index);
-            // Index 0 here is the old second point, which now starts the route and must be
-            // relabelled "Start" in place of the running total it had.
-            if (index == 0 && Line.Points.Count > 0)
+            // When a point still follows the removed one, the labels are redrawn: every later point
+            // shows its running total again, and after the start point was removed the old second
+            // point is relabelled "Start".
+            if (index < Line.Points.Count)
             {
                 //当删除点 为该路线起始点 ，并且总坐标还大于 0的 ，删除点起始标记文字，并且重绘终点标记文字包括距离。
-                drawDistance();
-            }
-            else if (index < Line.Points.Count)
-            {
-                // Redraws the labels so every later point shows its running total again.
                 drawDistance();
             }
             control.UpdateRouteLocalPosition(Line);
