@@ -886,11 +886,10 @@ namespace GARTEMEX.UI.KControls
             // clamped as 0.
             if (str != "-")
             {
-                // Any other partial entry that does not parse, such as an empty box, shows a
-                // message on each keystroke, and K_Value is left unchanged.
+                // Any other partial entry that does not parse, such as an empty box, leaves K_Value
+                // unchanged. Enter checks the text the user commits and shows the message.
                 if (!double.TryParse(str, out tmp))
                 {
-                    MessageBox.Show("Input error");//输入错误
                     return;
                 }
             }

@@ -43,6 +43,30 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void AddSubtractBoxTakesAClearedAndPartlyTypedNumberWithoutAMessageAndCommitsOnEnter()
+        {
+            using (var box = new KTextBoxWithAddSubtract { K_ValueMin = 0, K_ValueMax = 100, Size = new Size(168, 22) })
+            {
+                box.K_Value = 54;
+                ClickAt(box.Controls["pnl覆盖文本框"], 1, 1, "OnMouseClick");
+                Control text = box.Controls["txt文本框"];
+                var shown = new List<string>();
+                // No message box is wanted while typing: the fixture then reports that none was shown.
+                Record.Exception(() => MainWindowRun.AnswerDialog<Form>(() =>
+                {
+                    text.Text = "";
+                    text.Text = "6";
+                    text.Text = "60";
+                }, f => { shown.Add(f.Text); f.Close(); }, seconds: 5));
+                Assert.Empty(shown);
+
+                Raise(text, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Equal(60, box.K_Value);
+                Assert.True(box.Controls["pnl覆盖文本框"].Visible);
+            }
+        }
+
+        [Fact]
         public void PidBoxClampsTypedValuesAndRefusesStepsPastTheLimits()
         {
             using (var pid = new KTextBoxPID { K_ValueMin = 0, K_ValueMax = 10, K_ValueAdd = 2, Size = new Size(300, 30) })
