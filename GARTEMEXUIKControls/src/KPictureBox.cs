@@ -50,7 +50,6 @@ namespace GARTEMEX.UI.KControls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;//使绘图质量最高，即消除锯齿 
             e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;//字体
             if (K_Radiuse > 0)
@@ -65,6 +64,8 @@ namespace GARTEMEX.UI.KControls
                 RectangleF rect = new RectangleF(this.ClientRectangle.X, this.ClientRectangle.Y, this.ClientRectangle.Width, this.ClientRectangle.Height);
                 e.Graphics.FillRectangle(new SolidBrush(this.BackColor), rect);
             }
+            // The image is drawn over the back colour fill.
+            base.OnPaint(e);
         }
 
         /// <summary>

@@ -67,6 +67,22 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void PictureBoxImageStaysOverItsBackColour()
+        {
+            using (var image = new Bitmap(20, 20))
+            using (var pic = new KPictureBox { BackColor = Color.Red, Size = new Size(20, 20), K_Radiuse = 0 })
+            using (var bitmap = new Bitmap(20, 20))
+            using (var g = Graphics.FromImage(bitmap))
+            {
+                using (var blue = Graphics.FromImage(image))
+                    blue.Clear(Color.Blue);
+                pic.Image = image;
+                Raise(pic, "OnPaint", new PaintEventArgs(g, pic.ClientRectangle));
+                Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(10, 10).ToArgb());
+            }
+        }
+
+        [Fact]
         public void PidBoxClampsTypedValuesAndRefusesStepsPastTheLimits()
         {
             using (var pid = new KTextBoxPID { K_ValueMin = 0, K_ValueMax = 10, K_ValueAdd = 2, Size = new Size(300, 30) })
