@@ -182,7 +182,6 @@ namespace GARTEMEX.Download
                         MainMap.Manager.Mode = AccessMode.CacheOnly;
                         MessageBox.Show("No internet connection available, going to CacheOnly mode.", "GMap",
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                        this.Close();
                     }
                     else
                     {

@@ -121,6 +121,44 @@ namespace GARTEMEX.Tests
             Assert.Equal(TilesOfArea(), GMaps.Instance.PrimaryCache.DeleteOlderThan(DateTime.Now.AddDays(1), null));
         }
 
+        /// <summary>Runs body while the ping fails: the tile source (the stand-in's TileFolder) is missing.</summary>
+        private void WithoutNetwork(Action body)
+        {
+            Assert.True(GMap.NET.Internals.LocalTileSource.IsAvailable);
+            var values = (Dictionary<string, string>)typeof(GMapControl).Assembly.GetType("GMap.NET.Internals.Settings")
+                .GetField("values", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            string tiles;
+            values.TryGetValue("TileFolder", out tiles);
+            AccessMode mode = map.Manager.Mode;
+            values["TileFolder"] = Path.Combine(run.Folder, "no-tiles");
+            try
+            {
+                body();
+            }
+            finally
+            {
+                values["TileFolder"] = tiles ?? "";
+                map.Manager.Mode = mode;
+                main.Main.WindowState = FormWindowState.Normal;
+            }
+        }
+
+        [Fact]
+        public void WithoutNetworkTheMenuOpensTheDownloadWindowInCacheOnlyMode()
+        {
+            WithoutNetwork(() =>
+            {
+                // The window announces the cache-only mode in a message box, then opens.
+                MainWindowRun.AnswerDialog<Form>(() => main.Get<ToolStripMenuItem>("tsmiSaveMap").PerformClick(),
+                    f => f.Close(), f => f.GetType().Name == "MessageBoxForm");
+                var download = main.Get<FrmDownloadMap>("frmMapDown");
+                Assert.False(download.IsDisposed);
+                Assert.True(download.Visible);
+                Assert.Equal(AccessMode.CacheOnly, map.Manager.Mode);
+                download.Close();
+            });
+        }
+
         [Fact]
         public void CancelStopsTheMapPageDownloadAfterTheLevelUnderWay()
         {
