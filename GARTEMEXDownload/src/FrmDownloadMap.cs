@@ -81,8 +81,8 @@ namespace GARTEMEX.Download
                 InitializeComponent();
                 _curMapProvider = "GoogleChinaMap";
 
-                // If the ping fails, the map is set to read only from the cache and Close is
-                // called. Setup continues below regardless.
+                // If the ping fails, the map is set to read only from the cache and the window
+                // opens in that mode. Setup continues below regardless.
                 if (!DesignMode)
                 {
                     if (!Stuff.PingNetwork("pingtest.net"))
@@ -90,7 +90,6 @@ namespace GARTEMEX.Download
                         MainMap.Manager.Mode = AccessMode.CacheOnly;
                         MessageBox.Show("No internet connection available, going to CacheOnly mode.", "GMap",
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                        this.Close();
                     }
                     else
                     {

@@ -160,6 +160,23 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void WithoutNetworkTheDefaultDownloadWindowShowsInCacheOnlyMode()
+        {
+            WithoutNetwork(() =>
+            {
+                FrmDownloadMap download = null;
+                MainWindowRun.AnswerDialog<Form>(() => download = new FrmDownloadMap(),
+                    f => f.Close(), f => f.GetType().Name == "MessageBoxForm");
+                using (download)
+                {
+                    download.Show();
+                    Assert.True(download.Visible);
+                    Assert.Equal(AccessMode.CacheOnly, map.Manager.Mode);
+                }
+            });
+        }
+
+        [Fact]
         public void CancelStopsTheMapPageDownloadAfterTheLevelUnderWay()
         {
             DataCache.KDCASFilePath.KPathMap = Path.Combine(run.Folder, "page");
