@@ -336,5 +336,36 @@ namespace GARTEMEX.Tests
                 DataCache.KDCASFilePath = paths;
             }
         }
+
+        [Fact]
+        public void ReplaySliderKnobFollowsThePointerWhileDragged()
+        {
+            var map = run.Get<Controller.MapControl.MapControl>("gMapControl");
+            run.Page(1);
+            map.K_IsPlayBack = true;
+            try
+            {
+                // The paint lays out the play bar; the knob stands at 0, at the start of the line.
+                MainWindowRun.Pump(() => false, 0.5);
+                var knob = MainWindowRun.Get<System.Drawing.RectangleF>(map, "_rectEllipse");
+                float start = MainWindowRun.Get<float>(map, "_rectLineXStart"), end = MainWindowRun.Get<float>(map, "_rectLineXEnd");
+                int x = (int)(knob.X + knob.Width / 2), y = (int)(knob.Y + knob.Height / 2);
+                MapDownloadRun.Call(map, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                // Dragged right in steps, the value is the pointer's place on the line, 0 to 100.
+                for (int i = 0; i < 4; i++)
+                {
+                    x += 30;
+                    MapDownloadRun.Call(map, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x, y, 0));
+                    Assert.Equal((x - start) / (end - start) * 100, map.K_Value, 3);
+                }
+                MapDownloadRun.Call(map, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                Assert.Equal((x - start) / (end - start) * 100, map.K_Value, 3);
+            }
+            finally
+            {
+                map.K_IsPlayBack = false;
+                map.K_Value = 0;
+            }
+        }
     }
 }

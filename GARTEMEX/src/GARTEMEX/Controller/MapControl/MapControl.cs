@@ -901,12 +901,7 @@ namespace GARTEMEX.Controller.MapControl
                         else if (xBili > K_Minvalue && xBili < K_Maxvalue)
                         {
                             _kValue = xBili;
-                            _kValue += movePoint.X - mickeyMouse.X;
                         }
-
-                        // The last x position is remembered so that the next move can add its
-                        // horizontal delta.
-                        mickeyMouse.X = movePoint.X;
                     }
                 }
                 Invalidate();
