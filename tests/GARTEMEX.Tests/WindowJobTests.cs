@@ -367,5 +367,18 @@ namespace GARTEMEX.Tests
                 map.K_Value = 0;
             }
         }
+
+        [Fact]
+        public void GroundGpsReadsTheSatellitesOfABufferThatStartsWithGga()
+        {
+            const string nmea = "$GNGGA,083559.00,4705.12345,N,00833.91522,E,1,08,1.01,499.6,M,48.0,M,,*5B\r\n"
+                              + "$GNRMC,083600.00,A,4705.12345,N,00833.91522,E,0.004,77.52,091202,,,A*57\r\n";
+            using (var gps = new ChildForms.FrmGetGPS())
+            {
+                Assert.Equal("08", gps.GetGPS(nmea, "gps"));
+                Assert.Equal("1.01", gps.GetGPS(nmea, "error"));
+                Assert.Equal("499.6", gps.GetGPS(nmea, "alt"));
+            }
+        }
     }
 }

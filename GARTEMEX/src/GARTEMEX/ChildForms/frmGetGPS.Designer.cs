@@ -602,7 +602,7 @@ namespace GARTEMEX.ChildForms
             {
                 return "";
             }
-            if (gga > 0)
+            if (gga >= 0)
             {
                 strGPS = strGPS.Substring(gga, strGPS.Length - gga);
                 string[] Res_Split = strGPS.Split(",".ToCharArray());
