@@ -380,5 +380,30 @@ namespace GARTEMEX.Tests
                 Assert.Equal("499.6", gps.GetGPS(nmea, "alt"));
             }
         }
+
+        [Fact]
+        public void GroundGpsWorkerShowsTheFixAndEnablesUseOnTheWindowsThread()
+        {
+            const string nmea = "$GNRMC,083559.00,A,4705.12345,N,00833.91522,E,0.004,77.52,091202,,,A*57\r\n"
+                              + "$GNGGA,083559.00,4705.12345,N,00833.91522,E,1,08,1.01,499.6,M,48.0,M,,*5B\r\n";
+            using (var gps = new ChildForms.FrmGetGPS(Main))
+            {
+                gps.Show();
+                var label = MainWindowRun.Get<Control>(gps, "kLabel4");
+                var use = MainWindowRun.Get<Control>(gps, "btnGetGPS");
+                var threads = new List<int>();
+                label.TextChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+                use.EnabledChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+                byte[] bytes = System.Text.Encoding.ASCII.GetBytes(nmea);
+                MainWindowRun.Get<TelemetryDataBase>(gps, "_AnalysisSPData").Write(bytes, bytes.Length);
+                var worker = MainWindowRun.Get<System.ComponentModel.BackgroundWorker>(gps, "bgw分析接收数据缓存");
+                worker.RunWorkerAsync();
+                MainWindowRun.Pump(() => !worker.IsBusy && use.Enabled, 5);
+                Assert.Contains("卫星颗数：08", label.Text);
+                Assert.True(use.Enabled);
+                Assert.Equal(new[] { System.Threading.Thread.CurrentThread.ManagedThreadId }, threads.Distinct());
+                gps.Close();
+            }
+        }
     }
 }

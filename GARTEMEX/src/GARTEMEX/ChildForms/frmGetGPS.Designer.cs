@@ -577,11 +577,14 @@ namespace GARTEMEX.ChildForms
                         getGPSLng = GetGPS(getDataStr, "lng_d").Equals("E") ? Convert.ToDouble(GetGPS(getDataStr, "lng")) : Convert.ToDouble(GetGPS(getDataStr, "lng")) * -1;
                         getGPSLat = GetGPS(getDataStr, "lat_d").Equals("N") ? Convert.ToDouble(GetGPS(getDataStr, "lat")) : Convert.ToDouble(GetGPS(getDataStr, "lat")) * -1;
 
-                        kLabel4.Text = "经纬度：" + getGPSLng + "   " + getGPSLat + "\r\n卫星颗数：" + GetGPS(getDataStr, "gps") + "  定位误差：" + GetGPS(getDataStr, "error") + "m";
-                        if (Convert.ToInt32(GetGPS(getDataStr, "gps")) > 5)
+                        this.Invoke(new Action(() =>
                         {
-                            btnGetGPS.Enabled = true;
-                        }
+                            kLabel4.Text = "经纬度：" + getGPSLng + "   " + getGPSLat + "\r\n卫星颗数：" + GetGPS(getDataStr, "gps") + "  定位误差：" + GetGPS(getDataStr, "error") + "m";
+                            if (Convert.ToInt32(GetGPS(getDataStr, "gps")) > 5)
+                            {
+                                btnGetGPS.Enabled = true;
+                            }
+                        }));
                     }
                 }
             }
