@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -322,6 +323,47 @@ namespace GARTEMEX.Tests
             Assert.True(IsCommand(sent[1], MAV_CMD.TAKEOFF));
             Assert.True(IsCommand(sent[2], MAV_CMD.COMPONENT_ARM_DISARM));
             Assert.Equal(1f, sent[2].ToStructure<mavlink_command_long_t>().param1);
+        }
+
+        [Fact]
+        public void AutoTakeoffIsSentOnACultureThatWritesNotANumberOtherwise()
+        {
+            Connect();
+            run.Page(1);
+            MainWindowRun.Pump(() => false, 0.5);
+            GMap.NET.PointLatLng homeBefore = Link.HomePoint;
+            try
+            {
+                var home = new mavlink_home_position_t { latitude = 305000000, longitude = 1142500000, q = new float[4] };
+                Receive(() => Link.HomePoint.Lat == 30.5 && Link.HBcustom_mode == Link.HOLD_MODE, run.Frame(MAVLINK_MSG_ID.HOME_POSITION, home),
+                    run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE }));
+                ClickMap("bt_AutoFly");
+                var guide = Application.OpenForms.OfType<ChildForms.FrmGuideTakeoff>().Single(f => f.Visible);
+                int mark = line.Count;
+                // The station runs on a Russian system, whose not-a-number symbol is not "NaN".
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
+                try
+                {
+                    MainWindowRun.Click(MainWindowRun.Get<Control>(guide, "guideTakeoffBtnAffirm"));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+                // Hold, then the takeoff and the arm go out as on any other system.
+                line.Wait<mavlink_command_long_t>(mark, MAVLINK_MSG_ID.COMMAND_LONG, c => c.command == (ushort)MAV_CMD.COMPONENT_ARM_DISARM);
+                var sent = line.Since(mark).Where(m => m.msgid == (uint)MAVLINK_MSG_ID.SET_MODE || m.msgid == (uint)MAVLINK_MSG_ID.COMMAND_LONG).ToList();
+                Assert.Equal(3, sent.Count);
+                Assert.True(IsCommand(sent[1], MAV_CMD.TAKEOFF));
+                Assert.True(float.IsNaN(sent[1].ToStructure<mavlink_command_long_t>().param4));
+                Assert.True(IsCommand(sent[2], MAV_CMD.COMPONENT_ARM_DISARM));
+            }
+            finally
+            {
+                // The home the aircraft had reported before, as the other takeoff job starts from it.
+                Link.HomePoint = homeBefore;
+            }
         }
 
         [Fact]

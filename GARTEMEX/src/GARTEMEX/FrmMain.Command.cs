@@ -510,7 +510,7 @@ namespace GARTEMEX
             else
             {
                 isSend = SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG,
-                fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN"), float.Parse("NaN"), float.Parse("NaN"), float.Parse("NaN"))));
+                fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture))));
             }
 
             if (isSend is false)
@@ -524,7 +524,7 @@ namespace GARTEMEX
                 else
                 {
                     isSend = SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG,
-                    fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN"), float.Parse("NaN"), float.Parse("NaN"), float.Parse("NaN"))));
+                    fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture))));
                 }
 
             }
@@ -551,7 +551,7 @@ namespace GARTEMEX
                     else
                     {
                         isSend = SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG,
-                            fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN"), float.Parse("NaN"), float.Parse("NaN"), float.Parse("NaN"))));
+                            fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture))));
                     }
                 }
             }
@@ -796,7 +796,7 @@ namespace GARTEMEX
         {
             autoFlyTimes = 0;
             SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG,
-            fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN"), float.Parse("NaN"), float.Parse("NaN"), float.Parse("NaN"))));
+            fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture))));
             autoFlyCheck?.Dispose();
             autoFlyCheck = new System.Timers.Timer();
             autoFlyCheck.Interval = 600;
@@ -928,7 +928,7 @@ namespace GARTEMEX
                 autoFlyCheck?.Dispose();
             }
             SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG,
-            fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN"), float.Parse("NaN"), float.Parse("NaN"), float.Parse("NaN"))));
+            fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture))));
             autoFlyTimes++;
         }
 
