@@ -367,6 +367,59 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void StaleHomeIsClearedOnTheWindowsThread()
+        {
+            Connect();
+            // The check's own timer is held, so that this test alone fires it.
+            var check = run.Get<System.Timers.Timer>("homeMarkerCheckTimer");
+            check.Stop();
+            try
+            {
+                // A home shown on the map, as a read from the aircraft shows it.
+                run.Set("isDoWorkHome", false);
+                run.Set("homePosCurrent", new GMap.NET.PointLatLng(22.6, 113.9));
+                Main.ShowHomePosCurrent();
+                Assert.NotNull(run.Get<object>("homeMaker"));
+                // On the ground and unarmed, the link up for more than 5 s: the timer fires on a pool thread.
+                Receive(() => Link.AirPressureHeight == 0 && !Link.isArm, run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE }),
+                    run.Frame(MAVLINK_MSG_ID.GLOBAL_POSITION_INT, new mavlink_global_position_int_t { relative_alt = 0 }));
+                run.Get<List<DateTime>>("getDataTime")[1] = DateTime.Now.AddSeconds(-10);
+                // The latitude box shows its value in a label: whichever thread resets the box changes that label.
+                var latitude = run.Get<GARTEMEX.UI.KControls.KTextBoxWithAddSubtract>("txtLat回家点");
+                var shown = MainWindowRun.Get<Control>(latitude, "lbl覆盖文本框文本");
+                Thread resetOn = null;
+                EventHandler changed = (s, e) => resetOn = Thread.CurrentThread;
+                shown.TextChanged += changed;
+                Exception thrown = null;
+                try
+                {
+                    var timer = new Thread(() =>
+                    {
+                        try { run.Call("homeMarkerCheckTimer_Elapsed", null, null); }
+                        catch (Exception e) { thrown = e.InnerException ?? e; }
+                    });
+                    timer.Start();
+                    timer.Join(5000);
+                    MainWindowRun.Pump(() => run.Get<object>("homeMaker") == null, 3);
+                }
+                finally
+                {
+                    shown.TextChanged -= changed;
+                }
+                Assert.Null(thrown);
+                // Marker, boxes and point are reset, on the window's thread (the test's).
+                Assert.Null(run.Get<object>("homeMaker"));
+                Assert.Equal(0, latitude.K_Value);
+                Assert.Same(Thread.CurrentThread, resetOn);
+                Assert.Equal(GMap.NET.PointLatLng.Empty, run.Get<GMap.NET.PointLatLng>("homePosCurrent"));
+            }
+            finally
+            {
+                check.Start();
+            }
+        }
+
+        [Fact]
         public void ReturnHomeIsConfirmedAndEndsWhenTheAircraftReportsIt()
         {
             Connect();

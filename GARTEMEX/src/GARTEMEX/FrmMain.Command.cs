@@ -284,31 +284,36 @@ namespace GARTEMEX
         /// <param name="e"></param>
         private void homeMarkerCheckTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            //气压高度小于5米，未解锁状态，超过5秒未收到Home消息
-            if (fyLinkData.AirPressureHeight < 5 && !fyLinkData.isArm && DateTime.Now > getDataTime[1].AddSeconds(5))
+            // The timer fires on a thread-pool thread; the check and the reset run on the UI
+            // thread, which owns the map overlay and the coordinate boxes.
+            this.BeginInvoke(new MethodInvoker(() =>
             {
-                if (homeMaker != null && !isDoWorkHome)
+                //气压高度小于5米，未解锁状态，超过5秒未收到Home消息
+                if (fyLinkData.AirPressureHeight < 5 && !fyLinkData.isArm && DateTime.Now > getDataTime[1].AddSeconds(5))
                 {
-                    // For FY_M the home marker is kept even when stale.
-                    if (FYMode.Equals("FY_M"))
+                    if (homeMaker != null && !isDoWorkHome)
                     {
+                        // For FY_M the home marker is kept even when stale.
+                        if (FYMode.Equals("FY_M"))
+                        {
 
-                    }
-                    else
-                    {
-                        // The marker is removed from its overlay before Dispose, and then the
-                        // field, the coordinate boxes and homePosCurrent are reset together so
-                        // none still shows the old home.
-                        homeMaker.Overlay.Markers.Remove(homeMaker);
-                        homeMaker.Dispose();
-                        homeMaker = null;
-                        this.txtLng回家点.K_Value = 0;
-                        this.txtLat回家点.K_Value = 0;
+                        }
+                        else
+                        {
+                            // The marker is removed from its overlay before Dispose, and then the
+                            // field, the coordinate boxes and homePosCurrent are reset together so
+                            // none still shows the old home.
+                            homeMaker.Overlay.Markers.Remove(homeMaker);
+                            homeMaker.Dispose();
+                            homeMaker = null;
+                            this.txtLng回家点.K_Value = 0;
+                            this.txtLat回家点.K_Value = 0;
 
-                        homePosCurrent = PointLatLng.Empty;
+                            homePosCurrent = PointLatLng.Empty;
+                        }
                     }
                 }
-            }
+            }));
         }
 
         /// <summary>
