@@ -367,6 +367,31 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void HomePointTypedInItsBoxesIsPlacedWithTheMapOffsetAndShownAsTyped()
+        {
+            var lat = run.Get<GARTEMEX.UI.KControls.KTextBoxWithAddSubtract>("txtLat回家点");
+            var lng = run.Get<GARTEMEX.UI.KControls.KTextBoxWithAddSubtract>("txtLng回家点");
+            try
+            {
+                // The boxes show the home without the map source's offset (GoogleChina shifts it).
+                lng.K_Value = 113.9;
+                lat.K_Value = 22.6;
+                run.Call("TxtLat回家点_LostFocus", null, EventArgs.Empty);
+                GMap.NET.PointLatLng onMap = Main.PointLatLngAddOffset(new GMap.NET.PointLatLng(22.6, 113.9));
+                Assert.NotEqual(new GMap.NET.PointLatLng(22.6, 113.9), onMap);
+                Assert.Equal(onMap, run.Get<GMap.NET.PointLatLng>("homePosCurrent"));
+                Assert.Equal(onMap, run.Get<GMap.NET.WindowsForms.GMapMarker>("homeMaker").Position);
+                Assert.Equal(22.6, lat.K_Value, 6);
+                Assert.Equal(113.9, lng.K_Value, 6);
+            }
+            finally
+            {
+                // The edit window (its worker waits up to 10 s) ends.
+                run.Set("isDoWorkHome", false);
+            }
+        }
+
+        [Fact]
         public void StaleHomeIsClearedOnTheWindowsThread()
         {
             Connect();

@@ -134,11 +134,12 @@ namespace GARTEMEX
         }
 
         /// <summary>
-        /// Runs when either coordinate box loses focus. It writes only its own half of the point.
+        /// Runs when either coordinate box loses focus. The boxes show the point with the map
+        /// offset removed, so the point is rebuilt from both boxes with the offset added back.
         /// </summary>
         private void TxtLng回家点_LostFocus(object sender, EventArgs e)
         {
-            homePosCurrent.Lng = txtLng回家点.K_Value;
+            homePosCurrent = PointLatLngAddOffset(new PointLatLng(txtLat回家点.K_Value, txtLng回家点.K_Value));
             // A zero latitude or longitude is treated as unset. This stops a half-entered point
             // from being drawn at the equator or the prime meridian.
             if (homePosCurrent.Lat == 0 || homePosCurrent.Lng == 0) return;
@@ -151,7 +152,7 @@ namespace GARTEMEX
 
         private void TxtLat回家点_LostFocus(object sender, EventArgs e)
         {
-            homePosCurrent.Lat = txtLat回家点.K_Value;
+            homePosCurrent = PointLatLngAddOffset(new PointLatLng(txtLat回家点.K_Value, txtLng回家点.K_Value));
 
             if (homePosCurrent.Lat == 0 || homePosCurrent.Lng == 0) return;
 
