@@ -114,6 +114,27 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void RouteFlightRefusedWhileAnAutoLandIsPendingSendsNoRoute()
+        {
+            run.Receive(run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.HOLD_MODE }));
+            // A landing sent and not yet confirmed.
+            Link.isAutoLand = true;
+            run.Set("isAutoLand", true);
+            try
+            {
+                run.Call("sendAirLineFly", true, 0);
+                // Told it cannot be done now, the aircraft gets no route, the landing stays and nothing waits for a route.
+                Assert.True(Link.isAutoLand);
+                Assert.False(run.Get<bool>("isClickAirLineFly"));
+            }
+            finally
+            {
+                run.Set("isAutoLand", false);
+                Link.isAutoLand = false;
+            }
+        }
+
+        [Fact]
         public void MissionStartFromAWaypointIsConfirmed()
         {
             // What ▶ on the third waypoint row sends.

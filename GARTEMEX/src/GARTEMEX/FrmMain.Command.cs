@@ -943,11 +943,12 @@ namespace GARTEMEX
         /// <param name="isAirLineFly">是否进行航线飞行，true进行航线飞行，false不进行航线飞行</param>
         private void sendAirLineFly(bool isAirLineFly, int index = 0)
         {
-            // The hint is shown, but the method does not return, so the route command is still
-            // sent.
+            // While an automatic landing is pending only a hint is shown, as sendAutoLand does for
+            // a pending route flight: no route command is sent and the landing is left as it is.
             if (isAutoLand)
             {
                 ShowOperateHint("当前不能操作！", false);
+                return;
             }
             airLineFlyPointIndex = index;
             this.isAirLineFly = isAirLineFly;
