@@ -556,6 +556,28 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void TargetHeightIsSentOnACultureThatWritesNotANumberOtherwise()
+        {
+            Connect();
+            Receive(() => Link.GPSHeight == 150f && Link.AirPressureHeight == 100, run.Frame(MAVLINK_MSG_ID.GPS_RAW_INT, new mavlink_gps_raw_int_t { alt = 150000 }),
+                run.Frame(MAVLINK_MSG_ID.GLOBAL_POSITION_INT, new mavlink_global_position_int_t { relative_alt = 100000 }));
+            int mark = line.Count;
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
+            try
+            {
+                run.Get<GARTEMEX.UI.KControls.KTextBoxWithAddSubtract>("txt设置目标高度").K_Value = 90;
+                run.Click("btn确定目标高度");
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            var height = line.Wait<mavlink_command_long_t>(mark, MAVLINK_MSG_ID.COMMAND_LONG, c => c.command == (ushort)MAV_CMD.DO_REPOSITION);
+            Assert.Equal(140f, height.Single(c => c.command == (ushort)MAV_CMD.DO_REPOSITION).param7);
+        }
+
+        [Fact]
         public void FyMTargetSpeedIsSentOnceInMetresPerSecond()
         {
             Connect();
