@@ -68,6 +68,28 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void TelemetryIsShownOnTheWindowsThread()
+        {
+            var label = run.Get<System.Windows.Forms.Control>("lbl经度");
+            var threads = new List<int>();
+            EventHandler changed = (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+            label.TextChanged += changed;
+            try
+            {
+                // Past the workers' 100 ms sampling, so this frame is the one shown.
+                run.Set("time处理ExOther", DateTime.MinValue);
+                run.Receive(run.Frame(MAVLINK_MSG_ID.GLOBAL_POSITION_INT, new mavlink_global_position_int_t { lat = 226250000, lon = 1139125000, alt = 50000, hdg = 9000 }));
+                MainWindowRun.Pump(() => label.Text == "113.912500", 3);
+            }
+            finally
+            {
+                label.TextChanged -= changed;
+            }
+            Assert.Equal("113.912500", label.Text);
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, Assert.Single(threads));
+        }
+
+        [Fact]
         public void FrameWithBadCrcOrLengthIsRefused()
         {
             byte[] frame = run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.RTL_MODE });

@@ -216,6 +216,13 @@ namespace GARTEMEX
                 // Returns before touching any control until the form has a window handle.
                 if (!this.IsHandleCreated)
                     return;
+                // The telemetry and playback workers call this: the controls are set on the
+                // window's thread.
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new MethodInvoker(() => ShowFYLinkData1(fyLinkData, isPlayBack)));
+                    return;
+                }
                 //显示偏航角
                 kipDialPlate表盘.SetValue((float)fyLinkData.GPSCourse);
             }
@@ -234,6 +241,13 @@ namespace GARTEMEX
             {
                 if (!this.IsHandleCreated)
                     return;
+                // The telemetry and playback workers call this: the controls are set on the
+                // window's thread.
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new MethodInvoker(() => ShowFYLinkData2(fyLinkData)));
+                    return;
+                }
                 // Speed is scaled by 3.6 and shown as km/h, so 10 gives 36. "f0" rounds, so 36.6
                 // shows as "37".
                 float outspeed = fyLinkData.Speed * 3.6f;
@@ -292,6 +306,13 @@ namespace GARTEMEX
             {
                 if (!this.IsHandleCreated)
                     return;
+                // The telemetry and playback workers call this: the controls are set on the
+                // window's thread.
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new MethodInvoker(() => ShowFYLinkData3(fyLinkData)));
+                    return;
+                }
                 airinfo.mode = fyLinkData.FlightMode;
                 this.lbl飞行模式.Text = airinfo.mode;
                 //显示背景
@@ -334,6 +355,13 @@ namespace GARTEMEX
             {
                 if (!this.IsHandleCreated)
                     return;
+                // The telemetry and playback workers call this: the controls are set on the
+                // window's thread.
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new MethodInvoker(() => ShowFYLinkDataOther(fyLinkData, isPlayBack)));
+                    return;
+                }
                 //纠偏
                 PointLatLng newPlaneLocation = PointLatLngRectify(fyLinkData.CurPoint, fyLinkData.GPSCourse, fyLinkData.IsPicture, fyLinkData.SatelliteNum, isPlayBack);
                 //遥控显示
