@@ -89,6 +89,39 @@ namespace GARTEMEX.Tests
             Assert.Equal(Thread.CurrentThread.ManagedThreadId, Assert.Single(threads));
         }
 
+        /// <summary>A Data1 frame's data (telemetry 241) at a position, padded to the 30 bytes the parser takes.</summary>
+        private static byte[] Data1(double lat, double lng)
+        {
+            byte[] data = new SerialPortManage().SerializationCommand(new NewTelemetryData1 { mCurPoint = new GMap.NET.PointLatLng(lat, lng), mSatelliteNum = 9 });
+            Array.Resize(ref data, 30);
+            return data;
+        }
+
+        [Fact]
+        public void Data1AndData2AreShownOnTheWindowsThread()
+        {
+            var labels = new[] { run.Get<System.Windows.Forms.Control>("lbl纬度"), run.Get<System.Windows.Forms.Control>("lbl目标高度") };
+            var threads = new List<int>();
+            EventHandler changed = (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+            foreach (var label in labels)
+                label.TextChanged += changed;
+            try
+            {
+                run.Get<Queue<byte[]>>("_queueData1").Enqueue(Data1(22.25, 113.5));
+                run.Get<Queue<byte[]>>("_queueData2").Enqueue(new SerialPortManage().SerializationCommand(new NewTelemetryData2 { mCurHeight = 123, mCurTime = new DateTime(2024, 5, 6, 7, 8, 9) }));
+                run.Get<System.ComponentModel.BackgroundWorker>("bgw处理Data1").RunWorkerAsync();
+                run.Get<System.ComponentModel.BackgroundWorker>("bgw处理Data2").RunWorkerAsync();
+                MainWindowRun.Pump(() => threads.Count >= 2, 3);
+            }
+            finally
+            {
+                foreach (var label in labels)
+                    label.TextChanged -= changed;
+            }
+            Assert.Equal("123 m", labels[1].Text);
+            Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId, Thread.CurrentThread.ManagedThreadId }, threads);
+        }
+
         [Fact]
         public void FrameWithBadCrcOrLengthIsRefused()
         {

@@ -738,7 +738,7 @@ namespace GARTEMEX
                     bool isCheckControlMode = this.data1.ParseData(data, data.Length);
                     if (isCheckControlMode)
                     {
-                        ShowData1();
+                        this.Invoke(new MethodInvoker(() => ShowData1()));
                     }
                 }
             }
@@ -858,7 +858,7 @@ namespace GARTEMEX
         #endregion
         #region ShowData1
         /// <summary>
-        /// This touches controls directly, although it is called from the worker's DoWork. Labels
+        /// Touches controls directly: the worker's DoWork calls it on the window's thread. Labels
         /// are written only when their text changes, to limit repainting.
         /// </summary>
         private void ShowData1(bool isPlayBack = false)
@@ -1024,7 +1024,7 @@ namespace GARTEMEX
                     bool isSuccess = this.data2.ParseData(data, data.Length);
                     if (isSuccess)
                     {
-                        ShowData2();
+                        this.Invoke(new MethodInvoker(ShowData2));
                     }
                 }
             }
