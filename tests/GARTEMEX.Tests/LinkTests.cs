@@ -123,6 +123,16 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void Data1PositionShowsLongitudeAndLatitudeBesideTheirCaptions()
+        {
+            run.Get<Queue<byte[]>>("_queueData1").Enqueue(Data1(22.5, 113.75));
+            run.Call("bgw处理Data1_DoWork", null, null);
+            // lbl经度 sits beside the caption 经度 (longitude), lbl纬度 beside 纬度 (latitude).
+            Assert.Equal("113.750000", run.Get<System.Windows.Forms.Control>("lbl经度").Text);
+            Assert.Equal("22.500000", run.Get<System.Windows.Forms.Control>("lbl纬度").Text);
+        }
+
+        [Fact]
         public void FrameWithBadCrcOrLengthIsRefused()
         {
             byte[] frame = run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.RTL_MODE });

@@ -948,14 +948,14 @@ namespace GARTEMEX
                     lbl目标距离.Text = data1.PointDistance.ToString() + " m";
                 }
                 //经度
-                if (lbl经度.Text != data1.CurPoint.Lat.ToString("f6"))
+                if (lbl经度.Text != data1.CurPoint.Lng.ToString("f6"))
                 {
-                    lbl经度.Text = data1.CurPoint.Lat.ToString("f6");
+                    lbl经度.Text = data1.CurPoint.Lng.ToString("f6");
                 }
                 //纬度
-                if (lbl纬度.Text != data1.CurPoint.Lng.ToString("f6"))
+                if (lbl纬度.Text != data1.CurPoint.Lat.ToString("f6"))
                 {
-                    lbl纬度.Text = data1.CurPoint.Lng.ToString("f6");
+                    lbl纬度.Text = data1.CurPoint.Lat.ToString("f6");
                 }
                 //航线偏差值
                 if (lbl航线偏差值.Text != data1.RouteLateralOffsetDistance.ToString() + " m")
