@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using FYLink;
 using GARTEMEX.Command;
+using GARTEMEX.Command.DataCache;
 using GARTEMEX.Common;
 using GARTEMEX.UI.KControls.WTabControl;
 using GMap.Utilities;
@@ -130,6 +131,62 @@ namespace GARTEMEX.Tests
             // lbl经度 sits beside the caption 经度 (longitude), lbl纬度 beside 纬度 (latitude).
             Assert.Equal("113.750000", run.Get<System.Windows.Forms.Control>("lbl经度").Text);
             Assert.Equal("22.500000", run.Get<System.Windows.Forms.Control>("lbl纬度").Text);
+        }
+
+        [Fact]
+        public void ReconnectAfterASilentLinkReadsTheParametersOnce()
+        {
+            var port = run.Get<SerialPortManage>("SPManage");
+            string logFolder = DataCache.KDCASFilePath.KPathLog;
+            using (var line = new AircraftLine())
+            {
+                DataCache.KDCASFilePath.KPathLog = Path.Combine(line.Folder, "glog");
+                line.Header = run.Get<byte>("_headerByte1");
+                port.IsOpenSPSuccess = false;
+                try
+                {
+                    // Connected and disconnected while the aircraft sends nothing, then connected again
+                    // while it streams its telemetry.
+                    Connect(line, port);
+                    Disconnect(port);
+                    line.Telemetry = () => run.Frame(MAVLINK_MSG_ID.ATTITUDE, new mavlink_attitude_t());
+                    int mark = line.Count;
+                    Connect(line, port);
+                    MainWindowRun.Pump(() => false, 2);
+                    var asked = line.Since(mark).FindAll(m => m.msgid == (uint)MAVLINK_MSG_ID.PARAM_REQUEST_READ
+                        && System.Text.Encoding.ASCII.GetString(m.ToStructure<mavlink_param_request_read_t>().param_id).TrimEnd('\0') == "STAT_FLTTIME");
+                    Assert.Single(asked);
+                }
+                finally
+                {
+                    line.Telemetry = null;
+                    if (port.IsOpenSPSuccess)
+                        Disconnect(port);
+                    DataCache.KDCASFilePath.KPathLog = logFolder;
+                }
+            }
+        }
+
+        /// <summary>Connects to the line as the user does: picked from the refreshed list.</summary>
+        private void Connect(AircraftLine line, SerialPortManage port)
+        {
+            run.Click("btn刷新串口");
+            var com = run.Get<Wcombox>("wcboCOM");
+            com.K_SelectedItem = com.K_Items.Find(item => item.Text == line.Port);
+            run.Click("btn连接飞控");
+            // The heartbeat-timeout beep needs a sound device; the tests run without one.
+            SoundHelper.IsCanPlay = false;
+            Assert.True(port.IsOpenSPSuccess);
+        }
+
+        /// <summary>Disconnects as the user does (the question answered yes) and waits for the readouts' reset, which comes seconds later.</summary>
+        private void Disconnect(SerialPortManage port)
+        {
+            var id = run.Get<System.Windows.Forms.Label>("lbl飞控IDText");
+            id.Text = "";
+            run.Click("btn断开连接");
+            Assert.False(port.IsOpenSPSuccess);
+            MainWindowRun.Pump(() => id.Text == "N/A", 3);
         }
 
         [Fact]

@@ -649,15 +649,18 @@ namespace GARTEMEX
                 homeMarkerCheckByTime();
                 // The background thread waits until the serial receive path sets
                 // _getFirstByteFromSerialPort, so parameter requests go out only once the link has
-                // produced data. If no byte ever arrives, the thread polls every 100 ms with no
-                // exit.
+                // produced data. If no byte arrives, the thread polls every 100 ms until this
+                // connection's port is closed, and then ends without sending.
+                SerialPort port = SPManage.KSerialPort;
                 Thread t = new Thread(() =>
                 {
-                    while (!_getFirstByteFromSerialPort) Thread.Sleep(100);
+                    while (!Volatile.Read(ref _getFirstByteFromSerialPort) && port.IsOpen) Thread.Sleep(100);
+                    if (!port.IsOpen) return;
                     getLinkParamList();
                     getAllParms(REDUNDANCY_HEIGHT);
                     getAllParamsByTime();
                 });
+                t.IsBackground = true;
                 t.Start();
                 // The throttle timestamps restart at connect time, so the five-minute log limits
                 // below count from the new connection.
