@@ -190,6 +190,35 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void OfflineMapImportSetsTheMapOnTheWindowsThread()
+        {
+            var map = run.Get<GMap.NET.WindowsForms.GMapControl>("gMapControl");
+            var provider = map.MapProvider;
+            var mode = map.Manager.Mode;
+            string folder = Path.Combine(Path.GetTempPath(), "gartemex-offline-" + Guid.NewGuid().ToString("N"));
+            var threads = new List<int>();
+            GMap.NET.MapTypeChanged changed = p => threads.Add(Thread.CurrentThread.ManagedThreadId);
+            map.OnMapTypeChanged += changed;
+            try
+            {
+                // As after the open dialog of 打开离线地图: a database chosen, the worker started.
+                run.Hints.Clear();
+                run.Set("_filePath", Path.Combine(folder, "DataImport.gmdb"));
+                run.Get<System.ComponentModel.BackgroundWorker>("bgw加载离线地图").RunWorkerAsync();
+                MainWindowRun.Pump(() => run.Hints.Count > 0, 5);
+            }
+            finally
+            {
+                map.OnMapTypeChanged -= changed;
+                map.Manager.Mode = mode;
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+            Assert.Single(run.Hints);
+            Assert.Same(provider, map.MapProvider);
+            Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId, Thread.CurrentThread.ManagedThreadId }, threads);
+        }
+
+        [Fact]
         public void FrameWithBadCrcOrLengthIsRefused()
         {
             byte[] frame = run.Frame(MAVLINK_MSG_ID.HEARTBEAT, new mavlink_heartbeat_t { custom_mode = Link.RTL_MODE });

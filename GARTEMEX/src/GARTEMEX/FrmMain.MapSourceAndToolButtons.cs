@@ -33,13 +33,16 @@ namespace GARTEMEX
                 #region 加载离线地图
                 {
                     // The map is reloaded with WikiMapia as the provider and the manager in
-                    // CacheOnly mode. The saved provider is then restored before the import.
-                    // CacheOnly stays in effect afterwards, so tiles come only from the local
-                    // cache.
-                    gMapControl.MapProvider = WikiMapiaMapProvider.Instance;
-                    gMapControl.Manager.Mode = AccessMode.CacheOnly;
-                    gMapControl.ReloadMap();
-                    gMapControl.MapProvider = MyMapProviders[_curMapProvider];
+                    // CacheOnly mode, on the window's thread. The saved provider is then restored
+                    // before the import. CacheOnly stays in effect afterwards, so tiles come only
+                    // from the local cache.
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        gMapControl.MapProvider = WikiMapiaMapProvider.Instance;
+                        gMapControl.Manager.Mode = AccessMode.CacheOnly;
+                        gMapControl.ReloadMap();
+                        gMapControl.MapProvider = MyMapProviders[_curMapProvider];
+                    }));
                     // Runs on the worker thread. If anything above throws, the exception is logged
                     // and _resultLoadMap keeps its earlier value, which the completion handler
                     // then reports.
