@@ -90,6 +90,31 @@ namespace GARTEMEX.Tests
             Assert.Equal(Thread.CurrentThread.ManagedThreadId, Assert.Single(threads));
         }
 
+        [Fact]
+        public void TelemetryWaitingForTheWindowIsNotShownOnceTheLinkIsClosed()
+        {
+            var port = run.Get<SerialPortManage>("SPManage");
+            var label = run.Get<System.Windows.Forms.Control>("lbl经度");
+            Link.ParseData(new FYLinkMessage(run.Frame(MAVLINK_MSG_ID.GLOBAL_POSITION_INT, new mavlink_global_position_int_t { lat = 226375000, lon = 1139375000, hdg = 9000 })));
+            run.Get<Queue<FYLinkData>>("_queueFYLinkDataOther").Enqueue(Link);
+            run.Set("time处理ExOther", DateTime.MinValue);
+            // The worker takes the frame while the window is busy; the disconnect comes first on the window's thread.
+            var worker = new Thread(() => run.Call("bgw处理FYLinkDataOther_DoWork", null, null));
+            worker.Start();
+            try
+            {
+                Thread.Sleep(300);
+                port.IsOpenSPSuccess = false;
+                MainWindowRun.Pump(() => !worker.IsAlive, 3);
+            }
+            finally
+            {
+                port.IsOpenSPSuccess = true;
+            }
+            Assert.False(worker.IsAlive);
+            Assert.NotEqual("113.937500", label.Text);
+        }
+
         /// <summary>A Data1 frame's data (telemetry 241) at a position, padded to the 30 bytes the parser takes.</summary>
         private static byte[] Data1(double lat, double lng)
         {

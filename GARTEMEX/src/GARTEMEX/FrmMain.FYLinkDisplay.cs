@@ -61,7 +61,9 @@ namespace GARTEMEX
                             if (SPManage.IsOpenSPSuccess && (DateTime.Now - time处理Ex).TotalMilliseconds > 100)
                             {
                                 time处理Ex = DateTime.Now;
-                                ShowFYLinkData1(fyLinkDataClone, false);
+                                // Shown on the window's thread, and only if the port is still
+                                // open there, where a disconnect runs.
+                                this.Invoke(new MethodInvoker(() => { if (SPManage.IsOpenSPSuccess) ShowFYLinkData1(fyLinkDataClone, false); }));
                             }
                         }
                     }
@@ -104,7 +106,7 @@ namespace GARTEMEX
                             if (SPManage.IsOpenSPSuccess && (DateTime.Now - time处理Ex2).TotalMilliseconds > 100)
                             {
                                 time处理Ex2 = DateTime.Now;
-                                ShowFYLinkData2(fyLinkDataClone);
+                                this.Invoke(new MethodInvoker(() => { if (SPManage.IsOpenSPSuccess) ShowFYLinkData2(fyLinkDataClone); }));
                             }
                         }
                     }
@@ -145,7 +147,7 @@ namespace GARTEMEX
                             if (SPManage.IsOpenSPSuccess && (DateTime.Now - time处理Ex3).TotalMilliseconds > 100)
                             {
                                 time处理Ex3 = DateTime.Now;
-                                ShowFYLinkData3(fyLinkDataClone);
+                                this.Invoke(new MethodInvoker(() => { if (SPManage.IsOpenSPSuccess) ShowFYLinkData3(fyLinkDataClone); }));
                             }
                         }
                     }
@@ -187,7 +189,7 @@ namespace GARTEMEX
                             if (SPManage.IsOpenSPSuccess && (DateTime.Now - time处理ExOther).TotalMilliseconds > 100)
                             {
                                 time处理ExOther = DateTime.Now;
-                                ShowFYLinkDataOther(fyLinkDataClone, false);
+                                this.Invoke(new MethodInvoker(() => { if (SPManage.IsOpenSPSuccess) ShowFYLinkDataOther(fyLinkDataClone, false); }));
                             }
                         }
                     }
@@ -216,13 +218,6 @@ namespace GARTEMEX
                 // Returns before touching any control until the form has a window handle.
                 if (!this.IsHandleCreated)
                     return;
-                // The telemetry and playback workers call this: the controls are set on the
-                // window's thread.
-                if (this.InvokeRequired)
-                {
-                    this.Invoke(new MethodInvoker(() => ShowFYLinkData1(fyLinkData, isPlayBack)));
-                    return;
-                }
                 //显示偏航角
                 kipDialPlate表盘.SetValue((float)fyLinkData.GPSCourse);
             }
@@ -241,13 +236,6 @@ namespace GARTEMEX
             {
                 if (!this.IsHandleCreated)
                     return;
-                // The telemetry and playback workers call this: the controls are set on the
-                // window's thread.
-                if (this.InvokeRequired)
-                {
-                    this.Invoke(new MethodInvoker(() => ShowFYLinkData2(fyLinkData)));
-                    return;
-                }
                 // Speed is scaled by 3.6 and shown as km/h, so 10 gives 36. "f0" rounds, so 36.6
                 // shows as "37".
                 float outspeed = fyLinkData.Speed * 3.6f;
@@ -306,13 +294,6 @@ namespace GARTEMEX
             {
                 if (!this.IsHandleCreated)
                     return;
-                // The telemetry and playback workers call this: the controls are set on the
-                // window's thread.
-                if (this.InvokeRequired)
-                {
-                    this.Invoke(new MethodInvoker(() => ShowFYLinkData3(fyLinkData)));
-                    return;
-                }
                 airinfo.mode = fyLinkData.FlightMode;
                 this.lbl飞行模式.Text = airinfo.mode;
                 //显示背景
@@ -355,13 +336,6 @@ namespace GARTEMEX
             {
                 if (!this.IsHandleCreated)
                     return;
-                // The telemetry and playback workers call this: the controls are set on the
-                // window's thread.
-                if (this.InvokeRequired)
-                {
-                    this.Invoke(new MethodInvoker(() => ShowFYLinkDataOther(fyLinkData, isPlayBack)));
-                    return;
-                }
                 //纠偏
                 PointLatLng newPlaneLocation = PointLatLngRectify(fyLinkData.CurPoint, fyLinkData.GPSCourse, fyLinkData.IsPicture, fyLinkData.SatelliteNum, isPlayBack);
                 //遥控显示
