@@ -115,6 +115,30 @@ namespace GARTEMEX.Tests
             Assert.NotEqual("113.937500", label.Text);
         }
 
+        [Fact]
+        public void ReplayIsShownOnTheWindowsThread()
+        {
+            var label = run.Get<System.Windows.Forms.Control>("lbl经度");
+            Link.ParseData(new FYLinkMessage(run.Frame(MAVLINK_MSG_ID.GLOBAL_POSITION_INT, new mavlink_global_position_int_t { lat = 226500000, lon = 1139500000, hdg = 9000 })));
+            run.Get<Queue<FYLinkData>>("_queueFYLinkDataPlaybackOther").Enqueue(Link);
+            run.Set("time处理ExOther", DateTime.MinValue);
+            var threads = new List<int>();
+            EventHandler changed = (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+            label.TextChanged += changed;
+            var worker = new Thread(() => run.Call("bgw处理FYLinkDataPlaybackOther_DoWork", null, null));
+            try
+            {
+                worker.Start();
+                MainWindowRun.Pump(() => !worker.IsAlive, 3);
+            }
+            finally
+            {
+                label.TextChanged -= changed;
+            }
+            Assert.Equal("113.950000", label.Text);
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, Assert.Single(threads));
+        }
+
         /// <summary>A Data1 frame's data (telemetry 241) at a position, padded to the 30 bytes the parser takes.</summary>
         private static byte[] Data1(double lat, double lng)
         {

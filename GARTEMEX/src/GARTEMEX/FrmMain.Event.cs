@@ -501,7 +501,7 @@ namespace GARTEMEX
                         if ((DateTime.Now - time处理Ex).TotalMilliseconds > 100)
                         {
                             time处理Ex = DateTime.Now;
-                            ShowFYLinkData1(fyLinkDataPal, true);
+                            this.Invoke(new MethodInvoker(() => ShowFYLinkData1(fyLinkDataPal, true)));
                         }
                     }
                 }
@@ -528,7 +528,7 @@ namespace GARTEMEX
                         if ((DateTime.Now - time处理Ex2).TotalMilliseconds > 100)
                         {
                             time处理Ex2 = DateTime.Now;
-                            ShowFYLinkData2(fyLinkDataPal);
+                            this.Invoke(new MethodInvoker(() => ShowFYLinkData2(fyLinkDataPal)));
                         }
                     }
                 }
@@ -555,7 +555,7 @@ namespace GARTEMEX
                         if ((DateTime.Now - time处理Ex3).TotalMilliseconds > 100)
                         {
                             time处理Ex3 = DateTime.Now;
-                            ShowFYLinkData3(fyLinkDataPal);
+                            this.Invoke(new MethodInvoker(() => ShowFYLinkData3(fyLinkDataPal)));
                         }
                     }
                 }
@@ -582,7 +582,7 @@ namespace GARTEMEX
                         if ((DateTime.Now - time处理ExOther).TotalMilliseconds > 100)
                         {
                             time处理ExOther = DateTime.Now;
-                            ShowFYLinkDataOther(fyLinkDataPal, true);
+                            this.Invoke(new MethodInvoker(() => ShowFYLinkDataOther(fyLinkDataPal, true)));
                         }
                     }
                 }
