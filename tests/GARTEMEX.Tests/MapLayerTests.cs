@@ -175,6 +175,30 @@ namespace GARTEMEX.Tests
                 outline.ltPolygonPoints.Select(p => new PointLatLng(p.Lat, p.Lng)));
         }
 
+        [Fact]
+        public void KmlTrackLoadTellsWhetherItLoaded()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".kml");
+            var overlay = new GMapOverlay("track");
+            MethodInfo load = typeof(PublicMothod).GetMethod("LoadKML");
+            try
+            {
+                foreach (bool good in new[] { true, false })
+                {
+                    // The second file's last trail entry has no altitude.
+                    File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document><Placemark><name>轨迹</name><LineString><coordinates>"
+                        + "110.2948,25.2712,100 " + (good ? "110.2986,25.2700,100" : "110.2986,25.2700") + "</coordinates></LineString></Placemark></Document></kml>");
+                    object loaded = load.Invoke(new PublicMothod(), new object[] { overlay, file, new GMapControl() });
+                    Assert.Equal(good, loaded);
+                    Assert.Equal(good ? 1 : 0, overlay.Routes.Count);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         /// <summary>
         /// The main window as its map-point conversions see it, on a map of the given source; the
         /// window itself is not built.

@@ -151,9 +151,9 @@ namespace GARTEMEX
 
         /// <summary>
         /// Clears the overlay before parsing, so a file that fails to load leaves the map empty;
-        /// every parse error is swallowed.
+        /// any parse error returns false, so the caller learns that the load failed.
         /// </summary>
-        public void LoadKML(GMapOverlay objects, string filepath, GMapControl mapcontrol)
+        public bool LoadKML(GMapOverlay objects, string filepath, GMapControl mapcontrol)
         {
             objects.Markers.Clear();
             objects.Routes.Clear();
@@ -264,12 +264,14 @@ namespace GARTEMEX
                 #endregion
                 // Centres on the last route or trail vertex; newPoint is not set by the marker
                 // loops, so with no lines in the file it stays at its earlier value, and if it is
-                // null the exception is swallowed after the markers are added.
+                // null the load returns false after the markers are added.
                 mapcontrol.Position = new PointLatLng(newPoint.Lat, newPoint.Lng);
                 mapcontrol.Zoom = 15;
+                return true;
             }
             catch (Exception)
             {
+                return false;
             }
         }
 
