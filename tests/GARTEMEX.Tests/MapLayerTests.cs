@@ -199,6 +199,23 @@ namespace GARTEMEX.Tests
             }
         }
 
+        [Fact]
+        public void CompletedStripPointMovesWhenDragged()
+        {
+            var map = new GMapControl { Size = new System.Drawing.Size(800, 700), Zoom = 15, Position = new PointLatLng(25.28, 110.29) };
+            var strip = new List<PointLatLng> { new PointLatLng(25.2800, 110.2900), new PointLatLng(25.2850, 110.2950), new PointLatLng(25.2900, 110.2990) };
+            var model = new GMap.Controller.Model.GMapPolygonRoundWayAirServiceModel(map, new GMapOverlay("zonal"), strip, 0.0002, 100, 1, 0);
+            model.Complete(new GMapOverlay("waypoint"));
+            // The route is the strip with a guide point at each end; the strip's second point is dragged.
+            Assert.Equal(5, model.ResultPoint.Count);
+            var moved = new PointLatLng(25.2860, 110.2940);
+
+            model.ChangePosition(2, moved);
+
+            Assert.Equal(moved, model.completeLinePointList[2].Position);
+            Assert.Equal(model.ResultPoint.Where((p, i) => i != 2), model.completeLinePointList.Where((m, i) => i != 2).Select(m => m.Position));
+        }
+
         /// <summary>
         /// The main window as its map-point conversions see it, on a map of the given source; the
         /// window itself is not built.

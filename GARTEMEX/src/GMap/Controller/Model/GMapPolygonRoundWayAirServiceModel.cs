@@ -465,6 +465,13 @@ namespace GMap.Controller.Model
 
             //风险点补偿前置后置
             insertGuidancePoint();
+
+            // The completed line and its point markers follow resultPoint index for index, as
+            // ChangePosition and Delete expect. The form draws the route from ResultPoint itself,
+            // so neither is put on an overlay here.
+            lineComplete = new GMapPolygonLine(ControlEx, resultPoint, airLinePen);
+            foreach (PointLatLng p in resultPoint)
+                completeLinePointList.Add(new GMapMarkerRectangleImage(p, pointImage, pointImage.Size));
         }
         //对地图上的航线点进行更新
         public void UpdateCompleteLine(GMapMarkerImage imagePoint)
