@@ -106,6 +106,33 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void HomeChosenAsVtLandingPointIsShownInTheLandingBoxes()
+        {
+            string model = FrmMain.FYMode;
+            var link = run.Get<GARTEMEX.Command.FYLinkData>("fyLinkData");
+            PointLatLng home = link.HomePoint, fallPos = run.Main.FallPosCurrent;
+            var fall = run.Get<GARTEMEX.Controller.Model.FallPointModel>("fallPointModel");
+            FrmMain.FYMode = "PANDA3-VT";
+            try
+            {
+                link.HomePoint = new PointLatLng(22.6, 113.9);
+                run.Click("btn选择回家点");
+                // The landing point is put on the home point, and its boxes show it there.
+                Assert.Equal(22.6, run.Get<GARTEMEX.UI.KControls.KTextBoxWithAddSubtract>("txtLat降落点").K_Value, 5);
+                Assert.Equal(113.9, run.Get<GARTEMEX.UI.KControls.KTextBoxWithAddSubtract>("txtLng降落点").K_Value, 5);
+                Assert.Equal(run.Main.FallPosCurrent, run.Get<GARTEMEX.Controller.Model.FallPointModel>("fallPointModel").FallPoint);
+            }
+            finally
+            {
+                run.Get<GARTEMEX.Controller.Model.FallPointModel>("fallPointModel")?.Clear();
+                run.Set("fallPointModel", fall);
+                run.Main.FallPosCurrent = fallPos;
+                link.HomePoint = home;
+                FrmMain.FYMode = model;
+            }
+        }
+
+        [Fact]
         public void KmlSurveyAreaTakesItsCamera()
         {
             var camera = run.Get<Wcombox>("wcbo相机型号");

@@ -885,8 +885,8 @@ namespace GARTEMEX
                     // model, unlike the Contains check used for the tab panels.
                     if (FYMode.Equals("PANDA3-VT"))
                     {
-                        PointLatLng fallPoint= PointLatLngAddOffset(fyLinkData.HomePoint);
-                        fallPointModel = new FallPointModel(overlayFallPointAndHonePoint, fallPoint, 270, wProgress降落距离.K_Progress, 50, 1, true);
+                        FallPosCurrent = PointLatLngAddOffset(fyLinkData.HomePoint);
+                        fallPointModel = new FallPointModel(overlayFallPointAndHonePoint, FallPosCurrent, 270, wProgress降落距离.K_Progress, 50, 1, true);
                         LandEndAlt = wProgress倾转高度.K_Progress.ToInt();
                     }
                     fallPointModel.OnMakerDown += FallPointModel_OnMakerDown;
@@ -897,8 +897,8 @@ namespace GARTEMEX
                     fallPointModel.Clear();
                     if (FYMode.Equals("PANDA3-VT"))
                     {
-                        PointLatLng fallPoint = PointLatLngAddOffset(fyLinkData.HomePoint);
-                        fallPointModel = new FallPointModel(overlayFallPointAndHonePoint, fallPoint, 270, wProgress降落距离.K_Progress, 50, 1, true);
+                        FallPosCurrent = PointLatLngAddOffset(fyLinkData.HomePoint);
+                        fallPointModel = new FallPointModel(overlayFallPointAndHonePoint, FallPosCurrent, 270, wProgress降落距离.K_Progress, 50, 1, true);
                         LandEndAlt = wProgress倾转高度.K_Progress.ToInt();
                     }
                     fallPointModel.OnMakerDown += FallPointModel_OnMakerDown;
