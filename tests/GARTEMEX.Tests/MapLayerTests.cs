@@ -216,6 +216,27 @@ namespace GARTEMEX.Tests
             Assert.Equal(model.ResultPoint.Where((p, i) => i != 2), model.completeLinePointList.Where((m, i) => i != 2).Select(m => m.Position));
         }
 
+        [Fact]
+        public void VtLandingPointsAssignedStayWhereTheyWerePut()
+        {
+            var fall = new PointLatLngAlt(22.6, 113.9);
+            var map = new GMapControl { Size = new System.Drawing.Size(800, 700), Zoom = 15, Position = fall };
+            var overlay = new GMapOverlay("land");
+            map.Overlays.Add(overlay);
+            // A VT landing pattern: approach due west, 100 m beyond the VT point.
+            var model = new GARTEMEX.Controller.Model.FallPointModel(overlay, fall, 270, 100, 50, 1, true);
+
+            PointLatLng tangent = fall.newpos(0, 600);
+            model.TangentPoint = tangent;
+            Assert.InRange(new PointLatLngAlt(model.TangentPoint).GetDistance(tangent), 0, 1);
+
+            // The VT point keeps its 75 m from touchdown; the approach turns toward it, at the same length.
+            PointLatLng vt = fall.newpos(90, 75);
+            model.VtPoint = vt;
+            Assert.InRange(new PointLatLngAlt(model.VtPoint).GetDistance(vt), 0, 1);
+            Assert.InRange(new PointLatLngAlt(model.TangentPoint).GetDistance(fall.newpos(90, 600)), 0, 1);
+        }
+
         /// <summary>
         /// The main window as its map-point conversions see it, on a map of the given source; the
         /// window itself is not built.

@@ -109,6 +109,11 @@ namespace GARTEMEX.Controller.Model
                 if (tangentPoint != value)
                 {
                     tangentPoint = value;
+                    // initVt rebuilds both points from fallPoint, angle and tangentLength, so these
+                    // are first aimed at the assigned point: its bearing from fallPoint, and its
+                    // distance less the VT segment.
+                    angle = bearingFromFallPoint(value);
+                    tangentLength = algorithm(fallPoint, value) - VTTangentLength;
                     initVt();
                 }
             }
@@ -126,6 +131,9 @@ namespace GARTEMEX.Controller.Model
                 if (vtPoint != value)
                 {
                     vtPoint = value;
+                    // The VT point stays VTTangentLength from fallPoint; the approach is turned to
+                    // the assigned point's bearing before initVt rebuilds it.
+                    angle = bearingFromFallPoint(value);
                     initVt();
                 }
             }
@@ -746,6 +754,16 @@ namespace GARTEMEX.Controller.Model
         private static double rad(double d)
         {
             return d * Math.PI / 180.0;
+        }
+
+        /// <summary>
+        /// Bearing in degrees, clockwise from north, from fallPoint to the point: the inverse of
+        /// the newpos step that initVt takes along angle.
+        /// </summary>
+        private double bearingFromFallPoint(PointLatLng point)
+        {
+            double lat1 = rad(fallPoint.Lat), lat2 = rad(point.Lat), dLng = rad(point.Lng - fallPoint.Lng);
+            return Math.Atan2(Math.Sin(dLng) * Math.Cos(lat2), Math.Cos(lat1) * Math.Sin(lat2) - Math.Sin(lat1) * Math.Cos(lat2) * Math.Cos(dLng)) * 180 / Math.PI;
         }
     }
 }
