@@ -237,6 +237,34 @@ namespace GARTEMEX.Tests
             Assert.InRange(new PointLatLngAlt(model.TangentPoint).GetDistance(fall.newpos(90, 600)), 0, 1);
         }
 
+        [Fact]
+        public void VtTouchdownMovedTakesItsVtPointAlong()
+        {
+            string mode = FrmMain.FYMode;
+            FrmMain.FYMode = "PANDA3-VT";
+            try
+            {
+                var fall = new PointLatLngAlt(22.6, 113.9);
+                var map = new GMapControl { Size = new System.Drawing.Size(800, 700), Zoom = 15, Position = fall };
+                var overlay = new GMapOverlay("land");
+                map.Overlays.Add(overlay);
+                var model = new GARTEMEX.Controller.Model.FallPointModel(overlay, fall, 270, 100, 50, 1, true);
+
+                // The touchdown point is typed 300 m further north, as the landing boxes set it.
+                PointLatLngAlt moved = fall.newpos(0, 300);
+                model.FallPoint = moved;
+
+                // The pattern moves with it: VT point 75 m and tangent point 175 m due west of it.
+                Assert.InRange(moved.GetDistance(new PointLatLngAlt(model.VtPoint)), 74, 76);
+                Assert.InRange(new PointLatLngAlt(model.VtPoint).GetDistance(moved.newpos(270, 75)), 0, 1);
+                Assert.InRange(new PointLatLngAlt(model.TangentPoint).GetDistance(moved.newpos(270, 175)), 0, 1);
+            }
+            finally
+            {
+                FrmMain.FYMode = mode;
+            }
+        }
+
         /// <summary>
         /// The main window as its map-point conversions see it, on a map of the given source; the
         /// window itself is not built.

@@ -83,8 +83,12 @@ namespace GARTEMEX.Controller.Model
                 {
                     fallPoint = value;
                     // init removes the old markers and creates new ones, so handlers on the old
-                    // marker objects no longer fire.
-                    init();
+                    // marker objects no longer fire. In PANDA3-VT mode the VT layout is moved
+                    // instead, as a drag of the touchdown point does, so the VT point follows.
+                    if (FrmMain.FYMode.Equals("PANDA3-VT"))
+                        refreshVT();
+                    else
+                        init();
                 }
             }
         }
