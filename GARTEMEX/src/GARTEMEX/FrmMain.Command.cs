@@ -515,7 +515,7 @@ namespace GARTEMEX
             else
             {
                 isSend = SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG,
-                fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture))));
+                fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.NaN, float.NaN, float.NaN, float.NaN)));
             }
 
             if (isSend is false)
@@ -529,7 +529,7 @@ namespace GARTEMEX
                 else
                 {
                     isSend = SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG,
-                    fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture))));
+                    fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.NaN, float.NaN, float.NaN, float.NaN)));
                 }
 
             }
@@ -556,7 +556,7 @@ namespace GARTEMEX
                     else
                     {
                         isSend = SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG,
-                            fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture))));
+                            fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.NaN, float.NaN, float.NaN, float.NaN)));
                     }
                 }
             }
@@ -801,7 +801,7 @@ namespace GARTEMEX
         {
             autoFlyTimes = 0;
             SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG,
-            fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture))));
+            fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.NaN, float.NaN, float.NaN, float.NaN)));
             autoFlyCheck?.Dispose();
             autoFlyCheck = new System.Timers.Timer();
             autoFlyCheck.Interval = 600;
@@ -933,7 +933,7 @@ namespace GARTEMEX
                 autoFlyCheck?.Dispose();
             }
             SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG,
-            fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture))));
+            fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.NaN, float.NaN, float.NaN, float.NaN)));
             autoFlyTimes++;
         }
 

@@ -479,7 +479,7 @@ namespace GARTEMEX
 					// pause gives the mode and command time to take effect before the motors are
 					// armed.
 					SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.SET_MODE, fyLinkData.SET_MODE(fyLinkData.HOLD_MODE)));
-					SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG, fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture))));
+					SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG, fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.NaN, float.NaN, float.NaN, float.NaN)));
 					Thread.Sleep(1000);
 					SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG, fyLinkData.COMMAND_LONG(fyLinkData.ARM_DISARM, 1, 0, 0, 0, 0, 0, 0)));
 
@@ -524,7 +524,7 @@ namespace GARTEMEX
 						else
 						{
 							SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.SET_MODE, fyLinkData.SET_MODE(fyLinkData.HOLD_MODE)));
-							SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG, fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture))));
+							SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG, fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.NaN, float.NaN, float.NaN, float.NaN)));
 							Thread.Sleep(1000);
 							SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG, fyLinkData.COMMAND_LONG(fyLinkData.ARM_DISARM, 1, 0, 0, 0, 0, 0, 0)));
 
@@ -563,7 +563,7 @@ namespace GARTEMEX
 						else
 						{
 							SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.SET_MODE, fyLinkData.SET_MODE(fyLinkData.HOLD_MODE)));
-							SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG, fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture))));
+							SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG, fyLinkData.COMMAND_LONG(fyLinkData.AUTOTAKEOFF, 0, 0, 0, float.NaN, float.NaN, float.NaN, float.NaN)));
 							Thread.Sleep(1000);
 							SendFYLinkData(fyLinkData.generatePacket(MAVLINK_MSG_ID.COMMAND_LONG, fyLinkData.COMMAND_LONG(fyLinkData.ARM_DISARM, 1, 0, 0, 0, 0, 0, 0)));
 

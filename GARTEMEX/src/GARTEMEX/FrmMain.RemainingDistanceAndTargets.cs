@@ -302,7 +302,7 @@ namespace GARTEMEX
                 // height entered against the barometric reference is sent as a GPS height.
                 // Example: GPS 120 and baro 100 with an entry of 150 send 170. The NaN parameters
                 // are left for the receiver to treat as unset.
-                ret = SendFYLinkData(fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.MAVLINK_MSG_ID_COMMAND_LONG, fyLinkData.COMMAND_LONG(fyLinkData.SET_HEIGHT, 1, 1, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), (float)(fyLinkData.GPSHeight + this.txt设置目标高度.K_Value - fyLinkData.AirPressureHeight))));//将高度设置为想要的值信息
+                ret = SendFYLinkData(fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.MAVLINK_MSG_ID_COMMAND_LONG, fyLinkData.COMMAND_LONG(fyLinkData.SET_HEIGHT, 1, 1, 0, float.NaN, float.NaN, float.NaN, (float)(fyLinkData.GPSHeight + this.txt设置目标高度.K_Value - fyLinkData.AirPressureHeight))));//将高度设置为想要的值信息
 
                 TrackLogHelper.getInstance().addActionLog("修改目标高度：" + (fyLinkData.GPSHeight + this.txt设置目标高度.K_Value - fyLinkData.AirPressureHeight));
                 Debug.WriteLine("修改高度：" + (fyLinkData.GPSHeight + this.txt设置目标高度.K_Value - fyLinkData.AirPressureHeight));

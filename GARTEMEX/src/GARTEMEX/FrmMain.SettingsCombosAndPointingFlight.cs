@@ -496,7 +496,7 @@ namespace GARTEMEX
                 // FY_M first sends a COMMAND_LONG built by FY_M_go_point_generatePacket, then a
                 // MISSION_ITEM with command 16. Only the second send's result decides the success
                 // or failure hint.
-                SendFYLinkData(this.fyLinkData.FY_M_go_point_generatePacket(FYLink.MAVLINK_MSG_ID.COMMAND_LONG, this.fyLinkData.COMMAND_LONG(this.fyLinkData.SET_HEIGHT, -1, 1, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), Lat, Lng, (float)this.fyLinkData.GPSHeight)));
+                SendFYLinkData(this.fyLinkData.FY_M_go_point_generatePacket(FYLink.MAVLINK_MSG_ID.COMMAND_LONG, this.fyLinkData.COMMAND_LONG(this.fyLinkData.SET_HEIGHT, -1, 1, 0, float.NaN, Lat, Lng, (float)this.fyLinkData.GPSHeight)));
                 // Target altitude is the current GPSHeight, so the aircraft keeps its present
                 // height while it flies to the clicked point.
                 bool fyM_A = SendFYLinkData(this.fyLinkData.go_point_GenerateMAVLinkPacket(FYLink.MAVLINK_MSG_ID.MISSION_ITEM, this.fyLinkData.MISSION_ITEM(16, Lat, Lng, (float)this.fyLinkData.GPSHeight, 0, 0, 0, 0, 0, 0)));
@@ -507,8 +507,8 @@ namespace GARTEMEX
 
             // Other models send the same COMMAND_LONG twice in a row. The result of the first send
             // is kept in A and the second is ignored; neither one shows a hint here.
-            bool A = SendFYLinkData(this.fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.COMMAND_LONG, this.fyLinkData.COMMAND_LONG(this.fyLinkData.SET_HEIGHT, -1, 1, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), Lat, Lng, (float)this.fyLinkData.GPSHeight)));
-            SendFYLinkData(this.fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.COMMAND_LONG, this.fyLinkData.COMMAND_LONG(this.fyLinkData.SET_HEIGHT, -1, 1, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), Lat, Lng, (float)this.fyLinkData.GPSHeight)));
+            bool A = SendFYLinkData(this.fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.COMMAND_LONG, this.fyLinkData.COMMAND_LONG(this.fyLinkData.SET_HEIGHT, -1, 1, 0, float.NaN, Lat, Lng, (float)this.fyLinkData.GPSHeight)));
+            SendFYLinkData(this.fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.COMMAND_LONG, this.fyLinkData.COMMAND_LONG(this.fyLinkData.SET_HEIGHT, -1, 1, 0, float.NaN, Lat, Lng, (float)this.fyLinkData.GPSHeight)));
 
             }
         }
@@ -547,8 +547,8 @@ namespace GARTEMEX
                 // Target altitude is GPSHeight + RTL_DESCEND_ALT_VALUE - AirPressureHeight. This
                 // converts the relative descend altitude into the GPS height frame. For example,
                 // GPS 150 m, baro 100 m and descend 30 m give 150 + 30 - 100 = 80.
-                bool A = SendFYLinkData(this.fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.COMMAND_LONG, this.fyLinkData.COMMAND_LONG(this.fyLinkData.SET_HEIGHT, 1, 1, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), Lat, Lng, (float)(this.fyLinkData.GPSHeight + this.RTL_DESCEND_ALT_VALUE - fyLinkData.AirPressureHeight))));
-                SendFYLinkData(this.fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.COMMAND_LONG, this.fyLinkData.COMMAND_LONG(this.fyLinkData.SET_HEIGHT, 1, 1, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), Lat, Lng, (float)(this.fyLinkData.GPSHeight + this.RTL_DESCEND_ALT_VALUE - fyLinkData.AirPressureHeight))));
+                bool A = SendFYLinkData(this.fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.COMMAND_LONG, this.fyLinkData.COMMAND_LONG(this.fyLinkData.SET_HEIGHT, 1, 1, 0, float.NaN, Lat, Lng, (float)(this.fyLinkData.GPSHeight + this.RTL_DESCEND_ALT_VALUE - fyLinkData.AirPressureHeight))));
+                SendFYLinkData(this.fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.COMMAND_LONG, this.fyLinkData.COMMAND_LONG(this.fyLinkData.SET_HEIGHT, 1, 1, 0, float.NaN, Lat, Lng, (float)(this.fyLinkData.GPSHeight + this.RTL_DESCEND_ALT_VALUE - fyLinkData.AirPressureHeight))));
             }
         }
         /// <summary>
@@ -584,7 +584,7 @@ namespace GARTEMEX
                 // on every tick. It uses SetPointingFlight_Lat/Lng, not the arguments of
                 // SetPointingFlightCMD, so those fields must hold the target before this timer
                 // runs.
-                SendFYLinkData(this.fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.COMMAND_LONG, this.fyLinkData.COMMAND_LONG(this.fyLinkData.SET_HEIGHT, -1, 1, 0, float.Parse("NaN", System.Globalization.CultureInfo.InvariantCulture), SetPointingFlight_Lat, SetPointingFlight_Lng, (float)this.fyLinkData.GPSHeight)));
+                SendFYLinkData(this.fyLinkData.generatePacket(FYLink.MAVLINK_MSG_ID.COMMAND_LONG, this.fyLinkData.COMMAND_LONG(this.fyLinkData.SET_HEIGHT, -1, 1, 0, float.NaN, SetPointingFlight_Lat, SetPointingFlight_Lng, (float)this.fyLinkData.GPSHeight)));
             }
         }
         private void MainMap_MouseUp(object sender, MouseEventArgs e)
