@@ -220,11 +220,7 @@ namespace GARTEMEX.Tests
         public void VtLandingPointsAssignedStayWhereTheyWerePut()
         {
             var fall = new PointLatLngAlt(22.6, 113.9);
-            var map = new GMapControl { Size = new System.Drawing.Size(800, 700), Zoom = 15, Position = fall };
-            var overlay = new GMapOverlay("land");
-            map.Overlays.Add(overlay);
-            // A VT landing pattern: approach due west, 100 m beyond the VT point.
-            var model = new GARTEMEX.Controller.Model.FallPointModel(overlay, fall, 270, 100, 50, 1, true);
+            var model = VtLandingModel(fall);
 
             PointLatLng tangent = fall.newpos(0, 600);
             model.TangentPoint = tangent;
@@ -245,10 +241,7 @@ namespace GARTEMEX.Tests
             try
             {
                 var fall = new PointLatLngAlt(22.6, 113.9);
-                var map = new GMapControl { Size = new System.Drawing.Size(800, 700), Zoom = 15, Position = fall };
-                var overlay = new GMapOverlay("land");
-                map.Overlays.Add(overlay);
-                var model = new GARTEMEX.Controller.Model.FallPointModel(overlay, fall, 270, 100, 50, 1, true);
+                var model = VtLandingModel(fall);
 
                 // The touchdown point is typed 300 m further north, as the landing boxes set it.
                 PointLatLngAlt moved = fall.newpos(0, 300);
@@ -263,6 +256,15 @@ namespace GARTEMEX.Tests
             {
                 FrmMain.FYMode = mode;
             }
+        }
+
+        /// <summary>A VT landing pattern at the touchdown point on a map of its own: approach due west, 100 m beyond the VT point.</summary>
+        private static GARTEMEX.Controller.Model.FallPointModel VtLandingModel(PointLatLngAlt fall)
+        {
+            var map = new GMapControl { Size = new System.Drawing.Size(800, 700), Zoom = 15, Position = fall };
+            var overlay = new GMapOverlay("land");
+            map.Overlays.Add(overlay);
+            return new GARTEMEX.Controller.Model.FallPointModel(overlay, fall, 270, 100, 50, 1, true);
         }
 
         /// <summary>
