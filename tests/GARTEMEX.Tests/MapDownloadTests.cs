@@ -51,8 +51,9 @@ namespace GARTEMEX.Tests
                 Gmdb = Directory.GetFiles(frm.PathMap, "Data-*.gmdb");
                 Txt = Directory.GetFiles(frm.PathMap, "Data-*.txt");
             }
-            // Emptying the cache tells how many tiles it held.
-            Stored = GMaps.Instance.PrimaryCache.DeleteOlderThan(DateTime.Now.AddDays(1), null);
+            // Deleting the download's tiles tells how many the cache held. The main window's map, drawn
+            // meanwhile, caches the tiles of its own map source in the same cache.
+            Stored = GMaps.Instance.PrimaryCache.DeleteOlderThan(DateTime.Now.AddDays(1), GoogleChinaMapProvider.Instance.DbId);
         }
 
         internal static void Call(object o, string method, EventArgs e)
@@ -118,7 +119,7 @@ namespace GARTEMEX.Tests
             Assert.Equal(new[] { "Complete!" }, main.Hints);
             Assert.Equal(AccessMode.CacheOnly, map.Manager.Mode);
             Assert.Equal(txt, new[] { map.MapProvider.Name, map.Position.Lat + "," + map.Position.Lng, map.Zoom.ToString() });
-            Assert.Equal(TilesOfArea(), GMaps.Instance.PrimaryCache.DeleteOlderThan(DateTime.Now.AddDays(1), null));
+            Assert.Equal(TilesOfArea(), GMaps.Instance.PrimaryCache.DeleteOlderThan(DateTime.Now.AddDays(1), GoogleChinaMapProvider.Instance.DbId));
         }
 
         /// <summary>Runs body while the ping fails: the tile source (the stand-in's TileFolder) is missing.</summary>
