@@ -505,15 +505,15 @@ namespace GARTEMEX.UI.KControls
         }
 
         /// <summary>
-        /// Enter leaves edit mode: the overlay returns showing the trimmed text. K_Text and the
-        /// selected index are not changed. Keys.Enter and Keys.Return share one value.
+        /// Enter leaves edit mode: the overlay returns showing the trimmed text, which K_Text takes.
+        /// The selected index is not changed. Keys.Enter and Keys.Return share one value.
         /// </summary>
         private void txt文本框_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Return)
             {
                 pnl覆盖文本框.Visible = true;
-                lbl覆盖文本框文本.Text = txt文本框.Text.Trim();
+                K_Text = txt文本框.Text.Trim();
                 lbl覆盖文本框文本.Location = new Point(2, (pnl覆盖文本框.Height - lbl覆盖文本框文本.Height) / 2);
             }
         }

@@ -221,6 +221,23 @@ namespace GARTEMEX.Tests
         }
 
         [Fact]
+        public void EditableCombosTakeTheTextTypedBeforeEnter()
+        {
+            foreach (Control combo in new Control[] { new KComboBox { K_IsCanEdit = true }, new KComboBoxEx { K_IsCanEdit = true } })
+                using (combo)
+                {
+                    PropertyInfo value = combo.GetType().GetProperty("K_Text");
+                    value.SetValue(combo, "Normal");
+                    ClickAt(combo.Controls.Find("pnl覆盖文本框", true)[0], 1, 1, "OnMouseClick");
+                    Control text = combo.Controls.Find("txt文本框", true)[0];
+                    text.Text = " High ";
+                    Raise(text, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                    Assert.Equal("High", value.GetValue(combo));
+                    Assert.True(combo.Controls.Find("pnl覆盖文本框", true)[0].Visible);
+                }
+        }
+
+        [Fact]
         public void DialPlatePaintsAHeadingThatArrivesAsItsWorkerEnds()
         {
             using (var dial = new KIPDialPlate())

@@ -524,15 +524,15 @@ namespace GARTEMEX.UI.KControls.WTabControl
         }
 
         /// <summary>
-        /// Enter copies the typed text, trimmed, to the overlay label only. K_Text and
-        /// K_SelectidIndex keep their values, and no change event is raised.
+        /// Enter copies the typed text, trimmed, to K_Text and the overlay label.
+        /// K_SelectidIndex keeps its value, and no change event is raised.
         /// </summary>
         private void txt文本框_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 pnl覆盖文本框.Visible = true;
-                lbl覆盖文本框文本.Text = txt文本框.Text.Trim();
+                K_Text = txt文本框.Text.Trim();
                 lbl覆盖文本框文本.Location = new Point(2, (pnl覆盖文本框.Height - lbl覆盖文本框文本.Height) / 2);
             }
         }
