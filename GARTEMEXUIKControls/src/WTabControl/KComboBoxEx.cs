@@ -533,7 +533,6 @@ namespace GARTEMEX.UI.KControls.WTabControl
             {
                 pnl覆盖文本框.Visible = true;
                 K_Text = txt文本框.Text.Trim();
-                lbl覆盖文本框文本.Location = new Point(2, (pnl覆盖文本框.Height - lbl覆盖文本框文本.Height) / 2);
             }
         }
 
